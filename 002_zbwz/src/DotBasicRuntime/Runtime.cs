@@ -1,0 +1,164 @@
+using System;
+using System.IO;
+using System.Runtime.Remoting;
+using System.Collections;
+using System.Collections.Specialized;
+using z_m_z;
+using z_g_z;
+using z_bw_z;
+using antlr;
+
+namespace DotBasicRuntime {
+	/// <summary>
+	/// Parses script text and runs it against one context that is created once and kept across
+	/// every call.
+	/// </summary>
+	public class Runtime : z_as_z
+	{
+		// Message passing for async eval.
+		public const int ParserEventType_1 = 1;
+		/// <summary>
+		/// Codes passed to ParserEvent: 1 when the parse rule throws, 2 when fetching the AST
+		/// throws, 3 when building statements or starting the thread-based evaluation throws.
+		/// </summary>
+		public const int ParserEventType_2 = 2;
+		public const int ParserEventType_3 = 3;
+
+		public delegate void ParserEventHandler(object sender, z_av_z dummy);
+		/// <summary>
+		/// These events are static, so handlers receive events from every Runtime instance, always
+		/// with a null sender.
+		/// </summary>
+		public static event ParserEventHandler ParserEvent;
+		public delegate void RuntimeEventHandler(object sender, z_aw_z dummy);
+		public static event RuntimeEventHandler RuntimeEvent;
+
+		z_ce_z m_context;
+
+
+		public Runtime(string license) {
+			// Output and messages start on the console until SetOutputWriter and SetMessageWriter
+			// replace them.
+			m_context = new z_ce_z(new HybridDictionary(), System.Console.Out, System.Console.Out, null);
+
+			RegisterLicense(license);
+			// Registers this instance in the context table under "_runtime_".
+			m_context.z_ch_z["_runtime_"] = this;
+		}
+
+		/// <summary>
+		/// Returns null if parsing fails or z_cj_z throws. The error goes to the message writer and
+		/// is raised as code 3.
+		/// </summary>
+		public z_j_z EvalOnNewThread(string text, TextWriter writer) {
+			System.Collections.ArrayList tree = Parse(text);
+			if (tree==null) return null;
+
+			z_j_z parser = new z_j_z(new z_bx_z(tree), m_context);
+
+			try {
+				parser.z_cj_z(writer);
+
+			} catch (Exception e) {
+                m_context.z_f_z.WriteLine(e.ToString());
+                FireParserEvent(ParserEventType_3, e.ToString());
+				return null;
+			}
+
+			return parser;
+		}
+
+
+		public z_cb_z EvalOnCurrentThread(string text) {
+			System.Collections.ArrayList tree = Parse(text);
+			// An invalid script yields a new z_cl_z rather than null, so callers always get a
+			// z_cb_z back.
+			if (tree==null) return new z_cl_z();
+
+			z_j_z parser = new z_j_z(new z_bx_z(tree), m_context);
+			return parser.z_by_z();
+		}
+
+		public void EvalBlock(z_bx_z block) {
+			z_j_z parser = new z_j_z(block, m_context);
+			parser.z_by_z();
+		}
+
+		/// <summary>
+		/// Parse a string containing one or more statements.
+		/// </summary>
+		/// <param name="s">The string to parse; leave out the trailing newline (as with fgets).</param>
+		/// <returns>Parsed statements (null if invalid).</returns>
+		public ArrayList Parse(string s) {
+			antlr.CommonAST tree;
+			// A newline is always appended, so input that already ends in one reaches the lexer
+			// with two.
+			System.IO.TextReader reader = new System.IO.StringReader(s + "\n");
+			
+			z_m_z.z_y_z lex = new z_m_z.z_y_z(reader);
+			z_m_z.z_cm_z parser = new z_m_z.z_cm_z(lex);
+
+			try {
+				parser.z_cn_z();
+			} catch (Exception e) {
+				FireParserEvent(ParserEventType_1, e.ToString());
+				m_context.z_f_z.WriteLine(e.ToString());
+				return null;
+			}
+
+			try {
+				tree = (antlr.CommonAST)parser.getAST();
+			} catch (Exception e) {
+				FireParserEvent(ParserEventType_2, e.ToString());
+				m_context.z_f_z.WriteLine(e.ToString());
+				return null;
+			}
+
+			z_m_z.z_co_z b = new z_m_z.z_co_z();
+
+			try {
+				return b.z_cn_z(tree, new z_cp_z());
+			} catch (Exception e) {
+				FireParserEvent(ParserEventType_3, e.ToString());
+				m_context.z_f_z.WriteLine(e.ToString());
+				return null;
+			}
+		}
+
+		/// <summary>
+		/// Handlers run synchronously on whichever thread raised the event.
+		/// </summary>
+		public static void FireParserEvent(int code, string val) {
+			if (ParserEvent != null) {
+				z_av_z e = new z_av_z(code, val);
+				ParserEvent(null, e);
+			}
+		}
+
+		public static void FireRuntimeEvent(int code, string val) {
+			if (RuntimeEvent != null) {
+				z_aw_z e = new z_aw_z(code, val);
+				RuntimeEvent(null, e);
+			}
+		}
+
+		public void SetMessageWriter(TextWriter writer) {
+			m_context.z_f_z = writer;
+		}
+
+		public void SetOutputWriter(TextWriter writer) {
+			m_context.z_e_z = writer;
+		}
+
+
+		public override string ToString() {
+			return "DotBasic Runtime";
+		}
+		void RegisterLicense(string license) {
+			// A null license skips registration.
+			if (license != null) {
+				z_at_z(1,license);
+			}
+		}
+	}
+}

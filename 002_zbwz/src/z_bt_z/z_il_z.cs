@@ -1,0 +1,28 @@
+using z_bw_z;
+using z_bz_z;
+
+namespace z_bt_z {
+   /// <summary>
+   /// Binary operator node; the left operand is evaluated before the right one.
+   /// </summary>
+   public class z_il_z : z_cb_z {
+      private z_cb_z lhs, rhs;
+
+      public z_il_z(z_cb_z lhs, z_cb_z rhs) {
+         this.lhs = lhs; this.rhs = rhs;
+      }
+
+      public override z_cb_z z_cu_z(z_g_z.z_ce_z scope) {
+         // The left value performs the operation on the evaluated right value.
+         return this.lhs.z_cu_z(scope).z_im_z(this.rhs.z_cu_z(scope));
+      }
+
+      public override void z_bi_z(object g) {
+         ((z_ba_z)g).z_cc_z("z_cb_z lhs = ");
+         ((z_ba_z)g).z_cd_z(((z_ba_z)g).z_bs_z(lhs) + ";");
+         ((z_ba_z)g).z_cc_z("z_cb_z rhs = ");
+         ((z_ba_z)g).z_cd_z(((z_ba_z)g).z_bs_z(rhs) + ";");
+         ((z_ba_z)g).z_cd_z("return new z_il_z(lhs, rhs);");
+      }
+   }
+}

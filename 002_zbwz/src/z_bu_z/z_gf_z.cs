@@ -1,0 +1,42 @@
+using z_bw_z;
+using z_g_z;
+using z_bz_z;
+
+namespace z_bu_z {
+   /// <summary>
+   /// Loop that tests its condition before each pass; "until" flips the test, all other words mean
+   /// while.
+   /// </summary>
+   public class z_gf_z : z_cb_z {
+      private bool isUntil;
+      private z_cb_z condition;
+      private z_bx_z block;
+
+      public z_gf_z(string parm, z_cb_z cond, z_bx_z block) {
+        isUntil   = (parm=="until");
+        condition    = cond;
+        this.block   = block;
+      }
+
+      public override z_cb_z z_cu_z(z_ce_z scope) {
+         // XOR with isUntil: the loop runs while the condition differs from isUntil.
+         while (condition.z_cu_z(scope).z_ez_z() ^ isUntil) {
+            block.z_cu_z(scope);
+            // Any nonzero exit flag stops the loop; only 2 (the "do" exit code) is consumed here,
+            // the rest pass outward.
+            if (scope.z_gj_z != 0) {
+               if (scope.z_gj_z == 2) scope.z_gj_z = 0;
+               break;
+            }
+         }
+        return new z_cl_z();
+      }
+
+      public override void z_bi_z(object g) {
+        ((z_ba_z)g).z_cd_z("string parm = \"" + ((isUntil)? "until": "while") + "\";");
+        ((z_ba_z)g).z_cd_z("z_cb_z cond = " + ((z_ba_z)g).z_bs_z(condition) + ";");
+        ((z_ba_z)g).z_cd_z("z_bx_z block = (z_bx_z)" + ((z_ba_z)g).z_bs_z(block) + ";");
+        ((z_ba_z)g).z_cd_z("return new z_gf_z(parm, cond, block);");
+      }
+   }
+}

@@ -1,0 +1,44 @@
+using z_bw_z;
+using z_g_z;
+using z_bz_z;
+
+namespace z_bu_z {
+   /// <summary>
+   /// Jump statement: sends control to a named label through the scope.
+   /// </summary>
+   public class z_hc_z : z_cb_z {
+      private int address;
+      private string target;
+      private int level;
+
+      public z_hc_z(string target) {
+         this.address = -1;
+         this.level = 0;
+         this.target = target;
+      }
+
+      public override z_cb_z z_cu_z(z_ce_z scope) {
+         // The target is resolved lazily on first run and then cached; it stays unresolved while
+         // no resolver is present.
+         if (this.address < 0 && scope.z_hg_z != null) {
+            scope.z_hg_z.z_hh_z(this.target, out this.address, ref this.level);
+         }
+         // If the label is never found the statement does nothing.
+         if (this.address >= 0) {
+            // Flag 1 marks a pending jump; the address and level here tell the runner where to
+            // resume.
+            scope.z_gj_z  =  1;
+            scope.z_he_z = this.address;
+            scope.z_hf_z = this.level;
+         }
+         return new z_cl_z();
+      }
+
+      public override bool z_hi_z() { return true; }
+
+      public override void z_bi_z(object g) {
+        ((z_ba_z)g).z_cd_z("string target = \"" + this.target + "\";");
+        ((z_ba_z)g).z_cd_z("return new z_hc_z(target);");
+      }
+   }
+}

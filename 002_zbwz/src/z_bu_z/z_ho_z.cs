@@ -1,0 +1,33 @@
+using System;
+
+using z_bw_z;
+using z_g_z;
+using z_bz_z;
+
+namespace z_bu_z {
+   /// <summary>
+   /// Label statement: a jump target that does nothing when executed.
+   /// </summary>
+   public class z_ho_z : z_cb_z {
+      private string labelName;
+
+      public z_ho_z(string name) {
+        // Surrounding whitespace and trailing colons are removed, so "loop1:" is stored as
+        // "loop1".
+        labelName = name.Trim().TrimEnd(new char[] {':'});
+      }
+
+      public override z_cb_z z_cu_z(z_ce_z scope) {
+        return new z_cl_z();
+      }
+
+      public override bool z_hq_z() { return true; }
+
+      public string z_hr_z() { return labelName; }
+
+      public override void z_bi_z(object g) {
+        ((z_ba_z)g).z_cd_z("string name = \"" + labelName + "\";");
+        ((z_ba_z)g).z_cd_z("return new z_ho_z(name);");
+      }
+   }
+}

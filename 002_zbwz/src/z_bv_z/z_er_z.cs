@@ -1,0 +1,373 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+using z_h_z;
+namespace z_bv_z
+{
+	/// <summary>
+	/// Assignment node that can store one value into several targets.
+	/// </summary>
+	public class z_jf_z : z_bw_z.z_cb_z
+	{
+		private z_bw_z.z_cb_z[] targets ;
+
+		private z_bw_z.z_cb_z value ;
+
+		/// <summary>
+		/// Copies the list into an array, so later changes to the list do not affect the node;
+		/// every element must be a z_cb_z or the cast throws.
+		/// </summary>
+		public z_jf_z (System.Collections.ArrayList lhs, z_bw_z.z_cb_z val) 
+		{
+			targets = new z_bw_z.z_cb_z[lhs.Count];
+			int i = 0;
+			while (i < targets.Length) 
+			{
+				targets[i] = ((z_bw_z.z_cb_z)(lhs[i]));
+				i = i + 1;
+			}
+			value = val;
+		}
+
+		/// <summary>
+		/// The value is evaluated once and the same object is handed to every target in order, then
+		/// returned so the assignment can be used as an expression.
+		/// </summary>
+		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		{
+			z_bw_z.z_cb_z obj = value.z_cu_z(scope);
+			int i = 0;
+			while (i < targets.Length) 
+			{
+				targets[i].z_jg_z(scope, obj);
+				i = i + 1;
+			}
+			return obj;
+		}
+
+		public override void z_bi_z (System.Object g)
+		{
+			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
+			w.z_cd_z("ArrayList lhs = new ArrayList();");
+			z_bw_z.z_cb_z[] entries = targets;
+			for (int j = 0; j < entries.Length; j = j + 1) 
+			{
+				z_bw_z.z_cb_z y = entries[j];
+				w.z_cc_z("   lhs.Add(");
+				w.z_cc_z(w.z_bs_z(((z_bz_z.z_bg_z)(y))));
+				w.z_cd_z(");");
+			}
+			w.z_cc_z("z_cb_z val = ");
+			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(value))) + ";")));
+			w.z_cd_z("return new z_jf_z(lhs, val);");
+		}
+
+	} // end of z_jf_z
+	/// <summary>
+	/// Call node that looks a function up by name at evaluation time.
+	/// </summary>
+	public class z_jh_z : z_bw_z.z_cb_z
+	{
+		private z_bw_z.z_cb_z[] arguments ;
+
+		private System.String functionName ;
+
+		public z_jh_z (System.String fname, System.Collections.ArrayList args) 
+		{
+			functionName = fname;
+			arguments = new z_bw_z.z_cb_z[args.Count];
+			int i = 0;
+			while (i < arguments.Length) 
+			{
+				arguments[i] = ((z_bw_z.z_cb_z)(args[i]));
+				i = i + 1;
+			}
+		}
+
+		/// <summary>
+		/// The function is resolved before the arguments are evaluated, and arguments are evaluated
+		/// left to right into a new array each call.
+		/// </summary>
+		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		{
+			z_bw_z.z_cb_z obj = z_g_z.z_jk_z.z_jl_z(functionName);
+			z_bw_z.z_cb_z[] args = new z_bw_z.z_cb_z[arguments.Length];
+			int i = 0;
+			while (i < arguments.Length) 
+			{
+				args[i] = arguments[i].z_cu_z(scope);
+				i = i + 1;
+			}
+			return obj.z_cu_z(scope, args);
+		}
+
+		public override void z_bi_z (System.Object g)
+		{
+			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
+			// The name is written between quotes with no escaping, so a name holding a quote or
+			// backslash yields source that does not compile.
+			w.z_cd_z("string fname = \"" + functionName + "\";");
+			w.z_cd_z("ArrayList args = new ArrayList();");
+			z_bw_z.z_cb_z[] entries = arguments;
+			for (int j = 0; j < entries.Length; j = j + 1) 
+			{
+				z_bw_z.z_cb_z y = entries[j];
+				w.z_cc_z("   args.Add(");
+				w.z_cc_z(w.z_bs_z(((z_bz_z.z_bg_z)(y))));
+				w.z_cd_z(");");
+			}
+			w.z_cd_z("return new z_jh_z(fname, args);");
+		}
+
+		public override System.String ToString () 
+		{
+			return ("Call[" + (arguments.Length + "]"));
+		}
+
+	} // end of z_jh_z
+	/// <summary>
+	/// Concatenation node: both operands are turned into text with ToString, so numbers and bools
+	/// join as their text forms.
+	/// </summary>
+	public class z_jm_z : z_bw_z.z_cb_z
+	{
+		private z_bw_z.z_cb_z left ;
+
+		private z_bw_z.z_cb_z right ;
+
+		public z_jm_z (z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) 
+		{
+			left = lhs;
+			right = rhs;
+		}
+
+		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		{
+			return new z_bw_z.z_dh_z(left.z_cu_z(scope).ToString() + right.z_cu_z(scope).ToString());
+		}
+
+		public override void z_bi_z (System.Object g)
+		{
+			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
+			w.z_cc_z("z_cb_z lhs = ");
+			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
+			w.z_cc_z("z_cb_z rhs = ");
+			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
+			w.z_cd_z("return new z_jm_z(lhs, rhs);");
+		}
+
+	} // end of z_jm_z
+	/// <summary>
+	/// Writes the value into z_ch_z under the identifier, replacing any existing entry, and yields
+	/// z_cl_z rather than the assigned value.
+	/// </summary>
+	public class z_jn_z : z_bw_z.z_cb_z
+	{
+		private z_bw_z.z_cb_z expression ;
+
+		private System.String identifier ;
+
+		public z_jn_z (System.String id, z_bw_z.z_cb_z expr) 
+		{
+			identifier = id;
+			expression = expr;
+		}
+
+		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		{
+			scope.z_ch_z[identifier] = expression.z_cu_z(scope);
+			return new z_bw_z.z_cl_z();
+		}
+
+		public override void z_bi_z (System.Object g)
+		{
+			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
+			w.z_cd_z("string id = \"" + identifier + "\";");
+			w.z_cc_z("z_cb_z expr = ");
+			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(expression))) + ";")));
+			w.z_cd_z("return new z_jn_z(id, expr);");
+		}
+
+	} // end of z_jn_z
+	/// <summary>
+	/// Declares each name with a z_cl_z value, choosing the z_ep_z table when scope.z_jq_z is set
+	/// and z_ch_z otherwise.
+	/// </summary>
+	public class z_jp_z : z_bw_z.z_cb_z
+	{
+		private System.String[] names ;
+
+		public z_jp_z (System.Collections.ArrayList arglist) 
+		{
+			names = new System.String[arglist.Count];
+			int i = 0;
+			while (i < names.Length) 
+			{
+				names[i] = arglist[i].ToString();
+				i = i + 1;
+			}
+		}
+
+		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		{
+			int i = 0;
+			while (i < names.Length) 
+			{
+				if (scope.z_jq_z) 
+				{
+					scope.z_ep_z[names[i].ToString()] = new z_bw_z.z_cl_z();
+				}
+				else 
+				{
+					scope.z_ch_z[names[i].ToString()] = new z_bw_z.z_cl_z();
+				}
+				i = i + 1;
+			}
+			return new z_bw_z.z_cl_z();
+		}
+
+		public override void z_bi_z (System.Object g)
+		{
+			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
+			w.z_cd_z("ArrayList args = new ArrayList();");
+			System.String[] entries = names;
+			for (int j = 0; j < entries.Length; j = j + 1) 
+			{
+				System.String y = entries[j];
+				w.z_cc_z("   args.Add(");
+				w.z_cd_z(("\"" + y + "\""));
+				w.z_cd_z(");");
+			}
+			w.z_cd_z("return new z_jp_z(args);");
+		}
+
+	} // end of z_jp_z
+	/// <summary>
+	/// Stores null under each name in z_ep_z regardless of z_jq_z; an existing entry is
+	/// overwritten.
+	/// </summary>
+	public class z_jr_z : z_bw_z.z_cb_z
+	{
+		private System.String[] names ;
+
+		public z_jr_z (System.Collections.ArrayList arglist) 
+		{
+			names = new System.String[arglist.Count];
+			int i = 0;
+			while (i < names.Length) 
+			{
+				names[i] = arglist[i].ToString();
+				i = i + 1;
+			}
+		}
+
+		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		{
+			int i = 0;
+			while (i < names.Length) 
+			{
+				scope.z_ep_z[names[i].ToString()] = null;
+				i = i + 1;
+			}
+			return new z_bw_z.z_cl_z();
+		}
+
+		public override void z_bi_z (System.Object g)
+		{
+			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
+			w.z_cd_z("ArrayList args = new ArrayList();");
+			System.String[] entries = names;
+			for (int j = 0; j < entries.Length; j = j + 1) 
+			{
+				System.String y = entries[j];
+				w.z_cc_z("   args.Add(");
+				w.z_cd_z(("\"" + y + "\""));
+				w.z_cd_z(");");
+			}
+			w.z_cd_z("return new z_jr_z(args);");
+		}
+
+	} // end of z_jr_z
+	/// <summary>
+	/// Message box node: the first argument is the text, an optional second the caption; extra
+	/// arguments are ignored.
+	/// </summary>
+	public class z_js_z : z_bw_z.z_cb_z
+	{
+		private z_bw_z.z_cb_z[] arguments ;
+
+		public z_js_z (System.Collections.ArrayList args) 
+		{
+			arguments = new z_bw_z.z_cb_z[args.Count];
+			int i = 0;
+			while (i < arguments.Length) 
+			{
+				arguments[i] = ((z_bw_z.z_cb_z)(args[i]));
+				i = i + 1;
+			}
+		}
+
+		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		{
+			// Needs at least one argument, otherwise indexing throws.
+			System.String msg = arguments[0].z_cu_z(scope).ToString();
+			if (arguments.Length > 1) 
+			{
+				System.Windows.Forms.MessageBox.Show(msg, arguments[1].z_cu_z(scope).ToString());
+			}
+			else 
+			{
+				System.Windows.Forms.MessageBox.Show(msg);
+			}
+			return new z_bw_z.z_cl_z();
+		}
+
+		public override void z_bi_z (System.Object g)
+		{
+			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
+			w.z_cd_z("ArrayList args = new ArrayList();");
+			z_bw_z.z_cb_z[] entries = arguments;
+			for (int j = 0; j < entries.Length; j = j + 1) 
+			{
+				z_bw_z.z_cb_z y = entries[j];
+				w.z_cc_z("   args.Add(");
+				w.z_cc_z(w.z_bs_z(((z_bz_z.z_bg_z)(y))));
+				w.z_cd_z(");");
+			}
+			w.z_cd_z("return new z_js_z(args);");
+		}
+
+	} // end of z_js_z
+	/// <summary>
+	/// Tries a known control name first and falls back to z_jx_z.z_jy_z only when z_jw_z gives
+	/// something whose z_do_z is false.
+	/// </summary>
+	public class z_jt_z : z_bw_z.z_cb_z
+	{
+		private System.String className ;
+
+		public z_jt_z (System.String cls) 
+		{
+			className = cls;
+		}
+
+		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		{
+			z_bw_z.z_cb_z obj = z_bw_z.z_jv_z.z_jw_z(className);
+			if (obj.z_do_z()) 
+			{
+				return obj;
+			}
+			return z_bw_z.z_jx_z.z_jy_z(className);
+		}
+
+		public override void z_bi_z (System.Object g)
+		{
+			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
+			w.z_cd_z("string cls = \"" + className + "\";");
+			w.z_cd_z("return new z_jt_z(cls);");
+		}
+
+	} // end of z_jt_z
+} // end of z_bv_z

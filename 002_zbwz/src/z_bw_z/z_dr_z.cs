@@ -1,0 +1,75 @@
+using System;
+using System.Windows.Forms;
+
+namespace z_bw_z {
+///<summary>
+/// Handler acts as bridge with C# event mechanism looping.
+///</summary>
+public class z_dr_z : z_cb_z
+{
+//instance variables
+	private Control control;
+	private string eventName; // semantic event name
+	private string funcName; // function name to call
+
+	z_g_z.z_ce_z handlerScope;
+
+//ctors
+	public z_dr_z(z_g_z.z_ce_z scope, Control control, string eventname, string funcname)
+	{
+		this.control = control;
+		// Event and function names are lowercased so lookup does not depend on the script's
+		// casing.
+		eventName = eventname.ToLower();
+		funcName = funcname.ToLower();
+
+		handlerScope = scope;
+
+		//listen to events here
+		if (this.control is Button) {
+			ListenButton();
+		} else if(this.control is z_dn_z.z_ku_z){
+			ListenForm();
+		}
+	}
+
+//operations
+	private void ListenButton() {
+		Button comp = (Button)control;
+		switch(eventName){
+			case "click":  comp.Click += new System.EventHandler(OnEvent); break;
+		}
+	}
+
+	private void ListenForm() {
+		z_dn_z.z_ku_z comp = (z_dn_z.z_ku_z)control;
+		switch(eventName){
+			case "activated": comp.Activated += new System.EventHandler(OnEvent); break;
+			case "load":   	  comp.Load += new System.EventHandler(OnEvent);      break;
+			case "resize":    comp.Resize += new System.EventHandler(OnEvent); break;
+		}
+	}
+
+	private void OnEvent(object sender, EventArgs e) {
+		CallFunction(new z_cb_z[] {});
+	}
+
+	/// <summary>
+	/// The function is looked up by name when each event fires, so a redefinition after the handler
+	/// was made still takes effect.
+	/// </summary>
+	private void CallFunction(z_cb_z[] args) {
+		z_cb_z fun = z_g_z.z_jk_z.z_jl_z(funcName);
+		fun.z_cu_z(handlerScope, args);
+	}
+
+//attribs
+	public override string ToString() {
+		return "<handler " + eventName + " " + funcName + ">";
+	}
+
+	public override string z_gd_z() { 
+		return "Handler"; 
+	}
+}
+}

@@ -1,0 +1,56 @@
+using System;
+
+
+namespace z_bw_z{
+///<summary>Represents the boolean false value.</summary>
+public class z_fc_z: z_cb_z
+{    
+//ctors
+	public z_fc_z()
+	{
+	}
+
+	public override object z_dp_z() { 
+		return false; 
+	}
+
+	/// <summary>
+	/// Reports this as a boolean, the same as the true value does.
+	/// </summary>
+	public override bool z_ke_z() { 
+		return true; 
+	}
+
+// TESTING
+
+	public override bool z_kt_z() {
+		return true;
+	}
+
+	public override bool z_ez_z() { 
+		return false; 
+	}
+
+// APPEARANCE
+
+	public override string ToString() {
+		return "False";
+	}
+
+	public override string z_gd_z() { 
+		return "Boolean"; 
+	}
+   
+	
+	/// <summary>
+	/// Emits the body of a factory that rebuilds this value; only a parameterless constructor is
+	/// needed since false carries no state.
+	/// </summary>
+	public override void z_bi_z(object g){
+		
+	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
+	gen.z_cd_z("return new z_fc_z();");
+	}
+	
+}
+}

@@ -1,0 +1,196 @@
+using System;
+
+using System.Collections;
+using System.Reflection;
+
+namespace z_bw_z {
+/// <summary>Represents a mapfun.</summary>
+public class z_lv_z: z_cb_z {
+//notes
+	/*
+	This class looks for a method in C# and prepares it for execution later.
+
+	The format of 'mapfun' is:
+	   class/method/paramtype1/paramtype2/...
+	Use fully-qualified names when specifying the class and the parameter types.
+	*/
+
+//instance variables
+	private const int KindInvalid = 0;
+	private const int KindConstructor = 1;
+	private const int KindStatic = 2;
+	private const int KindInstance = 3;
+	private string mapName;
+	private string[] argNames;
+	private string[] mapArgs;
+	private System.Reflection.MethodBase method;
+	private object[] callArgs;
+	private int kind;
+	private int argOffset;
+
+//ctors
+	public z_lv_z( string name, ArrayList arglist, ArrayList maplist ) {
+		int paramsLength = 0;
+		
+		mapName = name;
+		
+		argNames = new string[ arglist.Count ];
+		for (int i = 0; i < arglist.Count; i++) {
+			argNames[i] = arglist[i].ToString();
+		}
+
+		mapArgs = new string[ maplist.Count ];
+		for (int i = 0; i < maplist.Count; i++) {
+			mapArgs[i] = maplist[i].ToString();
+		}
+
+		method = z_me_z( mapArgs );
+
+		if( method != null ) paramsLength = method.GetParameters().Length;
+
+		callArgs = new object[ paramsLength ];
+
+		if( method == null ) {
+			//invalid mapfun
+			kind = KindInvalid;
+			argOffset = 0;
+		} else if( method.IsConstructor ) {
+			kind = KindConstructor;
+			argOffset = 0;
+		} else if( method.IsStatic ) {
+			kind = KindStatic;
+			argOffset = 0;
+		} else {
+			kind = KindInstance;
+			// For an instance method, the first script argument is the target object, so the real
+			// parameters start at index 1.
+			argOffset = 1;
+		}
+
+		//By registering to this list, all mapfuns can look for their method instance
+		z_g_z.z_jk_z.z_mf_z(this);
+	}
+
+
+//operations
+
+	public override z_cb_z z_cu_z(z_g_z.z_ce_z scope, z_cb_z[] args) {//@ run-time context
+		// A shared callArgs buffer is reused on each call and cleared afterwards, so calls on one
+		// mapfun must not overlap.
+		object jobj = null;
+
+		for (int i = 0; i < callArgs.Length; i++) {
+			// Throws IndexOutOfRangeException if fewer script arguments are passed than the method
+			// needs.
+			callArgs[i] = args[argOffset + i].z_dp_z();
+		}
+			
+		switch( kind ) {
+			case 0:	return new z_cl_z(); // invalid mapfun
+			case 1:	jobj = ((System.Reflection.ConstructorInfo)method).Invoke(callArgs); break; // constructor
+			case 2:	jobj = method.Invoke((object)null, callArgs); break; // static method
+			case 3: jobj = method.Invoke(args[0].z_dp_z(), callArgs); break; // instance method
+		}
+		z_cb_z result = z_cb_z.z_dl_z(jobj);
+
+		for (int i = 0; i < callArgs.Length; i++) {
+			callArgs[i] = null;
+		}
+		
+		return result;
+	}
+
+	/// <summary>
+	/// Resolves a list laid out as class, method, then parameter type names, optionally preceded by
+	/// an Assembly; ".ctor" selects a constructor.
+	/// </summary>
+	internal static System.Reflection.MethodBase z_me_z(object[] args) {
+		System.Reflection.Assembly assembly = null;
+		int idx;
+		
+		if (args[0] is System.Reflection.Assembly) {
+			assembly = (System.Reflection.Assembly) args[0];
+			idx = 3;
+		} else {
+			idx = 2;
+		}
+		
+		string className = args[idx-2].ToString();
+		string methodName = args[idx-1].ToString();
+		
+		System.Type clz = z_mg_z(assembly, className);
+
+		if (clz == null) return null;
+		
+		// A parameter type that cannot be found becomes null, and GetMethod then throws
+		// ArgumentNullException.
+		System.Type[] parms = new System.Type[args.Length - idx];
+		for (int i=idx;i<args.Length;i++) {
+			parms[i-idx] = z_mg_z(assembly, args[i].ToString());
+		}
+		
+		System.Reflection.MethodBase result = (methodName == ".ctor" ? 
+			 (System.Reflection.MethodBase) clz.GetConstructor(parms)
+			 : (System.Reflection.MethodBase) clz.GetMethod(methodName, parms));
+		
+		return result;
+	}
+	
+	internal static Type z_mg_z(string className) {
+		return z_mg_z(null, className);
+	}
+	
+	internal static Type z_mg_z(Assembly a, string className) {
+		System.Type result = null;
+		
+		if (a != null) {
+			result = a.GetType(className);
+		} else {
+			// Without an assembly, the first loaded assembly that knows the name wins.
+			foreach (Assembly asm in AppDomain.CurrentDomain.GetAssemblies()) {
+				result = asm.GetType(className);
+
+				if (result != null) break;
+			}
+		}
+		
+		return result;
+	}
+
+//testing
+
+	public override bool z_cx_z() {
+		return true;
+	}
+
+//attribs
+	public override string z_cy_z() {
+		return mapName;
+	}
+   
+	public override string z_gd_z() { 
+		return "Mapfun"; 
+	}
+	
+	public override void z_bi_z(object g){
+		
+	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
+	gen.z_cd_z("string name = \"" + mapName + "\";");
+	gen.z_cd_z("ArrayList args = new ArrayList();");
+	foreach(string arg in argNames){
+		gen.z_cc_z("   args.Add(");
+		gen.z_cd_z("\"" + arg + "\"");
+		gen.z_cd_z(");");
+		
+	}
+	gen.z_cd_z("ArrayList mapargs = new ArrayList();");
+	foreach(string mparg in mapArgs){
+		gen.z_cc_z("   mapargs.Add(");
+		gen.z_cd_z("\"" + mparg + "\"");
+		gen.z_cd_z(");");
+		
+	}
+	gen.z_cd_z("return new z_lv_z(name, args, mapargs);");
+	}
+}
+}

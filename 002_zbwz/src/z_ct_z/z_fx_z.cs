@@ -1,0 +1,47 @@
+using z_bw_z;
+using z_g_z;
+
+namespace z_ct_z {
+    /// <summary>
+    /// Built-in "encodephp": turns a value into PHP literal source text.
+    /// </summary>
+    public class z_fx_z : z_cb_z {
+      public z_fx_z() { }
+      public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
+        object expr = args[0].z_dp_z();
+        string ret  = EncodeValue(expr);
+        return new z_dh_z(ret);
+      }
+      public override bool z_cw_z() { return true; }
+
+      public override bool z_cx_z() { return true; }
+
+      public override string z_cy_z() { return "encodephp"; }
+
+      /// <summary>
+      /// Handles ints, decimals, strings, booleans and nested arrays; any other type becomes
+      /// "null".
+      /// </summary>
+      private string EncodeValue(object anObject) {
+        if ((anObject is int) || (anObject is decimal)) {
+          return anObject.ToString();
+        } else if (anObject is string) {
+          // Quotes inside the string are not escaped, so a value holding ' ends the literal early.
+          return "'" + anObject.ToString() + "'";
+        } else if (anObject is bool) {
+          return ((bool) anObject) ? "true" : "false";
+        } else if (anObject is object[]) {
+          string ret   = "array(";
+          object[] arr = (object[]) anObject;
+          for (int i = 0; i < arr.Length; i++) {
+            ret += EncodeValue(arr[i]);
+            // Comma-separate every element except the last, so [1,"a"] gives "array(1, 'a')".
+            if (i < arr.Length - 1) ret += ", ";
+          }
+          ret += ")";
+          return ret;
+        }
+        return "null";
+      }
+   }
+}
