@@ -100,7 +100,7 @@ namespace DotBasicCompiler
          m_writer.WriteLine("public void Run() {");
          // Queuing the root block here makes it Init_0, the first sub written.
          m_writer.WriteLine("z_bx_z block = (z_bx_z)" + AddSub(block) + ";");
-         m_writer.WriteLine("m_runtime.z_by_z(block);");
+         m_writer.WriteLine("m_runtime.EvalBlock(block);");
          m_writer.WriteLine("}");
       }
 

@@ -7,6 +7,7 @@ using z_m_z;
 using z_g_z;
 using z_bw_z;
 using antlr;
+using DotBasic.Runtime;
 
 namespace DotBasicRuntime {
 	/// <summary>
@@ -30,7 +31,7 @@ namespace DotBasicRuntime {
 		/// with a null sender.
 		/// </summary>
 		public static event ParserEventHandler ParserEvent;
-		public delegate void RuntimeEventHandler(object sender, z_aw_z dummy);
+		public delegate void RuntimeEventHandler(object sender, z_av_z dummy);
 		public static event RuntimeEventHandler RuntimeEvent;
 
 		z_ce_z m_context;
@@ -47,17 +48,17 @@ namespace DotBasicRuntime {
 		}
 
 		/// <summary>
-		/// Returns null if parsing fails or z_cj_z throws. The error goes to the message writer and
+		/// Returns null if parsing fails or AsyncInterpret throws. The error goes to the message writer and
 		/// is raised as code 3.
 		/// </summary>
-		public z_j_z EvalOnNewThread(string text, TextWriter writer) {
+		public Engine EvalOnNewThread(string text, TextWriter writer) {
 			System.Collections.ArrayList tree = Parse(text);
 			if (tree==null) return null;
 
-			z_j_z parser = new z_j_z(new z_bx_z(tree), m_context);
+			Engine parser = new Engine(new z_bx_z(tree), m_context);
 
 			try {
-				parser.z_cj_z(writer);
+				parser.AsyncInterpret(writer);
 
 			} catch (Exception e) {
                 m_context.z_f_z.WriteLine(e.ToString());
@@ -75,13 +76,13 @@ namespace DotBasicRuntime {
 			// z_cb_z back.
 			if (tree==null) return new z_cl_z();
 
-			z_j_z parser = new z_j_z(new z_bx_z(tree), m_context);
-			return parser.z_by_z();
+			Engine parser = new Engine(new z_bx_z(tree), m_context);
+			return parser.GetResult();
 		}
 
 		public void EvalBlock(z_bx_z block) {
-			z_j_z parser = new z_j_z(block, m_context);
-			parser.z_by_z();
+			Engine parser = new Engine(block, m_context);
+			parser.GetResult();
 		}
 
 		/// <summary>
@@ -95,11 +96,11 @@ namespace DotBasicRuntime {
 			// with two.
 			System.IO.TextReader reader = new System.IO.StringReader(s + "\n");
 			
-			z_m_z.z_y_z lex = new z_m_z.z_y_z(reader);
-			z_m_z.z_cm_z parser = new z_m_z.z_cm_z(lex);
+			BasicLexer lex = new BasicLexer(reader);
+			DotBasic.DotBasicParser parser = new DotBasic.DotBasicParser(lex);
 
 			try {
-				parser.z_cn_z();
+				parser.module();
 			} catch (Exception e) {
 				FireParserEvent(ParserEventType_1, e.ToString());
 				m_context.z_f_z.WriteLine(e.ToString());
@@ -114,10 +115,10 @@ namespace DotBasicRuntime {
 				return null;
 			}
 
-			z_m_z.z_co_z b = new z_m_z.z_co_z();
+			z_m_z.CodeTreeWalker b = new z_m_z.CodeTreeWalker();
 
 			try {
-				return b.z_cn_z(tree, new z_cp_z());
+				return b.statementList(tree, new z_cp_z());
 			} catch (Exception e) {
 				FireParserEvent(ParserEventType_3, e.ToString());
 				m_context.z_f_z.WriteLine(e.ToString());
@@ -137,7 +138,7 @@ namespace DotBasicRuntime {
 
 		public static void FireRuntimeEvent(int code, string val) {
 			if (RuntimeEvent != null) {
-				z_aw_z e = new z_aw_z(code, val);
+				z_av_z e = new z_av_z(code, val);
 				RuntimeEvent(null, e);
 			}
 		}

@@ -1,6 +1,5 @@
 using System;
 
-using z_h_z;
 namespace z_bt_z
 {
 	/// <summary>
@@ -35,17 +34,17 @@ namespace z_bt_z
 		}
 
 		/// <summary>
-		/// Writes C# source that rebuilds this node: each child is emitted through z_bs_z into a
+		/// Writes C# source that rebuilds this node: each child is emitted through AddSub into a
 		/// local, then the constructor is called with them in the same lhs, rhs order.
 		/// </summary>
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_iq_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_iq_z(lhs, rhs);");
 		}
 
 	} // end of z_iq_z
@@ -72,14 +71,14 @@ namespace z_bt_z
 			return left.z_cu_z(scope).z_is_z(right.z_cu_z(scope));
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_ir_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_ir_z(lhs, rhs);");
 		}
 
 	} // end of z_ir_z
@@ -109,14 +108,14 @@ namespace z_bt_z
 			return new z_bw_z.z_fc_z();
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_it_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_it_z(lhs, rhs);");
 		}
 
 	} // end of z_it_z
@@ -141,14 +140,14 @@ namespace z_bt_z
 			return left.z_cu_z(scope).z_iv_z(right.z_cu_z(scope));
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_iu_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_iu_z(lhs, rhs);");
 		}
 
 	} // end of z_iu_z
@@ -172,14 +171,14 @@ namespace z_bt_z
 			return left.z_cu_z(scope).z_ix_z(right.z_cu_z(scope));
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_iw_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_iw_z(lhs, rhs);");
 		}
 
 	} // end of z_iw_z
@@ -203,14 +202,14 @@ namespace z_bt_z
 			return left.z_cu_z(scope).z_hb_z(right.z_cu_z(scope));
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_iy_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_iy_z(lhs, rhs);");
 		}
 
 	} // end of z_iy_z
@@ -234,14 +233,14 @@ namespace z_bt_z
 			return left.z_cu_z(scope).z_ja_z(right.z_cu_z(scope));
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_jz_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_jz_z(lhs, rhs);");
 		}
 
 	} // end of z_jz_z
@@ -265,14 +264,14 @@ namespace z_bt_z
 			return left.z_cu_z(scope).z_jc_z(right.z_cu_z(scope));
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_jb_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_jb_z(lhs, rhs);");
 		}
 
 	} // end of z_jb_z
@@ -304,14 +303,14 @@ namespace z_bt_z
 			return new z_bw_z.z_fc_z();
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_jd_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_jd_z(lhs, rhs);");
 		}
 
 	} // end of z_jd_z
@@ -342,14 +341,14 @@ namespace z_bt_z
 			return new z_bw_z.z_fc_z();
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_je_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_je_z(lhs, rhs);");
 		}
 
 	} // end of z_je_z

@@ -1,5 +1,5 @@
 using z_bw_z;
-using z_bz_z;
+using DotBasicCompiler;
 
 namespace z_bt_z {
    /// <summary>
@@ -17,12 +17,12 @@ namespace z_bt_z {
          return this.lhs.z_cu_z(scope).z_ie_z(this.rhs.z_cu_z(scope));
       }
 
-      public override void z_bi_z(object g) {
-         ((z_ba_z)g).z_cc_z("z_cb_z lhs = ");
-         ((z_ba_z)g).z_cd_z(((z_ba_z)g).z_bs_z(lhs) + ";");
-         ((z_ba_z)g).z_cc_z("z_cb_z rhs = ");
-         ((z_ba_z)g).z_cd_z(((z_ba_z)g).z_bs_z(rhs) + ";");
-         ((z_ba_z)g).z_cd_z("return new z_id_z(lhs, rhs);");
+      public override void Generate(object g) {
+         ((CodeGenerator)g).Write("z_cb_z lhs = ");
+         ((CodeGenerator)g).WriteLine(((CodeGenerator)g).AddSub(lhs) + ";");
+         ((CodeGenerator)g).Write("z_cb_z rhs = ");
+         ((CodeGenerator)g).WriteLine(((CodeGenerator)g).AddSub(rhs) + ";");
+         ((CodeGenerator)g).WriteLine("return new z_id_z(lhs, rhs);");
       }
    }
 }

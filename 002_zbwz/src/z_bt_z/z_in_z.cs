@@ -1,5 +1,5 @@
 using z_bw_z;
-using z_bz_z;
+using DotBasicCompiler;
 
 namespace z_bt_z {
    /// <summary>
@@ -15,10 +15,10 @@ namespace z_bt_z {
          return this.operand.z_cu_z(scope).z_ip_z();
       }
 
-      public override void z_bi_z(object g) {
-         ((z_ba_z)g).z_cc_z("z_cb_z val = ");
-         ((z_ba_z)g).z_cd_z(((z_ba_z)g).z_bs_z(operand) + ";");
-         ((z_ba_z)g).z_cd_z("return new z_in_z(val);");
+      public override void Generate(object g) {
+         ((CodeGenerator)g).Write("z_cb_z val = ");
+         ((CodeGenerator)g).WriteLine(((CodeGenerator)g).AddSub(operand) + ";");
+         ((CodeGenerator)g).WriteLine("return new z_in_z(val);");
       }
    }
 }

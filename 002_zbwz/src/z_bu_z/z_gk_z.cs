@@ -2,7 +2,7 @@ using System;
 
 using z_bw_z;
 using z_g_z;
-using z_bz_z;
+using DotBasicCompiler;
 
 namespace z_bu_z {
    /// <summary>
@@ -41,9 +41,9 @@ namespace z_bu_z {
         return new z_cl_z();
       }
 
-      public override void z_bi_z(object g) {
-        ((z_ba_z)g).z_cd_z("string id = \"" + keyword + "\";");
-        ((z_ba_z)g).z_cd_z("return new z_gk_z(id);");
+      public override void Generate(object g) {
+        ((CodeGenerator)g).WriteLine("string id = \"" + keyword + "\";");
+        ((CodeGenerator)g).WriteLine("return new z_gk_z(id);");
       }
    }
 }

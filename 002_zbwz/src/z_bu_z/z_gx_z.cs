@@ -1,6 +1,6 @@
 using z_bw_z;
 using z_g_z;
-using z_bz_z;
+using DotBasicCompiler;
 
 namespace z_bu_z {
    /// <summary>
@@ -47,13 +47,13 @@ namespace z_bu_z {
         return new z_cl_z();
       }
 
-      public override void z_bi_z(object g) {
-        ((z_ba_z)g).z_cd_z("string index = \"" + indexName + "\";");
-        ((z_ba_z)g).z_cd_z("z_cb_z limit = " + ((z_ba_z)g).z_bs_z(limitExpr) + ";");
-        ((z_ba_z)g).z_cd_z("z_cb_z start = " + ((z_ba_z)g).z_bs_z(startExpr) + ";");
-        ((z_ba_z)g).z_cd_z("z_cb_z step = " + ((z_ba_z)g).z_bs_z(stepExpr) + ";");
-        ((z_ba_z)g).z_cd_z("z_bx_z block = (z_bx_z)" + ((z_ba_z)g).z_bs_z(block) + ";");
-        ((z_ba_z)g).z_cd_z("return new z_gx_z(index, start, limit, step, block);");
+      public override void Generate(object g) {
+        ((CodeGenerator)g).WriteLine("string index = \"" + indexName + "\";");
+        ((CodeGenerator)g).WriteLine("z_cb_z limit = " + ((CodeGenerator)g).AddSub(limitExpr) + ";");
+        ((CodeGenerator)g).WriteLine("z_cb_z start = " + ((CodeGenerator)g).AddSub(startExpr) + ";");
+        ((CodeGenerator)g).WriteLine("z_cb_z step = " + ((CodeGenerator)g).AddSub(stepExpr) + ";");
+        ((CodeGenerator)g).WriteLine("z_bx_z block = (z_bx_z)" + ((CodeGenerator)g).AddSub(block) + ";");
+        ((CodeGenerator)g).WriteLine("return new z_gx_z(index, start, limit, step, block);");
       }
    }
 }

@@ -1,6 +1,6 @@
 using z_bw_z;
 using z_g_z;
-using z_bz_z;
+using DotBasicCompiler;
 
 namespace z_bu_z {
    /// <summary>
@@ -36,9 +36,9 @@ namespace z_bu_z {
 
       public override bool z_hi_z() { return true; }
 
-      public override void z_bi_z(object g) {
-        ((z_ba_z)g).z_cd_z("string target = \"" + this.target + "\";");
-        ((z_ba_z)g).z_cd_z("return new z_hc_z(target);");
+      public override void Generate(object g) {
+        ((CodeGenerator)g).WriteLine("string target = \"" + this.target + "\";");
+        ((CodeGenerator)g).WriteLine("return new z_hc_z(target);");
       }
    }
 }

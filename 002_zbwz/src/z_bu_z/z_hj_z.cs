@@ -2,7 +2,7 @@ using System.Collections;
 
 using z_bw_z;
 using z_g_z;
-using z_bz_z;
+using DotBasicCompiler;
 
 namespace z_bu_z {
    /// <summary>
@@ -51,25 +51,25 @@ namespace z_bu_z {
         return new z_cl_z();
       }
 
-      public override void z_bi_z(object g) {
-        ((z_ba_z)g).z_cd_z("ArrayList condlist = new ArrayList();");
+      public override void Generate(object g) {
+        ((CodeGenerator)g).WriteLine("ArrayList condlist = new ArrayList();");
         // Emits code that rebuilds the elseif lists in the same order, keeping each condition
         // paired with its block.
         foreach (z_cb_z f in this.elseIfConditions) {
-          ((z_ba_z)g).z_cc_z("   condlist.Add(" );
-          ((z_ba_z)g).z_cc_z(((z_ba_z)g).z_bs_z(f) );
-          ((z_ba_z)g).z_cd_z(");" );
+          ((CodeGenerator)g).Write("   condlist.Add(" );
+          ((CodeGenerator)g).Write(((CodeGenerator)g).AddSub(f) );
+          ((CodeGenerator)g).WriteLine(");" );
         }
-        ((z_ba_z)g).z_cd_z("ArrayList blocklist = new ArrayList();");
+        ((CodeGenerator)g).WriteLine("ArrayList blocklist = new ArrayList();");
         foreach (z_bx_z f in this.elseIfBlocks) {
-          ((z_ba_z)g).z_cc_z("   blocklist.Add(" );
-          ((z_ba_z)g).z_cc_z(((z_ba_z)g).z_bs_z(f) );
-          ((z_ba_z)g).z_cd_z(");" );
+          ((CodeGenerator)g).Write("   blocklist.Add(" );
+          ((CodeGenerator)g).Write(((CodeGenerator)g).AddSub(f) );
+          ((CodeGenerator)g).WriteLine(");" );
         }
-        ((z_ba_z)g).z_cd_z("z_cb_z cond = " + ((z_ba_z)g).z_bs_z(condition) + ";");
-        ((z_ba_z)g).z_cd_z("z_bx_z then_block = (z_bx_z)" + ((z_ba_z)g).z_bs_z(thenBlock) + ";");
-        ((z_ba_z)g).z_cd_z("z_bx_z else_block = (z_bx_z)" + ((z_ba_z)g).z_bs_z(elseBlock) + ";");
-        ((z_ba_z)g).z_cd_z("return new z_hj_z(cond, then_block, condlist, blocklist, else_block);");
+        ((CodeGenerator)g).WriteLine("z_cb_z cond = " + ((CodeGenerator)g).AddSub(condition) + ";");
+        ((CodeGenerator)g).WriteLine("z_bx_z then_block = (z_bx_z)" + ((CodeGenerator)g).AddSub(thenBlock) + ";");
+        ((CodeGenerator)g).WriteLine("z_bx_z else_block = (z_bx_z)" + ((CodeGenerator)g).AddSub(elseBlock) + ";");
+        ((CodeGenerator)g).WriteLine("return new z_hj_z(cond, then_block, condlist, blocklist, else_block);");
       }
    }
 }

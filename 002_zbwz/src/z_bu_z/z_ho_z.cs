@@ -2,7 +2,7 @@ using System;
 
 using z_bw_z;
 using z_g_z;
-using z_bz_z;
+using DotBasicCompiler;
 
 namespace z_bu_z {
    /// <summary>
@@ -25,9 +25,9 @@ namespace z_bu_z {
 
       public string z_hr_z() { return labelName; }
 
-      public override void z_bi_z(object g) {
-        ((z_ba_z)g).z_cd_z("string name = \"" + labelName + "\";");
-        ((z_ba_z)g).z_cd_z("return new z_ho_z(name);");
+      public override void Generate(object g) {
+        ((CodeGenerator)g).WriteLine("string name = \"" + labelName + "\";");
+        ((CodeGenerator)g).WriteLine("return new z_ho_z(name);");
       }
    }
 }

@@ -1,6 +1,6 @@
 using z_bw_z;
 using z_g_z;
-using z_bz_z;
+using DotBasicCompiler;
 
 namespace z_bu_z {
    /// <summary>
@@ -13,8 +13,8 @@ namespace z_bu_z {
         return new z_cl_z();
       }
 
-      public override void z_bi_z(object g) {
-        ((z_ba_z)g).z_cd_z("return new z_hs_z();");
+      public override void Generate(object g) {
+        ((CodeGenerator)g).WriteLine("return new z_hs_z();");
       }
    }
 }

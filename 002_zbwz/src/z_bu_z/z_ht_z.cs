@@ -3,7 +3,7 @@ using System.Collections;
 
 using z_bw_z;
 using z_g_z;
-using z_bz_z;
+using DotBasicCompiler;
 
 namespace z_bu_z {
    /// <summary>
@@ -58,6 +58,25 @@ namespace z_bu_z {
         if (! didMatch)
           elseBlock.z_cu_z(scope);
         return new z_cl_z();
+      }
+
+      public override void Generate(object g) {
+        // Each rule's body goes in as one statement, its already built block; the else block
+        // likewise.
+        ((CodeGenerator)g).WriteLine("ArrayList rules = new ArrayList();");
+        for (int i=0; i<ruleMatches.Length; i++) {
+          ((CodeGenerator)g).WriteLine("ArrayList matches" + i + " = new ArrayList();");
+          foreach (z_cb_z m in ruleMatches[i]) {
+            ((CodeGenerator)g).WriteLine("   matches" + i + ".Add(" + ((CodeGenerator)g).AddSub(m) + ");");
+          }
+          ((CodeGenerator)g).WriteLine("ArrayList body" + i + " = new ArrayList();");
+          ((CodeGenerator)g).WriteLine("   body" + i + ".Add(" + ((CodeGenerator)g).AddSub(ruleBlocks[i]) + ");");
+          ((CodeGenerator)g).WriteLine("rules.Add(new object[] { matches" + i + ", body" + i + " });");
+        }
+        ((CodeGenerator)g).WriteLine("ArrayList else_stmts = new ArrayList();");
+        ((CodeGenerator)g).WriteLine("   else_stmts.Add(" + ((CodeGenerator)g).AddSub(elseBlock) + ");");
+        ((CodeGenerator)g).WriteLine("z_cb_z selector = " + ((CodeGenerator)g).AddSub(selector) + ";");
+        ((CodeGenerator)g).WriteLine("return new z_ht_z(selector, rules, else_stmts);");
       }
    }
 }

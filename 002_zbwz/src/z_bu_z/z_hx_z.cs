@@ -1,6 +1,6 @@
 using z_bw_z;
 using z_g_z;
-using z_bz_z;
+using DotBasicCompiler;
 
 namespace z_bu_z {
    /// <summary>
@@ -27,10 +27,10 @@ namespace z_bu_z {
         return new z_cl_z();
       }
 
-      public override void z_bi_z(object g) {
-        ((z_ba_z)g).z_cd_z("z_cb_z cond = " + ((z_ba_z)g).z_bs_z(condition) + ";");
-        ((z_ba_z)g).z_cd_z("z_bx_z block = (z_bx_z)" + ((z_ba_z)g).z_bs_z(block) + ";");
-        ((z_ba_z)g).z_cd_z("return new z_hx_z(cond, block);");
+      public override void Generate(object g) {
+        ((CodeGenerator)g).WriteLine("z_cb_z cond = " + ((CodeGenerator)g).AddSub(condition) + ";");
+        ((CodeGenerator)g).WriteLine("z_bx_z block = (z_bx_z)" + ((CodeGenerator)g).AddSub(block) + ";");
+        ((CodeGenerator)g).WriteLine("return new z_hx_z(cond, block);");
       }
    }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using z_h_z;
 namespace z_bv_z
 {
 	/// <summary>
@@ -46,21 +45,21 @@ namespace z_bv_z
 			return obj;
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cd_z("ArrayList lhs = new ArrayList();");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.WriteLine("ArrayList lhs = new ArrayList();");
 			z_bw_z.z_cb_z[] entries = targets;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
 				z_bw_z.z_cb_z y = entries[j];
-				w.z_cc_z("   lhs.Add(");
-				w.z_cc_z(w.z_bs_z(((z_bz_z.z_bg_z)(y))));
-				w.z_cd_z(");");
+				w.Write("   lhs.Add(");
+				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
+				w.WriteLine(");");
 			}
-			w.z_cc_z("z_cb_z val = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(value))) + ";")));
-			w.z_cd_z("return new z_jf_z(lhs, val);");
+			w.Write("z_cb_z val = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(value))) + ";")));
+			w.WriteLine("return new z_jf_z(lhs, val);");
 		}
 
 	} // end of z_jf_z
@@ -102,22 +101,22 @@ namespace z_bv_z
 			return obj.z_cu_z(scope, args);
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			// The name is written between quotes with no escaping, so a name holding a quote or
 			// backslash yields source that does not compile.
-			w.z_cd_z("string fname = \"" + functionName + "\";");
-			w.z_cd_z("ArrayList args = new ArrayList();");
+			w.WriteLine("string fname = \"" + functionName + "\";");
+			w.WriteLine("ArrayList args = new ArrayList();");
 			z_bw_z.z_cb_z[] entries = arguments;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
 				z_bw_z.z_cb_z y = entries[j];
-				w.z_cc_z("   args.Add(");
-				w.z_cc_z(w.z_bs_z(((z_bz_z.z_bg_z)(y))));
-				w.z_cd_z(");");
+				w.Write("   args.Add(");
+				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
+				w.WriteLine(");");
 			}
-			w.z_cd_z("return new z_jh_z(fname, args);");
+			w.WriteLine("return new z_jh_z(fname, args);");
 		}
 
 		public override System.String ToString () 
@@ -147,14 +146,14 @@ namespace z_bv_z
 			return new z_bw_z.z_dh_z(left.z_cu_z(scope).ToString() + right.z_cu_z(scope).ToString());
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cc_z("z_cb_z lhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(left))) + ";")));
-			w.z_cc_z("z_cb_z rhs = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(right))) + ";")));
-			w.z_cd_z("return new z_jm_z(lhs, rhs);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.Write("z_cb_z lhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.Write("z_cb_z rhs = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine("return new z_jm_z(lhs, rhs);");
 		}
 
 	} // end of z_jm_z
@@ -180,13 +179,13 @@ namespace z_bv_z
 			return new z_bw_z.z_cl_z();
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cd_z("string id = \"" + identifier + "\";");
-			w.z_cc_z("z_cb_z expr = ");
-			w.z_cd_z(((w.z_bs_z(((z_bz_z.z_bg_z)(expression))) + ";")));
-			w.z_cd_z("return new z_jn_z(id, expr);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.WriteLine("string id = \"" + identifier + "\";");
+			w.Write("z_cb_z expr = ");
+			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(expression))) + ";")));
+			w.WriteLine("return new z_jn_z(id, expr);");
 		}
 
 	} // end of z_jn_z
@@ -227,19 +226,19 @@ namespace z_bv_z
 			return new z_bw_z.z_cl_z();
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cd_z("ArrayList args = new ArrayList();");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.WriteLine("ArrayList args = new ArrayList();");
 			System.String[] entries = names;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
 				System.String y = entries[j];
-				w.z_cc_z("   args.Add(");
-				w.z_cd_z(("\"" + y + "\""));
-				w.z_cd_z(");");
+				w.Write("   args.Add(");
+				w.WriteLine(("\"" + y + "\""));
+				w.WriteLine(");");
 			}
-			w.z_cd_z("return new z_jp_z(args);");
+			w.WriteLine("return new z_jp_z(args);");
 		}
 
 	} // end of z_jp_z
@@ -273,19 +272,19 @@ namespace z_bv_z
 			return new z_bw_z.z_cl_z();
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cd_z("ArrayList args = new ArrayList();");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.WriteLine("ArrayList args = new ArrayList();");
 			System.String[] entries = names;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
 				System.String y = entries[j];
-				w.z_cc_z("   args.Add(");
-				w.z_cd_z(("\"" + y + "\""));
-				w.z_cd_z(");");
+				w.Write("   args.Add(");
+				w.WriteLine(("\"" + y + "\""));
+				w.WriteLine(");");
 			}
-			w.z_cd_z("return new z_jr_z(args);");
+			w.WriteLine("return new z_jr_z(args);");
 		}
 
 	} // end of z_jr_z
@@ -323,19 +322,19 @@ namespace z_bv_z
 			return new z_bw_z.z_cl_z();
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cd_z("ArrayList args = new ArrayList();");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.WriteLine("ArrayList args = new ArrayList();");
 			z_bw_z.z_cb_z[] entries = arguments;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
 				z_bw_z.z_cb_z y = entries[j];
-				w.z_cc_z("   args.Add(");
-				w.z_cc_z(w.z_bs_z(((z_bz_z.z_bg_z)(y))));
-				w.z_cd_z(");");
+				w.Write("   args.Add(");
+				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
+				w.WriteLine(");");
 			}
-			w.z_cd_z("return new z_js_z(args);");
+			w.WriteLine("return new z_js_z(args);");
 		}
 
 	} // end of z_js_z
@@ -362,11 +361,11 @@ namespace z_bv_z
 			return z_bw_z.z_jx_z.z_jy_z(className);
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cd_z("string cls = \"" + className + "\";");
-			w.z_cd_z("return new z_jt_z(cls);");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.WriteLine("string cls = \"" + className + "\";");
+			w.WriteLine("return new z_jt_z(cls);");
 		}
 
 	} // end of z_jt_z

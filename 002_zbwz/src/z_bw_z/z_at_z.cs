@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using z_h_z;
 namespace z_bw_z
 {
 	/// <summary>
@@ -120,19 +119,19 @@ namespace z_bw_z
 			return anObject.ToString();
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			w.z_cd_z("ArrayList array = new ArrayList();");
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			w.WriteLine("ArrayList array = new ArrayList();");
 			z_cb_z[] entries = items;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
 				z_cb_z y = entries[j];
-				w.z_cc_z("   array.Add(");
-				w.z_cc_z(w.z_bs_z(((z_bz_z.z_bg_z)(y))));
-				w.z_cd_z(");");
+				w.Write("   array.Add(");
+				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
+				w.WriteLine(");");
 			}
-			w.z_cd_z("return new z_cv_z(array);");
+			w.WriteLine("return new z_cv_z(array);");
 		}
 
 	} // end of z_cv_z
@@ -162,7 +161,7 @@ namespace z_bw_z
 			z_jv_z.z_kg_z kind = ctltyp;
 			if (kind == z_kg_z.z_kh_z) 
 			{
-				control = new z_dn_z.z_kp_z();
+				control = new DotBasic.Web.WebBrowserControl();
 				typeName = "browser";
 			}
 			else if (kind == z_kg_z.z_ki_z) 
@@ -256,13 +255,13 @@ namespace z_bw_z
 			return "Control";
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			// The rebuilt source recreates a new control of the same type, not the same instance
 			// or its state.
-			w.z_cd_z(("string typname = \"" + (typeName + "\";")));
-			w.z_cd_z("return z_jv_z.z_jw_z(typname);");
+			w.WriteLine(("string typname = \"" + (typeName + "\";")));
+			w.WriteLine("return z_jv_z.z_jw_z(typname);");
 		}
 
 	} // end of z_jv_z

@@ -1,6 +1,6 @@
 using System;
 using System.Reflection.Emit;
-using z_bz_z;
+using DotBasicCompiler;
 using z_g_z;
 
 namespace z_bw_z
@@ -10,7 +10,7 @@ namespace z_bw_z
     /// what it supports. Operations taking a value return a new z_cl_z, and the bool predicates
     /// return false except z_ez_z.
     /// </summary>
-    public class z_cb_z : z_bz_z.z_bg_z
+    public class z_cb_z : DotBasicCompiler.ICodeBlock
     {
         private int lineNumber;
         private int columnNumber;
@@ -322,13 +322,13 @@ namespace z_bw_z
         }
 
         /// <summary>
-        /// g must be a z_ba_z or the cast throws. The emitted statement makes the generated code
+        /// g must be a CodeGenerator or the cast throws. The emitted statement makes the generated code
         /// return a new z_cl_z.
         /// </summary>
-        public virtual void z_bi_z(Object g)
+        public virtual void Generate(Object g)
         {
-            z_ba_z generator = (z_ba_z)g;
-            generator.z_cd_z("return new z_cl_z();");
+            CodeGenerator generator = (CodeGenerator)g;
+            generator.WriteLine("return new z_cl_z();");
         }
     }
 }

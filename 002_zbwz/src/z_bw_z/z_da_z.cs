@@ -308,10 +308,10 @@ public class z_da_z: z_cb_z
 		return "Integer"; 
 	}
 	
-	public override void z_bi_z(object g){
+	public override void Generate(object g){
 		
-	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
-	gen.z_cd_z("return new z_da_z("+ value+ ");");
+	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+	gen.WriteLine("return new z_da_z("+ value+ ");");
 	}
 }
 }

@@ -177,12 +177,11 @@ namespace z_bw_z
 			return "Decimal";
 		}
 
-		public override void z_bi_z (System.Object g)
+		public override void Generate (System.Object g)
 		{
-			z_bz_z.z_ba_z w = ((z_bz_z.z_ba_z)(g));
-			// Uses the current culture's value text, so a comma decimal separator gives source
-			// that does not compile as one argument.
-			w.z_cd_z(("return new z_dc_z(" + (value + ");")));
+			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
+			// Written as an invariant decimal literal (m suffix), as the constructor takes a decimal.
+			w.WriteLine(("return new z_dc_z(" + (value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "m);")));
 		}
 
 	} // end of z_dc_z

@@ -79,13 +79,13 @@ public class z_dh_z: z_cb_z
 	}	
    
 	
-	public override void z_bi_z(object g){
+	public override void Generate(object g){
 	// Backslashes and quotes are escaped so the value survives as a C# literal; newlines are left
 	// as they are.
 	string strvalue = value.Replace("\\","\\\\").Replace("\"","\\\"");   
-	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
-	gen.z_cd_z("string str = \"" + strvalue +"\";");
-	gen.z_cd_z("return new z_dh_z(str);");
+	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+	gen.WriteLine("string str = \"" + strvalue +"\";");
+	gen.WriteLine("return new z_dh_z(str);");
 	}
 }
 }

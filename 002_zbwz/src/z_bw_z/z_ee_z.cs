@@ -134,20 +134,21 @@ public class z_ee_z: z_cb_z
 	}	
    
 	
-	public override void z_bi_z(object g){
+	public override void Generate(object g){
 		
-	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
+	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
 	// The title is inserted without escaping, so a quote or backslash in it would break the
 	// generated code.
-	gen.z_cd_z("string name = \"" + title + "\";");
-	gen.z_cd_z("ArrayList stmts = new ArrayList();");
+	gen.WriteLine("string name = \"" + title + "\";");
+	gen.WriteLine("ArrayList stmts = new ArrayList();");
 	foreach(z_cb_z stmt in statements){
-		gen.z_cc_z("   stmts.Add(");
-		gen.z_cc_z(gen.z_bs_z((z_bz_z.z_bg_z)stmt));
-		gen.z_cd_z(");");
+		gen.Write("   stmts.Add(");
+		gen.Write(gen.AddSub((DotBasicCompiler.ICodeBlock)stmt));
+		gen.WriteLine(");");
 	
 	}
-	gen.z_cd_z("return new z_ee_z(name, stmts);");
+	// Registered as the tree builder registers it at parse time.
+	gen.WriteLine("z_ee_z node = new z_ee_z(name, stmts); z_ev_z.z_mu_z(node); return node;");
 	}
 }
 }

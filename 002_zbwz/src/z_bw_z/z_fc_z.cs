@@ -46,10 +46,10 @@ public class z_fc_z: z_cb_z
 	/// Emits the body of a factory that rebuilds this value; only a parameterless constructor is
 	/// needed since false carries no state.
 	/// </summary>
-	public override void z_bi_z(object g){
+	public override void Generate(object g){
 		
-	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
-	gen.z_cd_z("return new z_fc_z();");
+	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+	gen.WriteLine("return new z_fc_z();");
 	}
 	
 }

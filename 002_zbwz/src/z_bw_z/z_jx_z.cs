@@ -79,11 +79,11 @@ public class z_jx_z: z_cb_z
 	/// Only the type name is written, so the regenerated object starts empty and wrapped objects
 	/// made from a value rebuild with a null name.
 	/// </summary>
-	public override void z_bi_z(object g){
+	public override void Generate(object g){
 		
-	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
-	gen.z_cd_z("string typname = \"" + typeName + "\";");
-	gen.z_cd_z("return z_jx_z.z_jy_z(typname);");
+	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+	gen.WriteLine("string typname = \"" + typeName + "\";");
+	gen.WriteLine("return z_jx_z.z_jy_z(typname);");
 	}
 }
 }

@@ -60,20 +60,21 @@ public class z_lf_z : z_cb_z {
 		return "Function"; 
 	}
 	
-	public override void z_bi_z(object g){
+	public override void Generate(object g){
 		
-	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
-	gen.z_cd_z("string name = \"" + funcName + "\";");
-	gen.z_cd_z("ArrayList args = new ArrayList();");
+	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+	gen.WriteLine("string name = \"" + funcName + "\";");
+	gen.WriteLine("ArrayList args = new ArrayList();");
 	foreach(string arg in argNames){
-		gen.z_cc_z("   args.Add(");
+		gen.Write("   args.Add(");
 		// Argument names are written without escaping, unlike string values.
-		gen.z_cd_z("\"" + arg + "\"");
-		gen.z_cd_z(");");
+		gen.WriteLine("\"" + arg + "\"");
+		gen.WriteLine(");");
 		
 	}
-	gen.z_cd_z("z_bx_z block = (z_bx_z)" + gen.z_bs_z((z_bz_z.z_bg_z)body) + ";");
-	gen.z_cd_z("return new z_lf_z(name, args, block);");
+	gen.WriteLine("z_bx_z block = (z_bx_z)" + gen.AddSub((DotBasicCompiler.ICodeBlock)body) + ";");
+	// Registered as the tree builder registers it at parse time.
+	gen.WriteLine("z_lf_z node = new z_lf_z(name, args, block); z_jk_z.z_mf_z(node); return node;");
 	
 	
 	}

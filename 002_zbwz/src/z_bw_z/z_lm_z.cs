@@ -54,11 +54,11 @@ namespace z_bw_z {
 		}
 	
 		
-		public override void z_bi_z(object g){
+		public override void Generate(object g){
 			
-		z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
-		gen.z_cd_z( "string str = \"" + identName + "\";");
-		gen.z_cd_z( "return new z_lm_z(str);");
+		DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+		gen.WriteLine( "string str = \"" + identName + "\";");
+		gen.WriteLine( "return new z_lm_z(str);");
 		}
 	}
 }

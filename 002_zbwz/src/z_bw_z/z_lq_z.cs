@@ -33,18 +33,18 @@ public class z_lq_z : z_cb_z
 	}
 	
 	
-	public override void z_bi_z(object g){
+	public override void Generate(object g){
 		
-	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
-	gen.z_cc_z( "z_cb_z expr = "); gen.z_cd_z(gen.z_bs_z((z_bz_z.z_bg_z)arrayExpr) + ";");
-	gen.z_cd_z("ArrayList indexlist = new ArrayList();");
+	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+	gen.Write( "z_cb_z expr = "); gen.WriteLine(gen.AddSub((DotBasicCompiler.ICodeBlock)arrayExpr) + ";");
+	gen.WriteLine("ArrayList indexlist = new ArrayList();");
 	foreach(z_cb_z exp in indexes){
-		gen.z_cc_z("   indexlist.Add(");
-		gen.z_cc_z(gen.z_bs_z((z_bz_z.z_bg_z)exp)); 
-		gen.z_cd_z(");");
+		gen.Write("   indexlist.Add(");
+		gen.Write(gen.AddSub((DotBasicCompiler.ICodeBlock)exp)); 
+		gen.WriteLine(");");
 		
 	}
-	gen.z_cd_z("return new z_lq_z(expr, indexlist);");
+	gen.WriteLine("return new z_lq_z(expr, indexlist);");
 	}
 }
 }

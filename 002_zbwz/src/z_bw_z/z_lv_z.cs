@@ -172,25 +172,25 @@ public class z_lv_z: z_cb_z {
 		return "Mapfun"; 
 	}
 	
-	public override void z_bi_z(object g){
+	public override void Generate(object g){
 		
-	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
-	gen.z_cd_z("string name = \"" + mapName + "\";");
-	gen.z_cd_z("ArrayList args = new ArrayList();");
+	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+	gen.WriteLine("string name = \"" + mapName + "\";");
+	gen.WriteLine("ArrayList args = new ArrayList();");
 	foreach(string arg in argNames){
-		gen.z_cc_z("   args.Add(");
-		gen.z_cd_z("\"" + arg + "\"");
-		gen.z_cd_z(");");
+		gen.Write("   args.Add(");
+		gen.WriteLine("\"" + arg + "\"");
+		gen.WriteLine(");");
 		
 	}
-	gen.z_cd_z("ArrayList mapargs = new ArrayList();");
+	gen.WriteLine("ArrayList mapargs = new ArrayList();");
 	foreach(string mparg in mapArgs){
-		gen.z_cc_z("   mapargs.Add(");
-		gen.z_cd_z("\"" + mparg + "\"");
-		gen.z_cd_z(");");
+		gen.Write("   mapargs.Add(");
+		gen.WriteLine("\"" + mparg + "\"");
+		gen.WriteLine(");");
 		
 	}
-	gen.z_cd_z("return new z_lv_z(name, args, mapargs);");
+	gen.WriteLine("return new z_lv_z(name, args, mapargs);");
 	}
 }
 }

@@ -39,10 +39,10 @@ public class z_mh_z: z_cb_z
 	}
    
 	
-	public override void z_bi_z(object g){
+	public override void Generate(object g){
 		
-	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
-	gen.z_cd_z("return new z_mh_z();");
+	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+	gen.WriteLine("return new z_mh_z();");
 	}
 }
 }

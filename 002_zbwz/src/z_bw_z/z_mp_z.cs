@@ -17,7 +17,7 @@ public class z_mp_z: z_cb_z
 		subName = name;
 		argNames = new string[ arglist.Count ];
 		for( int i=0; i<argNames.Length; i++ ) {
-			argNames[i] = arglist[i].ToString();
+			argNames[i] = arglist[i].ToString().ToLower();
 		}
 		body = block;
 	}
@@ -60,19 +60,20 @@ public class z_mp_z: z_cb_z
 	}
 
 	
-	public override void z_bi_z(object g){
+	public override void Generate(object g){
 		
-	z_bz_z.z_ba_z gen = (z_bz_z.z_ba_z)g;
-	gen.z_cd_z("string name = \"" + subName + "\";");
-	gen.z_cd_z("ArrayList args = new ArrayList();");
+	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+	gen.WriteLine("string name = \"" + subName + "\";");
+	gen.WriteLine("ArrayList args = new ArrayList();");
 	foreach(string arg in argNames){
-		gen.z_cc_z("   args.Add(");
-		gen.z_cd_z("\"" + arg + "\"");
-		gen.z_cd_z(");");
+		gen.Write("   args.Add(");
+		gen.WriteLine("\"" + arg + "\"");
+		gen.WriteLine(");");
 		
 	}
-	gen.z_cd_z("z_bx_z block = (z_bx_z)" + gen.z_bs_z((z_bz_z.z_bg_z)body) + ";");
-	gen.z_cd_z("return new z_mp_z(name, args, block);");
+	gen.WriteLine("z_bx_z block = (z_bx_z)" + gen.AddSub((DotBasicCompiler.ICodeBlock)body) + ";");
+	// Registered as the tree builder registers it at parse time.
+	gen.WriteLine("z_mp_z node = new z_mp_z(name, args, block); z_jk_z.z_ny_z(node); return node;");
 	
 	
 	

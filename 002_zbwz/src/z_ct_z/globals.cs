@@ -195,15 +195,15 @@ namespace z_ct_z
             DotBasicRuntime.Runtime rt = (DotBasicRuntime.Runtime) scope.z_ch_z["_runtime_"];
 
             strCode  = args[0].ToString();
-            ArrayList alSyntaxTree = rt.z_ci_z(strCode);
+            ArrayList alSyntaxTree = rt.Parse(strCode);
             // A null tree returns script false without running any code generation.
             if(alSyntaxTree == null) 
                 return z_cb_z.z_dl_z(retVal);
             
-            z_bz_z.z_ay_z engGen = new z_bz_z.z_ay_z(".", null);
+            DotBasicCompiler.BasicCompiler engGen = new DotBasicCompiler.BasicCompiler(".", null);
             z_g_z.z_bx_z execGen = new z_g_z.z_bx_z(alSyntaxTree);
-            // The bool from z_bf_z becomes a script value through z_dl_z.
-            retVal = engGen.z_bf_z("test", execGen);
+            // The bool from Compile becomes a script value through z_dl_z.
+            retVal = engGen.Compile("test", execGen);
             return z_cb_z.z_dl_z(retVal);
         }
 

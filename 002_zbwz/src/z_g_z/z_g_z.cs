@@ -377,7 +377,7 @@ private z_bx_z parentBlock;
 				// An exception from one statement is passed to the runtime reporter and execution
 				// moves on to the next statement. A failing statement does not end the block, and
 				// lastResult keeps the value from the last statement that succeeded.
-				DotBasicRuntime.Runtime.z_cq_z(0, e.ToString());
+				DotBasicRuntime.Runtime.FireRuntimeEvent(0, e.ToString());
 			}	// See if we need to break out of the block early
 			// A non-zero flag on the scope means a statement asked for control to leave its normal
 			// order. Code 1 with a target index of zero or more is a jump; other codes are handled
@@ -404,15 +404,16 @@ private z_bx_z parentBlock;
 				// end of goto handling
 
 				// Return handling
-				if(scope.z_gj_z == 8 || scope.z_lc_z == null) {
+				if(scope.z_gj_z != 16 || scope.z_lc_z == null) {
 					// Concluding block
 					break;
 				}
 				// End of return handling
 
 				scope.z_lc_z.z_gj_z = scope.z_gj_z;
-				// Any other code is copied to the scope in z_lc_z and the block stops. Code 8, or
-				// a null z_lc_z, stops the block without copying.
+				// Only code 16 (exit program / End) is copied to the scope in z_lc_z. Any other code,
+				// or a null z_lc_z, stops the block without copying: the loop flags are cleared by
+				// their loop in this scope, and 8 and 32 end with the callee scope.
 				break;
 			}
 		}
@@ -461,17 +462,17 @@ private z_bx_z parentBlock;
 		}
 	}
 
-  public override void z_bi_z(object g) {
-   z_bz_z.z_ba_z gen = ((z_bz_z.z_ba_z)g);
+  public override void Generate(object g) {
+   DotBasicCompiler.CodeGenerator gen = ((DotBasicCompiler.CodeGenerator)g);
 	// Writes C# source that rebuilds this block by adding each statement's generated expression to
 	// a list. Statement order is kept so label indexes stay valid.
-	gen.z_cd_z("ArrayList stmts = new ArrayList();");
+	gen.WriteLine("ArrayList stmts = new ArrayList();");
 	foreach (z_bw_z.z_cb_z node in statements) {
-		gen.z_cc_z("   stmts.Add(");
-		gen.z_cc_z(gen.z_bs_z((z_bz_z.z_bg_z)node));
-		gen.z_cd_z(");");
+		gen.Write("   stmts.Add(");
+		gen.Write(gen.AddSub((DotBasicCompiler.ICodeBlock)node));
+		gen.WriteLine(");");
 	}
- 	gen.z_cd_z("return new z_bx_z(stmts);");
+ 	gen.WriteLine("return new z_bx_z(stmts);");
  
   }
 
@@ -524,57 +525,57 @@ private static System.Collections.Specialized.HybridDictionary functions;
 /// </summary>
 static z_jk_z() {
 	functions = new System.Collections.Specialized.HybridDictionary();
-	z_mf_z(new z_ct_z.z_cs_z());
-	z_mf_z(new z_ct_z.z_dz_z());
-	z_mf_z(new z_ct_z.z_db_z());
-	z_mf_z(new z_ct_z.z_di_z());
-	z_mf_z(new z_ct_z.z_dj_z());
-	z_mf_z(new z_ct_z.z_de_z());
-	z_mf_z(new z_ct_z.z_dk_z());
-	z_mf_z(new z_ct_z.z_dg_z());
-	z_mf_z(new z_ct_z.z_dm_z());
-	z_mf_z(new z_ct_z.z_dq_z());
-	z_mf_z(new z_ct_z.z_ds_z());
-	z_mf_z(new z_ct_z.z_dt_z());
-	z_mf_z(new z_ct_z.z_du_z());
-	z_mf_z(new z_ct_z.z_dv_z());
-	z_mf_z(new z_ct_z.z_dw_z());
-	z_mf_z(new z_ct_z.z_dx_z());
-	z_mf_z(new z_ct_z.z_dy_z());
-	z_mf_z(new z_ct_z.z_ea_z());
-	z_mf_z(new z_ct_z.z_eb_z());
-	z_mf_z(new z_ct_z.z_ec_z());
-	z_mf_z(new z_ct_z.z_ed_z());
-	z_mf_z(new z_ct_z.z_eg_z());
-	z_mf_z(new z_ct_z.z_eh_z());
-	z_mf_z(new z_ct_z.z_ei_z());
-	z_mf_z(new z_ct_z.z_ej_z());
-	z_mf_z(new z_ct_z.z_ek_z());
-	z_mf_z(new z_ct_z.z_el_z());
-	z_mf_z(new z_ct_z.z_em_z());
-	z_mf_z(new z_ct_z.z_en_z());
-	z_mf_z(new z_ct_z.z_eo_z());
-	z_mf_z(new z_ct_z.z_eq_z());
+	z_mf_z(new z_ct_z.ArrayFunction());
+	z_mf_z(new z_ct_z.AscFunction());
+	z_mf_z(new z_ct_z.CDecFunction());
+	z_mf_z(new z_ct_z.ChDirFunction());
+	z_mf_z(new z_ct_z.ChrFunction());
+	z_mf_z(new z_ct_z.CIntFunction());
+	z_mf_z(new z_ct_z.CompileFunction());
+	z_mf_z(new z_ct_z.CStrFunction());
+	z_mf_z(new z_ct_z.CtlAddFunction());
+	z_mf_z(new z_ct_z.CtlAddHandlerFunction());
+	z_mf_z(new z_ct_z.CtlBackColorFunction());
+	z_mf_z(new z_ct_z.CtlBorderStyleFunction());
+	z_mf_z(new DotBasicRuntime.DbControlHorAlignment());
+	z_mf_z(new DotBasicRuntime.DbControlFont());
+	z_mf_z(new DotBasicRuntime.DbControlForecolor());
+	z_mf_z(new DotBasicRuntime.DbControlHeight());
+	z_mf_z(new DotBasicRuntime.DbControlIntegralHeight());
+	z_mf_z(new DotBasicRuntime.DbControlListAdd());
+	z_mf_z(new DotBasicRuntime.DbControlListClear());
+	z_mf_z(new DotBasicRuntime.DbControlListSelectedIndex());
+	z_mf_z(new DotBasicRuntime.DbControlLocation());
+	z_mf_z(new DotBasicRuntime.DbControlMultiLine());
+	z_mf_z(new DotBasicRuntime.DbControlScrollBars());
+	z_mf_z(new DotBasicRuntime.DbControlSize());
+	z_mf_z(new DotBasicRuntime.DbControlSplitPosition());
+	z_mf_z(new DotBasicRuntime.DbControlText());
+	z_mf_z(new DotBasicRuntime.DbControlWordWrap());
+	z_mf_z(new DotBasicRuntime.DbCurrentDir());
+	z_mf_z(new DotBasicRuntime.DbDecode64());
+	z_mf_z(new DotBasicRuntime.DbDir());
+	z_mf_z(new DotBasicRuntime.DbEncode64());
 	z_mf_z(new z_ct_z.z_fx_z());
-	z_mf_z(new z_ct_z.z_er_z());
-	z_mf_z(new z_ct_z.z_es_z());
-	z_mf_z(new z_ct_z.z_et_z());
-	z_mf_z(new z_ct_z.z_ey_z());
-	z_mf_z(new z_ct_z.z_fa_z());
-	z_mf_z(new z_ct_z.z_fb_z());
-	z_mf_z(new z_ct_z.z_fd_z());
-	z_mf_z(new z_ct_z.z_fe_z());
-	z_mf_z(new z_ct_z.z_ff_z());
-	z_mf_z(new z_ct_z.z_fi_z());
-	z_mf_z(new z_ct_z.z_fk_z());
-	z_mf_z(new z_ct_z.z_fm_z());
-	z_mf_z(new z_ct_z.z_fn_z());
-	z_mf_z(new z_ct_z.z_fo_z());
-	z_mf_z(new z_ct_z.z_fp_z());
-	z_mf_z(new z_ct_z.z_fq_z());
-	z_mf_z(new z_ct_z.z_fr_z());
-	z_mf_z(new z_ct_z.z_fs_z());
-	z_mf_z(new z_ct_z.z_ft_z());
+	z_mf_z(new DotBasicRuntime.DbEval());
+	z_mf_z(new DotBasicRuntime.DbEvalAsync());
+	z_mf_z(new DotBasicRuntime.DbFormHide());
+	z_mf_z(new DotBasicRuntime.DbFormShow());
+	z_mf_z(new DotBasicRuntime.DbHttpRequest());
+	z_mf_z(new DotBasicRuntime.DbInclude());
+	z_mf_z(new DotBasicRuntime.DbInStr());
+	z_mf_z(new DotBasicRuntime.DbInStrRev());
+	z_mf_z(new DotBasicRuntime.DbIsNothing());
+	z_mf_z(new DotBasicRuntime.DbIsNull());
+	z_mf_z(new DotBasicRuntime.DbJoin());
+	z_mf_z(new DotBasicRuntime.DbLCase());
+	z_mf_z(new DotBasicRuntime.DbLeft());
+	z_mf_z(new DotBasicRuntime.DbLen());
+	z_mf_z(new DotBasicRuntime.DbLTrim());
+	z_mf_z(new DotBasicRuntime.DbMid());
+	z_mf_z(new DotBasicRuntime.DbPrint());
+	z_mf_z(new DotBasicRuntime.DbReplace());
+	z_mf_z(new DotBasicRuntime.DbRight());
 	z_mf_z(new z_ct_z.z_fu_z());
 	z_mf_z(new z_ct_z.z_fv_z());
 	z_mf_z(new z_ct_z.z_fw_z());
@@ -645,7 +646,7 @@ public const int z_pz_z = 2;
 public const int z_pa_z = 3;
 public const int z_pb_z = 4;
 
-public delegate void z_pe_z (object sender, z_pf_z dummy);
+public delegate void z_pe_z (object sender, DotBasic.Runtime.LicenseEventArgs dummy);
 private static z_pe_z handler;
 
   public static event z_pe_z z_pg_z
@@ -667,7 +668,7 @@ private static z_pe_z handler;
 
   public static void z_at_z (int action, string val) {
     if (handler != null)
-      handler (null, new z_pf_z (action, val));
+      handler (null, new DotBasic.Runtime.LicenseEventArgs (action, val));
   }
 
   /// <summary>

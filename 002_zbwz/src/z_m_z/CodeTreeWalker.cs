@@ -1105,8 +1105,11 @@ namespace z_m_z {
 			
 		}
 		}  // ( ... )*
+		// Case Else is optional, as the parser has it.
+		if (_t.Type == DEFAULT_CLAUSE) {
 		defaultClause(_t, f, stmts);
 		_t = retTree_;
+		}
 		_t = root;
 		_t = _t.getNextSibling();
 		

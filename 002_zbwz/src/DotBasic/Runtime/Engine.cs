@@ -9,11 +9,11 @@ namespace DotBasic.Runtime
 	/// <summary>
 	/// Summary description for Engine.
 	/// </summary>
-	public class Engine : ExecutionEngineExceptionRecovery 
+	public class Engine : z_g_z.z_as_z 
 	{
 		static Thread timer;
-		Block block_;
-		RuntimeScope scope_;
+		z_g_z.z_bx_z block_;
+		z_g_z.z_ce_z scope_;
 		Thread thread_;
 		TextWriter logWriter_;
 		
@@ -23,17 +23,17 @@ namespace DotBasic.Runtime
 		/// </summary>
 		static Engine()
 		{
-			LicenseEvent += new LicenseEventHandler(EnforceLicense);
-			LicenseEvent += new LicenseEventHandler(StartTimer);
-			LicenseEvent += new LicenseEventHandler(StopTimer);
+			z_pg_z += new z_pe_z(EnforceLicense);
+			z_pg_z += new z_pe_z(StartTimer);
+			z_pg_z += new z_pe_z(StopTimer);
 		}
-		Types.Value result = null;
-		public Engine(Block block, RuntimeScope scope)
+		z_bw_z.z_cb_z result = null;
+		public Engine(z_g_z.z_bx_z block, z_g_z.z_ce_z scope)
 		{
 			scope_ = scope;
 			block_ = block;
 		}
-		public Types.Value GetResult()
+		public z_bw_z.z_cb_z GetResult()
 		{
 			Interpret();
 			return result;
@@ -56,14 +56,24 @@ namespace DotBasic.Runtime
 			scope_.OnInterpret();
 			// Evaluate may return null; it is replaced with Undefined so callers and the log
 			// writer always get a value.
-			result =  block_.Evaluate(scope_);
+			result =  block_.z_cu_z(scope_);
 			if (result == null) 
 			{
-				result = new Types.Undefined();
+				result = new z_bw_z.z_cl_z();
 			}
 			if (logWriter_ != null) 
 			{
 				logWriter_.WriteLine(result.ToString());
+			}
+		}
+		/// <summary>
+		/// Stops the worker thread that AsyncInterpret started, if it is still running.
+		/// </summary>
+		public void Abort()
+		{
+			if (thread_ != null && thread_.IsAlive)
+			{
+				thread_.Abort();
 			}
 		}
 		public void KillScopes()
@@ -75,23 +85,23 @@ namespace DotBasic.Runtime
 		}
         private bool IsLicenseValid()
         {
-			return LicenseEnforcer || TrialStarted;
+			return z_pc_z || z_pd_z;
 			
 		}
 		private static void EnforceLicense(object sender, LicenseEventArgs license_event)
 		{
 			if (license_event.Action != (int)LicenseAction.CheckKey)return;
 			//verify the mac address or license key
-			if (IsLicenseValid(license_event.Value))
+			if (z_pj_z(license_event.Value))
 			{//if license key is valid then you are done
-				LicenseEnforcer = true;
+				z_pc_z = true;
 			}
 			else
 			{
 				// An invalid key raises EvaluateVersion, which StartTimer handles by starting the
 				// trial timer thread.
-				OnLicense((int)LicenseAction.EvaluateVersion, null);
-				TrialStarted = true;
+				z_at_z((int)LicenseAction.EvaluateVersion, null);
+				z_pd_z = true;
 			}			
 		}
 		private static void StartTimer(object sender, LicenseEventArgs license_event)
@@ -105,7 +115,7 @@ namespace DotBasic.Runtime
 		{
 			AutoResetEvent are = new AutoResetEvent(false);
 			// Due time TimeOut with period 0, so the callback fires once.
-			System.Threading.Timer timer = new System.Threading.Timer(new TimerCallback(TimerCallBack), are, TimeOut, 0);
+			System.Threading.Timer timer = new System.Threading.Timer(new TimerCallback(TimerCallBack), are, z_oy_z, 0);
 			// The timer thread blocks here until the event is signalled.
 			are.WaitOne();//this is thread blocking, cannot do are.WaitOne(TimeSpan.FromMilliseconds(TimeOut))
 			Engine.timer.Abort();
@@ -115,13 +125,13 @@ namespace DotBasic.Runtime
 		{
 			// StopTimer clears TrialStarted first, so later runs are refused; then the expiry
 			// message is raised.
-			OnLicense((int)LicenseAction.StopTimer, null);
-			OnLicense((int)LicenseAction.TrialPeriodExpired, null);
+			z_at_z((int)LicenseAction.StopTimer, null);
+			z_at_z((int)LicenseAction.TrialPeriodExpired, null);
 		}
 		private static void StopTimer(object sender, LicenseEventArgs license_event)
 		{
 			if (license_event.Action != (int)LicenseAction.StopTimer)return;
-			Engine.TrialStarted = false;
+			Engine.z_pd_z = false;
 		}
 	}
 }

@@ -2,21 +2,19 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 
-using Grammatica.Interpreter;
-
-namespace DotBasic.Runtime
+namespace z_g_z
 {
 	/// <summary>
 	/// The scope the statements are executed in
 	/// </summary>
-	public class RuntimeScope : ExecutionEngineExceptionRecovery
+	public class z_ce_z : z_as_z
 	{
-		RuntimeScope childRuntimeScope;
-		public Block onOpen        = null;
-		public int   state         = 0;
-		public bool  onClose       = false;
-		public int   lastDispSubId = 0;
-		public int   lastCallSubId = 0;
+		z_ce_z childRuntimeScope;
+		public z_bx_z z_hg_z        = null;
+		public int   z_gj_z         = 0;
+		public bool  z_jq_z       = false;
+		public int   z_he_z = 0;
+		public int   z_hf_z = 0;
 		//this hashtable contains the names of variables and functions defined in this scope
 		static HybridDictionary moduleEnvironment; 
 		HybridDictionary localEnvironment;
@@ -28,15 +26,15 @@ namespace DotBasic.Runtime
 		//Note that this is the output from the DOTNET!MYPROGRAM
 		//This is not to be confused with the base!write statements
 		TextWriter logWriter;
-		public RuntimeScope parentScope;
+		public z_ce_z z_lc_z;
         
-		static RuntimeScope()
+		static z_ce_z()
 		{
 		    moduleEnvironment = new HybridDictionary(); 
-			LicenseEvent += new LicenseEventHandler(EnforceTrial);
+			z_pg_z += new z_pe_z(EnforceTrial);
 		}    
 
-		public RuntimeScope(HybridDictionary moduleVars, TextWriter outputWriter, TextWriter messageWriter, RuntimeScope parent)
+		public z_ce_z(HybridDictionary moduleVars, TextWriter outputWriter, TextWriter messageWriter, z_ce_z parent)
 		{
 			// OnInterpret creates localEnvironment, so Environment is never null after
 			// construction.
@@ -44,16 +42,16 @@ namespace DotBasic.Runtime
 			errorWriter = messageWriter;
 			moduleTable = moduleVars;
 			logWriter   = outputWriter;  
-			parentScope = parent;
+			z_lc_z = parent;
 		}
-		public RuntimeScope GetChildRuntimeScope()
+		public z_ce_z z_la_z()
 		{
 			// The child shares the module table and the writers. Only the latest child is tracked;
 			// a new call replaces the earlier one.
-			childRuntimeScope = new RuntimeScope(moduleTable,logWriter,errorWriter, this);
+			childRuntimeScope = new z_ce_z(moduleTable,logWriter,errorWriter, this);
 			return childRuntimeScope;
 		}
-		public void KillChildRuntimeScope()
+		public void z_ld_z()
 		{
 			// Drops the reference only; the child keeps its state, and KillScope no longer reaches
 			// it.
@@ -71,7 +69,7 @@ namespace DotBasic.Runtime
 		{ 
 			get{return moduleEnvironment;}
 		}
-		public HybridDictionary Environment
+		public HybridDictionary z_ep_z
 		{ 
 			get{return localEnvironment;}
 		}
@@ -79,7 +77,7 @@ namespace DotBasic.Runtime
 		/// <summary>
 		/// LogWriter.Write(Whatever), also system defined
 		/// </summary>
-		public TextWriter ErrorWriter
+		public TextWriter z_f_z
 		{
 			get { return errorWriter; }
 			set { errorWriter = value; }
@@ -88,31 +86,35 @@ namespace DotBasic.Runtime
 		/// <summary>
 		/// Module wide shared variables (data members)
 		/// </summary>
-		public HybridDictionary ModuleTable
+		public HybridDictionary z_ch_z
 		{   
 			get { return moduleTable;}
 		}
 		/// <summary>
 		/// System.Diagnostics.Debug.WriteLine(..), the output window
 		/// </summary>
-		public TextWriter LogWriter
+		public TextWriter z_e_z
 		{ 
 			get { return logWriter; }
 			set { logWriter = value; }
 		}		
+		// The names the library functions in controlfunctions.cs use for the tables and the output writer.
+		public HybridDictionary Variables { get { return z_ch_z; } }
+		public HybridDictionary Storage { get { return z_ep_z; } }
+		public TextWriter OutputHandler { get { return z_e_z; } }
 		
 		/// <summary>
 		/// Runs when clear is executed
 		/// </summary>
 		public void OnInterpret()
 		{
-			onOpen      = null;
-			state       = 0;
-			onClose     = false;
+			z_hg_z      = null;
+			z_gj_z       = 0;
+			z_jq_z     = false;
 			// A fresh table on each clear or run, so locals from an earlier run are discarded.
 			localEnvironment = new HybridDictionary();
-			lastDispSubId = 0;
-			lastCallSubId = 0;
+			z_he_z = 0;
+			z_hf_z = 0;
 		}      
 		/// <summary>
 		/// Runs when End is executed
@@ -121,7 +123,7 @@ namespace DotBasic.Runtime
 		{
 			// State is set before taking the lock; the recursion then marks every descendant with
 			// 16.
-			state = 16;
+			z_gj_z = 16;
 			lock (this)
 			{
 				if (childRuntimeScope != null) 
@@ -130,9 +132,9 @@ namespace DotBasic.Runtime
 				}
 			}
 		}
-		private static void EnforceTrial(object sender, LicenseEventArgs license_event)
+		private static void EnforceTrial(object sender, DotBasic.Runtime.LicenseEventArgs license_event)
 		{
-			if (license_event.Action != (int)LicenseAction.TrialPeriodExpired)return;
+			if (license_event.Action != (int)DotBasic.Runtime.LicenseAction.TrialPeriodExpired)return;
 			// Runs on the thread that raised TrialPeriodExpired, the timer callback, not the UI
 			// thread.
 			System.Windows.Forms.MessageBox.Show("The trial period of 30 minutes has expired.", "Trial period expired");
