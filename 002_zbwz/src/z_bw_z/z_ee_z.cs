@@ -41,7 +41,9 @@ public class z_ee_z: z_cb_z
 	public void z_ex_z()
 	{
 		if (form != null) {
-			form.Hide();
+			// A shown window is hidden on its own thread, the one that runs its message loop.
+			if (form.IsHandleCreated) form.Invoke(new MethodInvoker(form.Hide));
+			else form.Hide();
 		}
 	}
 
