@@ -16,9 +16,9 @@ namespace DotBasicStudio.panes
     // Member Variables
     // =================================================================
 
-    private ConsoleStreams.TextBoxWriter m_outWriter;
+    private DotBasic.Output.TranscriptWriter m_outWriter;
 
-    private ConsoleStreams.TextBoxWriter m_errorWriter;
+    private DotBasic.Output.TranscriptWriter m_errorWriter;
 
     private RichTextBox m_richTextBox;
 
@@ -100,24 +100,24 @@ namespace DotBasicStudio.panes
       return m_richTextBox;
     }
 
-    public ConsoleStreams.TextBoxWriter Out
+    public DotBasic.Output.TranscriptWriter Out
     {
       get
       {
         // Both writers are created lazily on first use and then reused; Out and Error are separate
         // instances that print into the same text box.
         if (m_outWriter == null)
-          m_outWriter = new ConsoleStreams.TextBoxWriter(ConsoleText());
+          m_outWriter = new DotBasic.Output.TranscriptWriter(ConsoleText());
         return m_outWriter;
       }
     }
 
-    public ConsoleStreams.TextBoxWriter Error
+    public DotBasic.Output.TranscriptWriter Error
     {
       get
       {
         if (m_errorWriter == null)
-          m_errorWriter = new ConsoleStreams.TextBoxWriter(ConsoleText());
+          m_errorWriter = new DotBasic.Output.TranscriptWriter(ConsoleText());
         return m_errorWriter;
       }
     }

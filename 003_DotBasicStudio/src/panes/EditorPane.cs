@@ -9,6 +9,7 @@ using System.Text.RegularExpressions;
 
 using DotBasicRuntime;
 using DotBasicStudio.util;
+using TextBoxWriter = DotBasic.Output.TranscriptWriter;
 
 #endregion
 
@@ -699,7 +700,6 @@ namespace DotBasicStudio.panes
       if(m_editPane.SelectionLength > 0)
       {
         m_editPane.SelectedText = TextToReplace;
-        m_editPane.SelectionStart = m_editPane.SelectionStart+TextToReplace.Length;
       }
     }
 
@@ -916,7 +916,11 @@ namespace DotBasicStudio.panes
       ((Form)(((Button)sender).Parent)).Close();
     }
 
-    public void DoGoTo() {}
+    public void DoGoTo()
+    {
+      int line = GoTo("");
+      if(line != 0) { MoveToLine(line); }
+    }
 
     /// <summary>
     /// Lines are numbered from 1. Line n is the one ending at the nth "\n", which is the line break
@@ -1073,7 +1077,7 @@ namespace DotBasicStudio.panes
 
 	private Colorizer m_colorizer;
 	private string m_fileName;
-	EvalThread m_evalThread;
+	DotBasic.Runtime.Engine m_evalThread;
 	Runtime m_runtime;
 
 	private System.Windows.Forms.RichTextBox m_editPane;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DotBasicStudio.panes;
 using DotBasicStudio.util;
 using DotBasicRuntime;
+using RichTextWriter = DotBasic.Output.TranscriptWriter;
 
 namespace DotBasicStudio.windows
 {
@@ -113,8 +114,8 @@ namespace DotBasicStudio.windows
 			m_fileWatcherFrm.Start();
 			m_fileWatcherBas.Start();
 
-			DotBasicRuntime.Runtime.DisplayMessage += new DotBasicRuntime.Runtime.DisplayHandler(OnDisplayMessage);
-			DotBasicRuntime.Runtime.DisplayRuntime += new DotBasicRuntime.Runtime.RuntimeHandler(OnDisplayRuntime);
+			DotBasicRuntime.Runtime.ParserEvent += new DotBasicRuntime.Runtime.ParserEventHandler(OnDisplayMessage);
+			DotBasicRuntime.Runtime.RuntimeEvent += new DotBasicRuntime.Runtime.RuntimeEventHandler(OnDisplayRuntime);
 			// From here on, anything written to Console goes to the Output pane, and Console
 			// errors go to the Messages pane.
 			Console.SetOut (new RichTextWriter (m_outputText));
@@ -309,6 +310,7 @@ namespace DotBasicStudio.windows
 			// 
 			this.menuItem11.Index = 0;
 			this.menuItem11.Text = "Font";
+			this.menuItem11.Click += new System.EventHandler(this.menuItem11_Click);
 			// 
 			// menuItem8
 			// 
@@ -749,6 +751,14 @@ namespace DotBasicStudio.windows
 			open_file();
 		}
 
+		private void menuItem11_Click(object sender, System.EventArgs e)
+		{
+			if (m_currentEditor != null)
+			{
+				m_currentEditor.SetFont();
+			}
+		}
+
 		private void miConsole_Click(object sender, System.EventArgs e)
 		{
 			BasicConsole cons = new BasicConsole();
@@ -860,6 +870,7 @@ namespace DotBasicStudio.windows
 		private void open_file()
 		{
 			EditorPane editor = new EditorPane();
+			editor.MessageText = m_messageText;
 			editor.OutputText = m_outputText;
 			string path;
 			if ((path = editor.OpenFile()) != null)
@@ -899,6 +910,7 @@ namespace DotBasicStudio.windows
 		private void open_file(string path)
 		{
 			EditorPane editor = new EditorPane();
+			editor.MessageText = m_messageText;
 			editor.OutputText = m_outputText;
 			if (editor.OpenFile (path))
 			{
@@ -1049,7 +1061,7 @@ namespace DotBasicStudio.windows
 		{
 			string key = ParseLicenseKey (line);
 			// The key is stored even when it is empty.
-			BasicLib.Registry.SetString (1, key);
+			z_g_z.z_as_z.z_at_z (1, key);
 		}
 
 		private static string ParseLicenseKey (string line)
@@ -1094,16 +1106,16 @@ namespace DotBasicStudio.windows
 			m_messageText.SelectAll();
 		}
 
-		private void OnDisplayMessage(object sender, BasicLib.DisplayMessageArgs parse_event)
+		private void OnDisplayMessage(object sender, z_g_z.z_av_z parse_event)
 		{
 			m_outputTabs.SelectedTab = m_tabMessages;
 		}
 
-		private void OnDisplayRuntime(object sender, BasicLib.DisplayRuntimeArgs runtime_event)
+		private void OnDisplayRuntime(object sender, z_g_z.z_av_z runtime_event)
 		{
 			m_outputTabs.SelectedTab = m_tabMessages;
 			// Only the first line of the runtime message is written to the Messages pane.
-			StringReader reader = new StringReader (runtime_event.message);
+			StringReader reader = new StringReader (runtime_event.z_ax_z);
 			m_runtimeWriter.WriteLine (reader.ReadLine());
 		}
 
@@ -1159,6 +1171,31 @@ namespace DotBasicStudio.windows
 
 		private void miRename_Click(object sender, System.EventArgs e)
 		{
+			// The selected file of the shown list, as Delete takes it.
+			object selected = (m_directories.SelectedIndex == 0) ? m_listFrm.SelectedItem : m_listBas.SelectedItem;
+			if (selected == null)
+			{
+				return;
+			}
+			string name = selected.ToString();
+			FileNameDialog dlg = new FileNameDialog();
+			dlg.ShowDialog();
+			if (!dlg.IsOk)
+			{
+				return;
+			}
+			string path = m_projectPath + "/" + dlg.FileName;
+			File.Move (m_projectPath + "/" + name, path);
+			// Tabs are matched by their displayed file name, as in delete_file; they now save to
+			// the new name.
+			foreach (TabPage page in m_editorTabs.TabPages)
+			{
+				if (page.Text == name)
+				{
+					page.Text = dlg.FileName;
+					((EditorPane)page.Controls[0]).FileName = path;
+				}
+			}
 		}
 
 		private void Studio_Closing(object sender, System.ComponentModel.CancelEventArgs e)
