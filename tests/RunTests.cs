@@ -141,7 +141,7 @@ print(""out"")"));
 	[Fact]
 	public void FunctionsReturnValuesAndRecurse()
 	{
-		Assert.Equal("120 <nothing>\n", Basic.Run(@"Function fact(n)
+		Assert.Equal("120 <nothing>\nhi x\n", Basic.Run(@"Function fact(n)
   If n <= 1 Then
     fact = 1
   Else
@@ -150,7 +150,11 @@ print(""out"")"));
 End Function
 Function none()
 End Function
-print(fact(5), none())"));
+Sub Greet(Name)
+  print(""hi "" & name)
+End Sub
+print(fact(5), none())
+Greet(""x"")"));
 	}
 
 	/// <summary>Shortens the trial for the test and puts the flags back afterwards.</summary>
