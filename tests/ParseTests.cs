@@ -64,7 +64,7 @@ Show(Twice(x), s)
 	[Fact]
 	public void KeywordsAnyCaseLiteralsKeepCaseCommentsSkipped()
 	{
-		ArrayList nodes = new Runtime(null).Parse("' comment\nDIM X\n  ' another\nfUnCtIoN F()\nEND function\n\"MiXeD\"");
+		ArrayList nodes = new Runtime(null).Parse("' comment\nDIM X ' trailing\n  ' another\nfUnCtIoN F()\nEND function\n\"MiXeD\"");
 		Assert.Equal(3, nodes.Count);
 		Assert.Equal("f", ((z_cb_z)nodes[1]).z_cy_z());
 		Assert.Equal("MiXeD", nodes[2].ToString());

@@ -125,6 +125,12 @@ print(""after end"")"));
 	}
 
 	[Fact]
+	public void NotTurnsTrueAndFalse()
+	{
+		Assert.Equal("False True True\n", Basic.Run("print(not true, not false, not (1 == 2))"));
+	}
+
+	[Fact]
 	public void GotoReachesLabelInOuterBlock()
 	{
 		Assert.Equal("1\n2\nout\n", Basic.Run(@"For i = 1 To 5

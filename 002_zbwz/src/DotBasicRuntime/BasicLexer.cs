@@ -255,8 +255,7 @@ namespace  DotBasicRuntime {
 			}
 			break;
 		}
-		// Produces a NEWLINE token. A comment, by contrast, swallows its own line end, so a line
-		// holding only a comment gives no NEWLINE.
+		// Produces a NEWLINE token, also after a comment, which stops before its line end.
 		case '\n':  case '\r':
 		{
 			mNEWLINE(false);
@@ -1871,10 +1870,9 @@ namespace  DotBasicRuntime {
 	}
 	
 	/// <summary>
-	/// Runs from the quote to the end of the line and consumes the line break too. A comment on the
-	/// last line with no trailing line break fails in mNEWLINE. A lone '\r' in the body is taken as
-	/// part of the comment only if the character set allows it; the loop stops only where that set
-	/// says so.
+	/// Runs from the quote to the end of the line and stops before the line break, which is then
+	/// lexed as the NEWLINE that ends the statement before the comment. The loop stops only where
+	/// the character set says so.
 	/// </summary>
 	protected void mCOMMENT(
 		bool _createToken
@@ -1898,7 +1896,6 @@ namespace  DotBasicRuntime {
 				
 			}
 		}    // ( ... )*
-		mNEWLINE(false);
 		if ( _createToken && (_token==null) && (_ttype!=Token.SKIP)) {
 		  _token = makeToken(_ttype);
 		 _token.setText(text.ToString(_begin, text.Length-_begin));

@@ -31,6 +31,12 @@ public class z_fc_z: z_cb_z
 		return false; 
 	}
 
+// UNARY (Not)
+
+	public override z_cb_z z_ip_z() {
+		return new z_fh_z();
+	}
+
 // APPEARANCE
 
 	public override string ToString() {

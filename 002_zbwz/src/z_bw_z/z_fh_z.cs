@@ -30,6 +30,12 @@ public class z_fh_z: z_cb_z
 		return true; 
 	}
 
+// UNARY (Not)
+
+	public override z_cb_z z_ip_z() {
+		return new z_fc_z();
+	}
+
 // APPEARANCE
 
 	public override string ToString() {

@@ -3037,8 +3037,8 @@ namespace z_m_z {
 	}
 	
 	/// <summary>
-	/// Wraps the atom in a further factory call; the two passthrough forms below return the atom
-	/// unchanged.
+	/// Wraps the atom in a further factory call, as the Not form below does; the unary plus form
+	/// returns the atom unchanged.
 	/// </summary>
 	public  z_bw_z.z_cb_z  unaryTransform(AST _t,
 		z_g_z.z_cp_z f
@@ -3062,7 +3062,7 @@ namespace z_m_z {
 	}
 	
 	/// <summary>
-	/// The wrapper node adds nothing to the result.
+	/// Not: the atom goes through the same factory call, whose z_ip_z turns True and False.
 	/// </summary>
 	public  z_bw_z.z_cb_z  unaryPassthrough(AST _t,
 		z_g_z.z_cp_z f
@@ -3076,6 +3076,9 @@ namespace z_m_z {
 		_t = _t.getFirstChild();
 		lit=atom(_t, f);
 		_t = retTree_;
+		
+		lit = f.z_oi_z(lit);
+		
 		_t = root;
 		_t = _t.getNextSibling();
 		retTree_ = _t;

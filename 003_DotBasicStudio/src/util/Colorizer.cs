@@ -99,8 +99,7 @@ namespace DotBasicStudio.util
 			{
 				lineStarts.Add(i + 1);
 			}
-			// The lexer wants a line break at the end of a comment, as Runtime.Parse gives it.
-			BasicLexer lexer = new BasicLexer(new StringReader(text + "\n"));
+			BasicLexer lexer = new BasicLexer(new StringReader(text));
 			lexer.enableComments();
 			try
 			{
