@@ -163,14 +163,20 @@ print(fact(5), none())
 Greet(""x"")"));
 	}
 
-	/// <summary>Shortens the trial for the test and puts the flags back afterwards.</summary>
+	/// <summary>
+	/// Shortens the trial for the test and puts the flags back afterwards. The expiry message box
+	/// is left out: it would run a message loop on a pool thread for the rest of the run, and under
+	/// Mono that loop takes the X events of later tests' windows, which then hang.
+	/// </summary>
 	class ShortTrial : z_g_z.z_as_z
 	{
 		public static void Run(Action test)
 		{
 			int timeout = z_oy_z;
+			var expiryBox = (z_pe_z)Delegate.CreateDelegate(typeof(z_pe_z), typeof(z_g_z.z_ce_z), "EnforceTrial");
 			z_oy_z = 300;
-			try { test(); } finally { z_oy_z = timeout; z_pd_z = true; }
+			z_pg_z -= expiryBox;
+			try { test(); } finally { z_oy_z = timeout; z_pd_z = true; z_pg_z += expiryBox; }
 		}
 	}
 

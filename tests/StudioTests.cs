@@ -41,17 +41,21 @@ public class StudioTests
 	{
 		InStudio(dir =>
 		{
-			Editor().EditorText.Text = "print(\"one\")\nprint(\"two\")";
+			// More lines than the pane shows, so it has to scroll.
+			Editor().EditorText.Text = "For i = 1 To 40\nprint(\"line\", i)\nNext";
 			ToolBar(4);
-			Until(() => Box("m_outputText").Text.Contains("one\ntwo\n"));
+			Until(() => Box("m_outputText").Text.EndsWith("line 39\nline 40\n"));
 
-			Editor().EditorText.Text = "Dim i\ni = 0\nWhile 1 == 1\ni = i + 1\nWend";
+			Editor().EditorText.Text = "Dim n\nn = 0\nDo\nn = n + 1\nprint(n)\nLoop Until n < 0";
 			ToolBar(4);
 			Thread worker = (Thread)Field(Field(Editor(), "m_evalThread"), "thread_");
 			Thread.Sleep(200);
 			Assert.True(worker.IsAlive);
 			ToolBar(5);
 			Until(() => !worker.IsAlive);
+			Editor().EditorText.Text = "print(\"again\")";
+			ToolBar(4);
+			Until(() => Box("m_outputText").Text.EndsWith("again\n"));
 		});
 	}
 
@@ -107,6 +111,14 @@ public class StudioTests
 			Assert.Equal("./m.bas", Editor().FileName);
 			Until(() => Items("m_listBas").SequenceEqual(new[] { "a.bas", "m.bas" }));
 
+			// onto a name that exists: nothing changes
+			List("m_listBas").SelectedItem = "m.bas";
+			Answer(f => { f.Controls.OfType<TextBox>().Single().Text = "a.bas"; f.DialogResult = DialogResult.OK; });
+			Call(m_studio, "miRename_Click");
+			Assert.Equal("Dim x\nx = 1\n", File.ReadAllText(Path.Combine(dir, "a.bas")));
+			Assert.True(File.Exists(Path.Combine(dir, "m.bas")));
+			Assert.Equal("m.bas", TabTitles().Last());
+
 			List("m_listBas").SelectedItem = "m.bas";
 			Answer(f => f.DialogResult = DialogResult.Yes);
 			Call(m_studio, "miDelete_Click");
@@ -147,7 +159,12 @@ public class StudioTests
 
 			Answer(f => { f.Controls.OfType<TextBox>().Single().Text = "2"; f.DialogResult = DialogResult.OK; });
 			Call(editor, "miGoTo_Click");
-			Assert.Equal(1, text.GetLineFromCharIndex(text.SelectionStart));
+			Assert.Equal(text.Text.IndexOf("\nline three"), text.SelectionStart);
+
+			text.Text = "\nx";
+			Answer(f => { f.Controls.OfType<TextBox>().Single().Text = "1"; f.DialogResult = DialogResult.OK; });
+			Call(editor, "miGoTo_Click");
+			Assert.Equal(0, text.SelectionStart);
 		});
 	}
 

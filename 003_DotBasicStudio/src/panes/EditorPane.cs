@@ -221,6 +221,7 @@ namespace DotBasicStudio.panes
 
     bool IsContentModified = false;
     bool IsDirectionDownward = true;
+    bool m_found;
     string TextToFind ="";
     string TextToReplace ="";
 
@@ -676,7 +677,8 @@ namespace DotBasicStudio.panes
           iPos = m_editPane.Text.LastIndexOf(TextToFind, m_editPane.SelectionStart-1);
         }
       }
-      if(iPos != -1)
+      m_found = iPos != -1;
+      if(m_found)
       {
         m_editPane.SelectionStart = iPos;
         m_editPane.SelectionLength = TextToFind.Length;
@@ -691,13 +693,12 @@ namespace DotBasicStudio.panes
     }
 
     /// <summary>
-    /// Relies on Find_Click having selected the match. A selection that Find_Click leaves in place
-    /// is what gets replaced.
+    /// Replaces the match that Find_Click selects; where it finds none, nothing is replaced.
     /// </summary>
     private void Replace_Click(Object sender, EventArgs eArgs)
     {
       Find_Click(null, null);
-      if(m_editPane.SelectionLength > 0)
+      if(m_found)
       {
         m_editPane.SelectedText = TextToReplace;
       }
@@ -795,6 +796,7 @@ namespace DotBasicStudio.panes
       rb2.Width = 55;
       rb2.Click += new EventHandler(Direction_Click);
       rb2.Checked = true;
+      IsDirectionDownward = true;
       rb2.Location = new Point(rb1.Left + rb1.Width, rb1.Top);
 
       frmDirection.Controls.Add(rb1);
@@ -884,6 +886,7 @@ namespace DotBasicStudio.panes
       rb2.Width = 55;
       rb2.Click += new EventHandler(Direction_Click);
       rb2.Checked = true;
+      IsDirectionDownward = true;
       rb2.Location = new Point(rb1.Left + rb1.Width, rb1.Top);
 
       frmDirection.Controls.Add(rb1);
@@ -938,7 +941,7 @@ namespace DotBasicStudio.panes
         iLine = iLine + 1;
         if(LineNumber == iLine)
         {
-          m_editPane.SelectionStart = iIndex-1;
+          m_editPane.SelectionStart = iIndex;
           TextBox_KeyUp(null, null);
           Found = true;
         }

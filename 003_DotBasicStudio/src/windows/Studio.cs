@@ -1106,13 +1106,24 @@ namespace DotBasicStudio.windows
 			m_messageText.SelectAll();
 		}
 
+		// Both are raised on the program's thread; the tabs and the pane belong to the window's.
 		private void OnDisplayMessage(object sender, z_g_z.z_av_z parse_event)
 		{
+			if (InvokeRequired)
+			{
+				Invoke(new DotBasicRuntime.Runtime.ParserEventHandler(OnDisplayMessage), new object[] { sender, parse_event });
+				return;
+			}
 			m_outputTabs.SelectedTab = m_tabMessages;
 		}
 
 		private void OnDisplayRuntime(object sender, z_g_z.z_av_z runtime_event)
 		{
+			if (InvokeRequired)
+			{
+				Invoke(new DotBasicRuntime.Runtime.RuntimeEventHandler(OnDisplayRuntime), new object[] { sender, runtime_event });
+				return;
+			}
 			m_outputTabs.SelectedTab = m_tabMessages;
 			// Only the first line of the runtime message is written to the Messages pane.
 			StringReader reader = new StringReader (runtime_event.z_ax_z);
@@ -1185,6 +1196,11 @@ namespace DotBasicStudio.windows
 				return;
 			}
 			string path = m_projectPath + "/" + dlg.FileName;
+			// As Add does, an existing file is left as it is.
+			if (File.Exists (path))
+			{
+				return;
+			}
 			File.Move (m_projectPath + "/" + name, path);
 			// Tabs are matched by their displayed file name, as in delete_file; they now save to
 			// the new name.

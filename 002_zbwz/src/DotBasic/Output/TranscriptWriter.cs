@@ -27,6 +27,13 @@ namespace  DotBasic.Output
 			// With no box attached, writes are silently dropped.
 			if (m_transcript == null)
 				return;
+			// The box belongs to the window's thread: a program's thread hands the append to it and
+			// waits, so a printing loop keeps pace with the window.
+			if (m_transcript.InvokeRequired)
+			{
+				m_transcript.Invoke(new MethodInvoker(delegate { Write(s); }));
+				return;
+			}
 
 			{
 				// When the append would pass MaxLength, the older half is dropped first. For
