@@ -186,6 +186,27 @@ public class StudioTests
 		});
 	}
 
+	[Fact]
+	public void EditorWindowShowsEvalOutputAndMessages()
+	{
+		InStudio(dir =>
+		{
+			Call(m_studio, "miEditor_Click");
+			DotBasicStudio.windows.Editor window = OwnForms().OfType<DotBasicStudio.windows.Editor>().Single();
+			EditorPane pane = window.Controls.OfType<EditorPane>().Single();
+			RichTextBox[] boxes = window.Controls.OfType<RichTextBox>().ToArray();
+			pane.EditorText.Text = "6*7";
+			pane.EditorText.SelectAll();
+			Call(pane, "miEvalPrint_Click");
+			Until(() => boxes.Any(b => b.Text.Contains("42")));
+			RichTextBox messages = boxes.Single(b => !b.Text.Contains("42"));
+			pane.EditorText.Text = "x = (1 +";
+			pane.EditorText.SelectAll();
+			Call(pane, "miEval_Click");
+			Until(() => messages.TextLength > 0);
+		});
+	}
+
 	void InStudio(Action<string> body)
 	{
 		string dir = Path.Combine(Path.GetTempPath(), "studio-" + Guid.NewGuid().ToString("N"));
