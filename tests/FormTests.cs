@@ -58,6 +58,13 @@ print(frmshow(tb))"));
 			Assert.Equal(1, OnWindowThread(form, () => form.Controls.OfType<ListBox>().Single().Items.Count));
 			Basic.Run("frmhide(\"clickdemo\")");
 			Assert.False(OnWindowThread(form, () => form.Visible));
+
+			// closed by the user, then shown again once its message loop has ended
+			form.Invoke(new MethodInvoker(form.Close));
+			Thread.Sleep(500);
+			Basic.Run("frmshow(\"clickdemo\")");
+			form = WaitForForm("clickdemo");
+			Assert.Equal("start", OnWindowThread(form, () => form.Controls.OfType<TextBox>().Single().Text));
 		} finally {
 			form.Invoke(new MethodInvoker(form.Close));
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using DotBasicRuntime;
@@ -122,6 +123,25 @@ print(""do"")
 print(f(3))
 e()
 print(""after end"")"));
+	}
+
+	[Fact]
+	public void DivisionByZeroKeepsTheValueAndExactDivisionStaysWhole()
+	{
+		Assert.Equal("7 7 1.5 2\n", Basic.Run("print(7 / 0, 7 \\ 0, 1.5 / 0, 3 / 1.5)"));
+	}
+
+	[Fact]
+	public void LiteralsAndEncodephpReadTheSameInACommaCulture()
+	{
+		CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+		Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+		try {
+			Assert.Equal("2,5 array(1.5, 'it\\'s a\\\\b')\n" + new DateTime(2026, 1, 2) + "\n",
+				Basic.Run("print(1.5 + 1, encodephp(array(1.5, \"it's a\\b\")))\nprint(#1/2/2026#)"));
+		} finally {
+			Thread.CurrentThread.CurrentCulture = culture;
+		}
 	}
 
 	[Fact]

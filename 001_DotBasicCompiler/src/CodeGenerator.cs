@@ -30,6 +30,10 @@ namespace DotBasicCompiler
                   
       public string Generate(string name, ICodeBlock block, bool withMain)
       {
+         // The compiler reuses one generator, so each program starts from an empty writer and sub list.
+         m_writer = new System.IO.StringWriter();
+         m_subs.Clear();
+         m_subCount = 0;
          // The class name is taken from the text before the first dot, so "demo.exe" gives
          // "demo_class".
          PrepareName(name); //prepare name

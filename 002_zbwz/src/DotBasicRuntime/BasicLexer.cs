@@ -3748,7 +3748,7 @@ namespace  DotBasicRuntime {
 	}
 	private static long[] mk_tokenSet_4_() {
 		long[] data = new long[1024];
-		data[0]=-34359743496L;
+		data[0]=-34359747592L;
 		for (int i = 1; i<=511; i++) { data[i]=-1L; }
 		for (int i = 512; i<=1023; i++) { data[i]=0L; }
 		return data;

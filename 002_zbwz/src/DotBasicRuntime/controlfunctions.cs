@@ -873,11 +873,12 @@ namespace DotBasicRuntime
 			// The whole response body is read into one string with the reader's default encoding,
 			// and the call blocks until the response has been read.
 			System.Net.WebRequest request = System.Net.WebRequest.Create(url);
-			System.Net.WebResponse response = request.GetResponse();
-			System.IO.Stream stream = response.GetResponseStream();
-			System.IO.StreamReader reader = new System.IO.StreamReader(stream);
-			string data = reader.ReadToEnd();
-				
+			string data;
+			using (System.Net.WebResponse response = request.GetResponse())
+			using (System.IO.Stream stream = response.GetResponseStream())
+			using (System.IO.StreamReader reader = new System.IO.StreamReader(stream))
+				data = reader.ReadToEnd();
+
 			return new DbString(data);
 		}
 

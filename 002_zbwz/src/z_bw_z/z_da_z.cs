@@ -62,7 +62,7 @@ public class z_da_z: z_cb_z
 		decimal num2 = aNumber.z_dd_z();
 
 		if( decimal.Remainder(num1, num2) == new Decimal(0) )
-			return new z_da_z( value / aNumber.z_df_z() );
+			return new z_da_z( (int)(num1 / num2) );
 		else
 			return new z_dc_z( ((decimal)this.value) / aNumber.z_dd_z() );
 	}
@@ -169,6 +169,11 @@ public class z_da_z: z_cb_z
 	public override bool z_ls_z()
 	{
 		return true;
+	}
+
+	public override bool z_kq_z()
+	{
+		return value == 0;
 	}
 
 	//int is only count (not measurable)

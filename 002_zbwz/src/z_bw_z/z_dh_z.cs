@@ -80,9 +80,8 @@ public class z_dh_z: z_cb_z
    
 	
 	public override void Generate(object g){
-	// Backslashes and quotes are escaped so the value survives as a C# literal; newlines are left
-	// as they are.
-	string strvalue = value.Replace("\\","\\\\").Replace("\"","\\\"");   
+	// Backslashes, quotes and line breaks are escaped so the value survives as a C# literal.
+	string strvalue = value.Replace("\\","\\\\").Replace("\"","\\\"").Replace("\r","\\r").Replace("\n","\\n");   
 	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
 	gen.WriteLine("string str = \"" + strvalue +"\";");
 	gen.WriteLine("return new z_dh_z(str);");

@@ -93,14 +93,17 @@ public class z_ee_z: z_cb_z
 			messageThread = new Thread(new ThreadStart(RunMessageLoop));
 			messageThread.IsBackground = true;
 			messageThread.Start();
-		} else { // Form's own (message) thread already exists, so, call Show()
-			if (form != null) {
-				form.Show();
+		} else { // Form's own (message) thread already exists, so show the window on that thread
+			z_dn_z.z_ku_z shownForm = form;
+			if (shownForm != null && shownForm.IsHandleCreated) {
+				shownForm.Invoke(new MethodInvoker(shownForm.Show));
 			}
 		}
 	}
 
 	private void RunMessageLoop() {
+		// A window the user closed is built afresh, so its statements run again on the new form.
+		if (form == null) Initialize(title, new ArrayList(statements));
 		// Runs the statements once and binds "me" in the window scope so event handlers can refer
 		// to the window.
 		if(!z_ef_z() ) { // in case <form>func() or gui=[form], event not exe yet
@@ -119,8 +122,7 @@ public class z_ee_z: z_cb_z
 			System.Windows.Forms.Application.DoEvents(); 
 			Thread.Sleep(100); // to reduce cpu load
 		}
-		// Clearing both fields lets a later show call start a fresh thread, though the form
-		// reference is then gone.
+		// Clearing both fields lets a later show call start a fresh thread with a new form.
 		form = null;
 		messageThread = null;
 	}

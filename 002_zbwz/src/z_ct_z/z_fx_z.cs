@@ -24,10 +24,11 @@ namespace z_ct_z {
       /// </summary>
       private string EncodeValue(object anObject) {
         if ((anObject is int) || (anObject is decimal)) {
-          return anObject.ToString();
+          // PHP reads numbers with a dot, whatever the current culture.
+          return ((System.IFormattable) anObject).ToString(null, System.Globalization.CultureInfo.InvariantCulture);
         } else if (anObject is string) {
-          // Quotes inside the string are not escaped, so a value holding ' ends the literal early.
-          return "'" + anObject.ToString() + "'";
+          // Backslashes and quotes are escaped, as a single-quoted PHP literal reads them.
+          return "'" + anObject.ToString().Replace("\\", "\\\\").Replace("'", "\\'") + "'";
         } else if (anObject is bool) {
           return ((bool) anObject) ? "true" : "false";
         } else if (anObject is object[]) {

@@ -286,16 +286,15 @@ switch(token.getText().ToLower()) {
 }
 
 public z_bw_z.z_cb_z z_oa_z(antlr.collections.AST token) {
-   // The date text is parsed with the current culture, so the same source may parse differently,
-   // or throw, on another machine.
-   DateTime dt = DateTime.Parse(token.getText().ToLower());
+   // The date text is parsed with the invariant culture (month first), so a script reads the same
+   // date on every machine.
+   DateTime dt = DateTime.Parse(token.getText().ToLower(), System.Globalization.CultureInfo.InvariantCulture);
   z_bw_z.z_cb_z node = new z_bw_z.z_jx_z(dt); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
 }
 
 public z_bw_z.z_cb_z z_ob_z(antlr.collections.AST token) {
-   // decimal.Parse uses the current culture's decimal separator and throws FormatException on text
-   // it cannot read.
-   decimal val = decimal.Parse(token.getText().ToLower());
+   // The literal's decimal separator is a dot, whatever the current culture.
+   decimal val = decimal.Parse(token.getText().ToLower(), System.Globalization.CultureInfo.InvariantCulture);
   z_bw_z.z_cb_z node = new z_bw_z.z_dc_z(val); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
 }
 public z_bw_z.z_cb_z z_oc_z(antlr.collections.AST token) {

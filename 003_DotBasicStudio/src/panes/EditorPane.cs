@@ -286,7 +286,7 @@ namespace DotBasicStudio.panes
     {
       get
       {
-        if (null == m_outputText) { IntPtr h = m_outputText.Handle; } // force handle creation
+        if (null != m_outputText) { IntPtr h = m_outputText.Handle; } // force handle creation
         return m_outputText;
       }
       // Set this before the first evaluation, because OutputWriter binds to the box only once.
@@ -300,7 +300,7 @@ namespace DotBasicStudio.panes
     {
       get
       {
-        if (null == m_messageText) { IntPtr h = m_messageText.Handle; } // force handle creation
+        if (null != m_messageText) { IntPtr h = m_messageText.Handle; } // force handle creation
         return m_messageText;
       }
       set { m_messageText = value; }
@@ -354,9 +354,8 @@ namespace DotBasicStudio.panes
     {
         try
         {
-            StreamReader sr = File.OpenText(path);
-            m_editPane.Text = sr.ReadToEnd();
-            sr.Close();
+            using (StreamReader sr = File.OpenText(path))
+                m_editPane.Text = sr.ReadToEnd();
             m_editPane.SelectionStart=0;
             m_editPane.SelectionLength=0;
             this.Text = path;
@@ -400,6 +399,8 @@ namespace DotBasicStudio.panes
           case DialogResult.Cancel : return;
           case DialogResult.Yes:
             Save();
+            // A save that was cancelled or failed keeps the text.
+            if (IsContentModified) return;
             m_editPane.Text="";
             this.Text = "<new>";
             m_fileName = "<new>";
@@ -425,11 +426,10 @@ namespace DotBasicStudio.panes
       // instead of writing to a file called "<new>".
       if(m_fileName == "<new>")
       {
-        SaveAs(true);
+        if (SaveAs(true) != null) IsContentModified = false;
         return;
       }
-      SaveAs(false);
-      IsContentModified = false;
+      if (SaveAs(false) != null) IsContentModified = false;
       return;
     }
 
@@ -471,10 +471,11 @@ namespace DotBasicStudio.panes
       {
         try
         {
-          StreamWriter SW = File.CreateText(Path);
-          SW.Write(m_editPane.Text);
-          SW.Flush();
-          SW.Close();
+          using (StreamWriter SW = File.CreateText(Path))
+          {
+            SW.Write(m_editPane.Text);
+            SW.Flush();
+          }
           this.Text = Path;
           m_fileName = Path;
           return Path;
@@ -646,7 +647,7 @@ namespace DotBasicStudio.panes
           ln = -1;
         }
       }
-      else { return 0; }
+      else { f.Dispose(); return 0; }
       return ln;
     }
 
