@@ -54,11 +54,11 @@ namespace DotBasicCompiler
             return m_compiler.CompileAssemblyFromSource(m_parameters, source_code);
         }
 
-        private object FindMethod(System.Reflection.Assembly anAssembly, string methodName)
+        private object CreateImplementation(System.Reflection.Assembly anAssembly, string interfaceName)
         {
             foreach (Type item in anAssembly.GetTypes())
             {
-                if (item.GetInterface(methodName, true) != null)
+                if (item.GetInterface(interfaceName, true) != null)
                 {
                     return anAssembly.CreateInstance(item.FullName);
                 }

@@ -37,7 +37,7 @@ namespace DotBasicCompiler
          // The class name is taken from the text before the first dot, so "demo.exe" gives
          // "demo_class".
          PrepareName(name); //prepare name
-         WriteHeader(); //writle header
+         WriteHeader(); //write header
          if (withMain)
             WriteMain(); //write main()
          WriteRun(block); //write run()
@@ -86,9 +86,9 @@ namespace DotBasicCompiler
 			m_writer.WriteLine("using z_bw_z;");
          // The interface is closed inside its own namespace, so the main class that follows sits
          // in the global namespace.
-         m_writer.WriteLine("namespace z_bz_z {");
-         m_writer.WriteLine("public interface z_bg_z {");
-         m_writer.WriteLine("   void z_bi_z(object g);");
+         m_writer.WriteLine("namespace DotBasicCompiler {");
+         m_writer.WriteLine("public interface ICodeBlock {");
+         m_writer.WriteLine("   void Generate(object g);");
          m_writer.WriteLine("}}");
 			
          m_writer.WriteLine("public class " + m_className + " {");
@@ -134,21 +134,21 @@ namespace DotBasicCompiler
                   /// Code blocks call this while generating to queue nested blocks and get back the
                   /// call expression to embed.
                   /// </summary>
-                  public string AddSub(ICodeBlock aVOop)
+                  public string AddSub(ICodeBlock aBlock)
       {
          String sig = NextSignature();
          Object[] pair = new Object[2];
          pair[0] = sig;
-         pair[1] = aVOop;
+         pair[1] = aBlock;
          m_subs.Add(pair);
          return sig;
       }
 
-                 private void WriteSub(string sig, ICodeBlock aVOop)
+                 private void WriteSub(string sig, ICodeBlock aBlock)
       {
          m_writer.WriteLine("private z_cb_z " + sig + " {");
          // The block writes its own body back through Write and WriteLine on this generator.
-         aVOop.Generate(this);
+         aBlock.Generate(this);
          m_writer.WriteLine("}");
       }
       /*** interface */
