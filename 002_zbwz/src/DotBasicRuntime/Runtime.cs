@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.Remoting;
 using System.Collections;
 using System.Collections.Specialized;
-using z_m_z;
+using DotBasic.Grammar;
 using z_g_z;
 using z_bw_z;
 using antlr;
@@ -115,7 +115,7 @@ namespace DotBasicRuntime {
 				return null;
 			}
 
-			z_m_z.CodeTreeWalker b = new z_m_z.CodeTreeWalker();
+			DotBasic.Grammar.CodeTreeWalker b = new DotBasic.Grammar.CodeTreeWalker();
 
 			try {
 				return b.statementList(tree, new z_cp_z());

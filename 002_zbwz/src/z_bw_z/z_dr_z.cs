@@ -28,7 +28,7 @@ public class z_dr_z : z_cb_z
 		//listen to events here
 		if (this.control is Button) {
 			ListenButton();
-		} else if(this.control is z_dn_z.z_ku_z){
+		} else if(this.control is DotBasic.Forms.FormWindow){
 			ListenForm();
 		}
 	}
@@ -42,7 +42,7 @@ public class z_dr_z : z_cb_z
 	}
 
 	private void ListenForm() {
-		z_dn_z.z_ku_z comp = (z_dn_z.z_ku_z)control;
+		DotBasic.Forms.FormWindow comp = (DotBasic.Forms.FormWindow)control;
 		switch(eventName){
 			case "activated": comp.Activated += new System.EventHandler(OnEvent); break;
 			case "load":   	  comp.Load += new System.EventHandler(OnEvent);      break;

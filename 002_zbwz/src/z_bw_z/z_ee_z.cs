@@ -6,7 +6,7 @@ namespace z_bw_z {
 ///<summary>Represents a window.</summary>
 public class z_ee_z: z_cb_z
 {
-	private z_dn_z.z_ku_z form;
+	private DotBasic.Forms.FormWindow form;
 	private bool shown;
 	private string title;
 	private z_cb_z[] statements;
@@ -60,7 +60,7 @@ public class z_ee_z: z_cb_z
 		shown = false;
 		title = name;
 		
-		form = new z_dn_z.z_ku_z();
+		form = new DotBasic.Forms.FormWindow();
 		form.Name = title;
 		form.Text = title;
 	}
@@ -94,7 +94,7 @@ public class z_ee_z: z_cb_z
 			messageThread.IsBackground = true;
 			messageThread.Start();
 		} else { // Form's own (message) thread already exists, so show the window on that thread
-			z_dn_z.z_ku_z shownForm = form;
+			DotBasic.Forms.FormWindow shownForm = form;
 			if (shownForm != null && shownForm.IsHandleCreated) {
 				shownForm.Invoke(new MethodInvoker(shownForm.Show));
 			}
@@ -118,7 +118,7 @@ public class z_ee_z: z_cb_z
 		form.Show();
 		// Pumps messages by polling until the window reports it has closed; the sleep keeps the
 		// polling loop from using a full core.
-		while(form.z_le_z) { // Loop till form is shown
+		while(form.IsOpen) { // Loop till form is shown
 			System.Windows.Forms.Application.DoEvents(); 
 			Thread.Sleep(100); // to reduce cpu load
 		}

@@ -524,18 +524,18 @@ private static System.Collections.Specialized.HybridDictionary functions;
 /// </summary>
 static z_jk_z() {
 	functions = new System.Collections.Specialized.HybridDictionary();
-	z_mf_z(new z_ct_z.ArrayFunction());
-	z_mf_z(new z_ct_z.AscFunction());
-	z_mf_z(new z_ct_z.CDecFunction());
-	z_mf_z(new z_ct_z.ChDirFunction());
-	z_mf_z(new z_ct_z.ChrFunction());
-	z_mf_z(new z_ct_z.CIntFunction());
-	z_mf_z(new z_ct_z.CompileFunction());
-	z_mf_z(new z_ct_z.CStrFunction());
-	z_mf_z(new z_ct_z.CtlAddFunction());
-	z_mf_z(new z_ct_z.CtlAddHandlerFunction());
-	z_mf_z(new z_ct_z.CtlBackColorFunction());
-	z_mf_z(new z_ct_z.CtlBorderStyleFunction());
+	z_mf_z(new DotBasic.Functions.ArrayFunction());
+	z_mf_z(new DotBasic.Functions.AscFunction());
+	z_mf_z(new DotBasic.Functions.CDecFunction());
+	z_mf_z(new DotBasic.Functions.ChDirFunction());
+	z_mf_z(new DotBasic.Functions.ChrFunction());
+	z_mf_z(new DotBasic.Functions.CIntFunction());
+	z_mf_z(new DotBasic.Functions.CompileFunction());
+	z_mf_z(new DotBasic.Functions.CStrFunction());
+	z_mf_z(new DotBasic.Functions.CtlAddFunction());
+	z_mf_z(new DotBasic.Functions.CtlAddHandlerFunction());
+	z_mf_z(new DotBasic.Functions.CtlBackColorFunction());
+	z_mf_z(new DotBasic.Functions.CtlBorderStyleFunction());
 	z_mf_z(new DotBasicRuntime.DbControlHorAlignment());
 	z_mf_z(new DotBasicRuntime.DbControlFont());
 	z_mf_z(new DotBasicRuntime.DbControlForecolor());
@@ -555,7 +555,7 @@ static z_jk_z() {
 	z_mf_z(new DotBasicRuntime.DbDecode64());
 	z_mf_z(new DotBasicRuntime.DbDir());
 	z_mf_z(new DotBasicRuntime.DbEncode64());
-	z_mf_z(new z_ct_z.z_fx_z());
+	z_mf_z(new DotBasic.Functions.EncodePhpFunction());
 	z_mf_z(new DotBasicRuntime.DbEval());
 	z_mf_z(new DotBasicRuntime.DbEvalAsync());
 	z_mf_z(new DotBasicRuntime.DbFormHide());
@@ -575,14 +575,14 @@ static z_jk_z() {
 	z_mf_z(new DotBasicRuntime.DbPrint());
 	z_mf_z(new DotBasicRuntime.DbReplace());
 	z_mf_z(new DotBasicRuntime.DbRight());
-	z_mf_z(new z_ct_z.z_fu_z());
-	z_mf_z(new z_ct_z.z_fv_z());
-	z_mf_z(new z_ct_z.z_fw_z());
-	z_mf_z(new z_ct_z.z_ga_z());
-	z_mf_z(new z_ct_z.z_gz_z());
-	z_mf_z(new z_ct_z.z_gb_z());
-	z_mf_z(new z_ct_z.z_gc_z());
-	z_mf_z(new z_ct_z.z_ge_z());
+	z_mf_z(new DotBasic.Functions.RTrimFunction());
+	z_mf_z(new DotBasic.Functions.SpaceFunction());
+	z_mf_z(new DotBasic.Functions.SplitFunction());
+	z_mf_z(new DotBasic.Functions.StringFunction());
+	z_mf_z(new DotBasic.Functions.StrReverseFunction());
+	z_mf_z(new DotBasic.Functions.TrimFunction());
+	z_mf_z(new DotBasic.Functions.TypeNameFunction());
+	z_mf_z(new DotBasic.Functions.UCaseFunction());
 }
 protected z_jk_z() {
 	

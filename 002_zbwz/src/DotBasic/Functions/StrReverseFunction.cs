@@ -3,12 +3,12 @@ using System;
 using z_bw_z;
 using z_g_z;
 
-namespace z_ct_z {
+namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "strreverse": reverses the string one UTF-16 unit at a time.
     /// </summary>
-    public class z_gz_z : z_cb_z {
-      public z_gz_z() { }
+    public class StrReverseFunction : z_cb_z {
+      public StrReverseFunction() { }
       public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
         string repeatStr = args[0].ToString();
         char[] chararr   = repeatStr.ToCharArray();

@@ -3,12 +3,12 @@ using System;
 using z_bw_z;
 using z_g_z;
 
-namespace z_ct_z {
+namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "trim": strips whitespace from both ends of the string.
     /// </summary>
-    public class z_gb_z : z_cb_z {
-      public z_gb_z() { }
+    public class TrimFunction : z_cb_z {
+      public TrimFunction() { }
       public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
         return new z_dh_z(args[0].ToString().Trim());
       }

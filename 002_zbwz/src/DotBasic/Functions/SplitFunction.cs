@@ -3,12 +3,12 @@ using System;
 using z_bw_z;
 using z_g_z;
 
-namespace z_ct_z {
+namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "split": splits the first argument into an array of strings.
     /// </summary>
-    public class z_fw_z : z_cb_z {
-      public z_fw_z() { }
+    public class SplitFunction : z_cb_z {
+      public SplitFunction() { }
       public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
         string str     = (string) args[0].ToString();
         string splitOn = null;

@@ -3,12 +3,12 @@ using System;
 using z_bw_z;
 using z_g_z;
 
-namespace z_ct_z {
+namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "string": repeats a character count times; the second argument is a character code.
     /// </summary>
-    public class z_ga_z : z_cb_z {
-      public z_ga_z() { }
+    public class StringFunction : z_cb_z {
+      public StringFunction() { }
       public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
         int i    = args[0].z_df_z();
         // Convert.ToChar throws OverflowException for codes outside 0..65535.

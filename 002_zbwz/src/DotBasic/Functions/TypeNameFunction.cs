@@ -1,12 +1,12 @@
 using z_bw_z;
 using z_g_z;
 
-namespace z_ct_z {
+namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "typename": returns the type name the argument's own value reports.
     /// </summary>
-    public class z_gc_z : z_cb_z {
-      public z_gc_z() { }
+    public class TypeNameFunction : z_cb_z {
+      public TypeNameFunction() { }
       public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
         return new z_dh_z(args[0].z_gd_z());
       }

@@ -1,12 +1,12 @@
 using z_bw_z;
 using z_g_z;
 
-namespace z_ct_z {
+namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "space": a string of N blanks, where N is the first argument as an integer.
     /// </summary>
-    public class z_fv_z : z_cb_z {
-      public z_fv_z() { }
+    public class SpaceFunction : z_cb_z {
+      public SpaceFunction() { }
       public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
         int i = args[0].z_df_z();
         // A negative count makes the string constructor throw ArgumentOutOfRangeException.

@@ -8,7 +8,7 @@ using System.Drawing;
 using System.Drawing.Text;
 using DotBasicRuntime;
 
-namespace z_ct_z
+namespace DotBasic.Functions
 {
     /// <summary>
     /// Each built-in overrides z_cu_z(scope, args) to do its work and reports its script name

@@ -1,19 +1,19 @@
 using System;
 
-namespace z_dn_z {
+namespace DotBasic.Forms {
 /// <summary>
-/// The window of a script form. z_le_z stays true while the window is open (hiding it does not
+/// The window of a script form. IsOpen stays true while the window is open (hiding it does not
 /// clear it) and turns false once the user closes it, which ends the form's message loop.
 /// </summary>
-public class z_ku_z : System.Windows.Forms.Form
+public class FormWindow : System.Windows.Forms.Form
 {
 	private bool open = true;
 
-	public z_ku_z()
+	public FormWindow()
 	{
 	}
 
-	public bool z_le_z {
+	public bool IsOpen {
 		get { return open; }
 	}
 

@@ -1,12 +1,12 @@
 using z_bw_z;
 using z_g_z;
 
-namespace z_ct_z {
+namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "encodephp": turns a value into PHP literal source text.
     /// </summary>
-    public class z_fx_z : z_cb_z {
-      public z_fx_z() { }
+    public class EncodePhpFunction : z_cb_z {
+      public EncodePhpFunction() { }
       public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
         object expr = args[0].z_dp_z();
         string ret  = EncodeValue(expr);
