@@ -23,178 +23,178 @@ namespace DotBasic.Grammar {
 	/// Type reported by ASTNULL; the rules treat it as "no more siblings".
 	/// </summary>
 	public const int NULL_TREE_LOOKAHEAD=3;
-	public const int TOKEN_4=4;
-	public const int TOKEN_5=5;
-	public const int TOKEN_6=6;
-	public const int TOKEN_7=7;
-	public const int TOKEN_8=8;
-	public const int TOKEN_9=9;
-	public const int TOKEN_10=10;
-	public const int TOKEN_11=11;
-	public const int TOKEN_12=12;
-	public const int TOKEN_13=13;
-	public const int TOKEN_14=14;
-	public const int TOKEN_15=15;
-	public const int TOKEN_16=16;
-	public const int TOKEN_17=17;
-	public const int TOKEN_18=18;
-	public const int TOKEN_19=19;
-	public const int TOKEN_20=20;
-	public const int TOKEN_21=21;
-	public const int TOKEN_22=22;
-	public const int TOKEN_23=23;
-	public const int TOKEN_24=24;
-	public const int TOKEN_25=25;
-	public const int TOKEN_26=26;
-	public const int TOKEN_27=27;
-	public const int TOKEN_28=28;
-	public const int TOKEN_29=29;
-	public const int TOKEN_30=30;
-	public const int TOKEN_31=31;
-	public const int TOKEN_32=32;
-	public const int TOKEN_33=33;
-	public const int TOKEN_34=34;
-	public const int TOKEN_35=35;
-	public const int TOKEN_36=36;
-	public const int TOKEN_37=37;
-	public const int TOKEN_38=38;
-	public const int TOKEN_39=39;
-	public const int TOKEN_40=40;
-	public const int TOKEN_41=41;
-	public const int TOKEN_42=42;
-	public const int TOKEN_43=43;
-	public const int TOKEN_44=44;
-	public const int TOKEN_45=45;
-	public const int TOKEN_46=46;
-	public const int TOKEN_47=47;
-	public const int TOKEN_48=48;
-	public const int TOKEN_49=49;
-	public const int TOKEN_50=50;
-	public const int TOKEN_51=51;
-	public const int TOKEN_52=52;
-	public const int TOKEN_53=53;
-	public const int TOKEN_54=54;
-	public const int TOKEN_55=55;
-	public const int TOKEN_56=56;
-	public const int TOKEN_57=57;
-	public const int TOKEN_58=58;
-	public const int TOKEN_59=59;
-	public const int TOKEN_60=60;
-	public const int TOKEN_61=61;
-	public const int TOKEN_62=62;
-	public const int TOKEN_63=63;
-	public const int TOKEN_64=64;
-	public const int TOKEN_65=65;
-	public const int TOKEN_66=66;
-	public const int TOKEN_67=67;
-	public const int TOKEN_68=68;
-	public const int TOKEN_69=69;
-	public const int TOKEN_70=70;
-	public const int TOKEN_71=71;
-	public const int TOKEN_72=72;
-	public const int TOKEN_73=73;
-	public const int TOKEN_74=74;
-	public const int TOKEN_75=75;
-	public const int TOKEN_76=76;
-	public const int TOKEN_77=77;
-	public const int TOKEN_78=78;
-	public const int TOKEN_79=79;
-	public const int TOKEN_80=80;
-	public const int TOKEN_81=81;
-	public const int TOKEN_82=82;
-	public const int TOKEN_83=83;
-	public const int TOKEN_84=84;
-	public const int TOKEN_85=85;
-	public const int TOKEN_86=86;
-	public const int TOKEN_87=87;
-	public const int TOKEN_88=88;
-	public const int TOKEN_89=89;
-	public const int TOKEN_90=90;
-	public const int TOKEN_91=91;
-	public const int TOKEN_92=92;
-	public const int EXPR_LEVEL7=93;
-	public const int EXPR_LEVEL7_REST=94;
-	public const int ASSIGNMENT_TARGET=95;
-	public const int ASSIGNMENT_VALUE=96;
+	public const int ALPHA=4;
+	public const int APOSTROPHE=5;
+	public const int COLON=6;
+	public const int COMMA=7;
+	public const int DIGIT=8;
+	public const int DOLLAR=9;
+	public const int DOT=10;
+	public const int LBRACKET=11;
+	public const int LETTER=12;
+	public const int LINE_CONTINUATION=13;
+	public const int LPAREN=14;
+	public const int RBRACKET=15;
+	public const int RPAREN=16;
+	public const int SEMI=17;
+	public const int AND=18;
+	public const int ASSIGN=19;
+	public const int CONCAT=20;
+	public const int DIV=21;
+	public const int EQ=22;
+	public const int EQV=23;
+	public const int GE=24;
+	public const int GT=25;
+	public const int INT_DIV=26;
+	public const int LE=27;
+	public const int LIKE=28;
+	public const int LT_=29;
+	public const int MINUS=30;
+	public const int MOD=31;
+	public const int MUL=32;
+	public const int NOT=33;
+	public const int NOT_EQ=34;
+	public const int OR=35;
+	public const int PLUS=36;
+	public const int POWER=37;
+	public const int XOR=38;
+	public const int AS=39;
+	public const int CASE=40;
+	public const int CONST=41;
+	public const int DECLARE=42;
+	public const int DIM=43;
+	public const int DO=44;
+	public const int EACH=45;
+	public const int ELSE=46;
+	public const int ELSEIF=47;
+	public const int END=48;
+	public const int ENDIF=49;
+	public const int ERROR=50;
+	public const int EXIT=51;
+	public const int FALSE=52;
+	public const int FOR=53;
+	public const int FORM=54;
+	public const int FUNCTION=55;
+	public const int GLOBAL=56;
+	public const int GOTO=57;
+	public const int IF=58;
+	public const int IN=59;
+	public const int LET=60;
+	public const int LOOP=61;
+	public const int MAP=62;
+	public const int MSGBOX=63;
+	public const int NEW=64;
+	public const int NEXT=65;
+	public const int NOTHING=66;
+	public const int NULL=67;
+	public const int ON=68;
+	public const int PROPERTY=69;
+	public const int PUBLIC=70;
+	public const int RESUME=71;
+	public const int SELECT=72;
+	public const int SET=73;
+	public const int STEP=74;
+	public const int SUB=75;
+	public const int THEN=76;
+	public const int TO=77;
+	public const int TRUE=78;
+	public const int UNTIL=79;
+	public const int WEND=80;
+	public const int WHILE=81;
+	public const int WITH=82;
+	public const int DATE_LITERAL=83;
+	public const int FLOAT_LITERAL=84;
+	public const int INTEGER_LITERAL=85;
+	public const int STRING_LITERAL=86;
+	public const int UNDERSCORE=87;
+	public const int NEWLINE=88;
+	public const int ID=89;
+	public const int LABEL=90;
+	public const int COMMENT=91;
+	public const int WS=92;
+	public const int ADDITIVE_EXPR=93;
+	public const int ADDITIVE_TAIL=94;
+	public const int ASSIGN_TARGET=95;
+	public const int ASSIGN_VALUE=96;
 	public const int ASSIGNMENT=97;
 	public const int COMPOUND_STATEMENT=98;
 	public const int CALL=99;
-	public const int EXPR_LEVEL5=100;
-	public const int EXPR_LEVEL5_REST=101;
-	public const int METHOD_STATEMENT=102;
-	public const int DIRECTIVE=103;
-	public const int DO_LOOP=104;
+	public const int COMPARISON_EXPR=100;
+	public const int COMPARISON_TAIL=101;
+	public const int CONST_DECL=102;
+	public const int DIM_DECL=103;
+	public const int DO_STATEMENT=104;
 	public const int DO_PRE_CONDITION=105;
 	public const int DO_POST_CONDITION=106;
 	public const int LOOP_CONDITION=107;
-	public const int ELSE_IF=108;
-	public const int ELSE=109;
-	public const int TEXT_STATEMENT=110;
-	public const int NUMBER_STATEMENT=111;
-	public const int EXPR_LEVEL11=112;
-	public const int EXPR_LEVEL11_REST=113;
-	public const int VALUE_EXPRESSION=114;
+	public const int ELSEIF_CLAUSE=108;
+	public const int ELSE_CLAUSE=109;
+	public const int ON_ERROR=110;
+	public const int EXIT_STATEMENT=111;
+	public const int POWER_EXPR=112;
+	public const int POWER_TAIL=113;
+	public const int VALUE_EXPR=114;
 	public const int ARGUMENT_LIST=115;
 	public const int FOR_EACH=116;
-	public const int FOR_END=117;
+	public const int FOR_TO=117;
 	public const int FOR_STEP=118;
-	public const int FOR_LOOP=119;
-	public const int NAMED_BLOCK=120;
-	public const int PARAMETER_LIST=121;
-	public const int PROCEDURE=122;
-	public const int QUALIFIED_PATH=123;
-	public const int TEXT=124;
-	public const int NAME_REFERENCE=125;
+	public const int FOR_STATEMENT=119;
+	public const int FORM_DECL=120;
+	public const int PARAMETERS=121;
+	public const int FUNCTION_DECL=122;
+	public const int GLOBAL_DECL=123;
+	public const int GOTO_STATEMENT=124;
+	public const int IDENTIFIER=125;
 	public const int IF_STATEMENT=126;
-	public const int CALL_SUFFIX=127;
-	public const int CALL_ARGUMENTS=128;
-	public const int CALL_REFERENCE=129;
-	public const int EXPR_LEVEL9=130;
-	public const int EXPR_LEVEL9_REST=131;
-	public const int VARIABLE_STATEMENT=132;
+	public const int INDEX=127;
+	public const int INDEX_LIST=128;
+	public const int INDEXED_NAME=129;
+	public const int INT_DIV_EXPR=130;
+	public const int INT_DIV_TAIL=131;
+	public const int LABEL_STATEMENT=132;
 	public const int CONDITION=133;
-	public const int DECLARATION_SPEC=134;
-	public const int DECLARATION=135;
-	public const int SPEC_PART=136;
-	public const int EXPR_LEVEL8=137;
-	public const int EXPR_LEVEL8_REST=138;
-	public const int LIST_STATEMENT=139;
-	public const int EXPR_LEVEL10=140;
-	public const int EXPR_LEVEL10_REST=141;
-	public const int VALUE_TOKEN=142;
-	public const int ATOM=143;
-	public const int IDENTIFIER_ATOM=144;
-	public const int MEMBER_ATOM=145;
-	public const int NUMBER_ATOM=146;
+	public const int MAPPING=134;
+	public const int MAP_DECL=135;
+	public const int MEMBER_PATH=136;
+	public const int MOD_EXPR=137;
+	public const int MOD_TAIL=138;
+	public const int MSGBOX_STATEMENT=139;
+	public const int MUL_EXPR=140;
+	public const int MUL_TAIL=141;
+	public const int NEW_EXPR=142;
+	public const int PRIMARY=143;
+	public const int BOOLEAN_VALUE=144;
+	public const int DATE_VALUE=145;
+	public const int FLOAT_VALUE=146;
 	public const int REFERENCE=147;
-	public const int CONSTANT_ATOM=148;
-	public const int FIRST_KEYWORD_ATOM=149;
-	public const int SECOND_KEYWORD_ATOM=150;
-	public const int STRING_ATOM=151;
-	public const int EXPR_LEVEL4=152;
-	public const int EXPR_LEVEL4_REST=153;
+	public const int INTEGER_VALUE=148;
+	public const int NOTHING_VALUE=149;
+	public const int NULL_VALUE=150;
+	public const int STRING_VALUE=151;
+	public const int AND_EXPR=152;
+	public const int AND_TAIL=153;
 	public const int EXPRESSION=154;
-	public const int EXPRESSION_REST=155;
-	public const int EXPR_LEVEL3=156;
-	public const int EXPR_LEVEL3_REST=157;
-	public const int EXPR_LEVEL2=158;
-	public const int EXPR_LEVEL2_REST=159;
-	public const int EMPTY_TEXT=160;
-	public const int DEFAULT_CLAUSE=161;
+	public const int EQV_TAIL=155;
+	public const int OR_EXPR=156;
+	public const int OR_TAIL=157;
+	public const int XOR_EXPR=158;
+	public const int XOR_TAIL=159;
+	public const int RESUME_NEXT=160;
+	public const int CASE_ELSE=161;
 	public const int CASE_VALUES=162;
 	public const int CASE_CLAUSE=163;
 	public const int SELECT_STATEMENT=164;
 	public const int SIMPLE_STATEMENT=165;
-	public const int STATEMENT_LIST=166;
+	public const int MODULE=166;
 	public const int STATEMENT=167;
-	public const int EXPR_LEVEL6=168;
-	public const int EXPR_LEVEL6_REST=169;
-	public const int FUNCTION_DEFINITION=170;
-	public const int UNARY_EXPRESSION=171;
-	public const int UNARY_TRANSFORM=172;
-	public const int UNARY_PASSTHROUGH=173;
-	public const int UNARY_PASSTHROUGH_2=174;
-	public const int WHILE_LOOP=175;
+	public const int CONCAT_EXPR=168;
+	public const int CONCAT_TAIL=169;
+	public const int SUB_DECL=170;
+	public const int UNARY_EXPR=171;
+	public const int NEGATE=172;
+	public const int NOT_EXPR=173;
+	public const int UNARY_PLUS=174;
+	public const int WHILE_STATEMENT=175;
 	/// <summary>
 	/// Installs the name table so the base parser can show names instead of bare type numbers.
 	/// </summary>
@@ -204,7 +204,7 @@ namespace DotBasic.Grammar {
 	}
 
 	/// <summary>
-	/// Matches the STATEMENT_LIST root and returns one result per STATEMENT child, in order. No
+	/// Matches the MODULE root and returns one result per STATEMENT child, in order. No
 	/// children give an empty ArrayList. The loop stops at the first child of another type, and the
 	/// remaining children are skipped without error.
 	/// </summary>
@@ -217,7 +217,7 @@ namespace DotBasic.Grammar {
 		
 		z_bw_z.z_cb_z cexpr = null;
 		AST root = _t;
-		match(_t, STATEMENT_LIST);
+		match(_t, MODULE);
 		_t = _t.getFirstChild();
 		{		// ( ... )*
 		for (;;) {
@@ -293,14 +293,14 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL7);
+		match(_t, ADDITIVE_EXPR);
 		_t = _t.getFirstChild();
 		cexpr=level8Expression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPR_LEVEL7_REST)) {
+			if ((_t.Type == ADDITIVE_TAIL)) {
 				cexpr=level7Rest(_t, f, cexpr);
 				_t = retTree_;
 			}
@@ -324,14 +324,14 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL8);
+		match(_t, MOD_EXPR);
 		_t = _t.getFirstChild();
 		cexpr=level9Expression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPR_LEVEL8_REST)) {
+			if ((_t.Type == MOD_TAIL)) {
 				cexpr=level8Rest(_t, f, cexpr);
 				_t = retTree_;
 			}
@@ -363,7 +363,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z rhs = null;
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL7_REST);
+		match(_t, ADDITIVE_TAIL);
 		_t = _t.getFirstChild();
 		// The operator child is required: a REST node without children throws
 		// MismatchedTokenException before the right operand is read.
@@ -389,7 +389,7 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, FOR_END);
+		match(_t, FOR_TO);
 		_t = _t.getFirstChild();
 		cexpr=valueExpression(_t, f);
 		_t = retTree_;
@@ -412,7 +412,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z cexpr = null;
 		
 		AST root = _t;
-		match(_t, ASSIGNMENT_TARGET);
+		match(_t, ASSIGN_TARGET);
 		_t = _t.getFirstChild();
 		cexpr=reference(_t, f);
 		_t = retTree_;
@@ -439,13 +439,13 @@ namespace DotBasic.Grammar {
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
 		{
-		case NAME_REFERENCE:
+		case IDENTIFIER:
 		{
 			cexpr=nameReference(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case CALL_REFERENCE:
+		case INDEXED_NAME:
 		{
 			cexpr=callReference(_t, f);
 			_t = retTree_;
@@ -474,18 +474,18 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, ASSIGNMENT_VALUE);
+		match(_t, ASSIGN_VALUE);
 		_t = _t.getFirstChild();
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
 		{
-		case VALUE_EXPRESSION:
+		case VALUE_EXPR:
 		{
 			cexpr=valueExpression(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case VALUE_TOKEN:
+		case NEW_EXPR:
 		{
 			cexpr=valueToken(_t, f);
 			_t = retTree_;
@@ -510,7 +510,7 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, VALUE_EXPRESSION);
+		match(_t, VALUE_EXPR);
 		_t = _t.getFirstChild();
 		cexpr=expression(_t, f);
 		_t = retTree_;
@@ -529,7 +529,7 @@ namespace DotBasic.Grammar {
 		AST n = null;
 		
 		AST root = _t;
-		match(_t, VALUE_TOKEN);
+		match(_t, NEW_EXPR);
 		_t = _t.getFirstChild();
 		n = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -563,7 +563,7 @@ namespace DotBasic.Grammar {
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPRESSION_REST)) {
+			if ((_t.Type == EQV_TAIL)) {
 				// The result so far is fed back as lhs, which keeps the fold left-associative.
 				cexpr=expressionRest(_t, f, cexpr);
 				_t = retTree_;
@@ -582,7 +582,7 @@ namespace DotBasic.Grammar {
 	
 	/// <summary>
 	/// One or more targets, then exactly one value. All targets are collected in order and passed
-	/// with the single value, so two ASSIGNMENT_TARGET children give a two-element lhs. A node with
+	/// with the single value, so two ASSIGN_TARGET children give a two-element lhs. A node with
 	/// no target throws NoViableAltException.
 	/// </summary>
 	public  z_bw_z.z_cb_z  assignment(AST _t,
@@ -601,7 +601,7 @@ namespace DotBasic.Grammar {
 		int count=0;
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == ASSIGNMENT_TARGET)) {
+			if ((_t.Type == ASSIGN_TARGET)) {
 				assignmentTarget(_t, f, lhs);
 				_t = retTree_;
 			}
@@ -638,7 +638,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
 		{
-		case DO_LOOP:
+		case DO_STATEMENT:
 		{
 			result=doLoop(_t, f);
 			_t = retTree_;
@@ -650,19 +650,19 @@ namespace DotBasic.Grammar {
 			_t = retTree_;
 			break;
 		}
-		case FOR_LOOP:
+		case FOR_STATEMENT:
 		{
 			result=forLoop(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case NAMED_BLOCK:
+		case FORM_DECL:
 		{
 			result=namedBlock(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case PROCEDURE:
+		case FUNCTION_DECL:
 		{
 			result=procedure(_t, f);
 			_t = retTree_;
@@ -674,7 +674,7 @@ namespace DotBasic.Grammar {
 			_t = retTree_;
 			break;
 		}
-		case DECLARATION:
+		case MAP_DECL:
 		{
 			result=declaration(_t, f);
 			_t = retTree_;
@@ -686,13 +686,13 @@ namespace DotBasic.Grammar {
 			_t = retTree_;
 			break;
 		}
-		case FUNCTION_DEFINITION:
+		case SUB_DECL:
 		{
 			result=functionDefinition(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case WHILE_LOOP:
+		case WHILE_STATEMENT:
 		{
 			result=whileLoop(_t, f);
 			_t = retTree_;
@@ -717,7 +717,7 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, DO_LOOP);
+		match(_t, DO_STATEMENT);
 		_t = _t.getFirstChild();
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
@@ -747,7 +747,7 @@ namespace DotBasic.Grammar {
 	
 	/// <summary>
 	/// Children are the loop variable token, the value expression to iterate, then zero or more
-	/// statements. Unlike forLoop there is no FOR_END or FOR_STEP node.
+	/// statements. Unlike forLoop there is no FOR_TO or FOR_STEP node.
 	/// </summary>
 	public  z_bw_z.z_cb_z  forEachLoop(AST _t,
 		z_g_z.z_cp_z f
@@ -792,7 +792,7 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Children are read in a fixed order: loop variable token, start value, FOR_END, FOR_STEP,
+	/// Children are read in a fixed order: loop variable token, start value, FOR_TO, FOR_STEP,
 	/// then zero or more statements. The variable token goes to the factory unevaluated.
 	/// </summary>
 	public  z_bw_z.z_cb_z  forLoop(AST _t,
@@ -808,7 +808,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
-		match(_t, FOR_LOOP);
+		match(_t, FOR_STATEMENT);
 		_t = _t.getFirstChild();
 		var = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -853,7 +853,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
-		match(_t, NAMED_BLOCK);
+		match(_t, FORM_DECL);
 		_t = _t.getFirstChild();
 		index = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -883,7 +883,7 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// PARAMETER_LIST is optional. When the next child is a STATEMENT or nothing at all, args is
+	/// PARAMETERS is optional. When the next child is a STATEMENT or nothing at all, args is
 	/// passed empty; any other node throws.
 	/// </summary>
 	public  z_bw_z.z_cb_z  procedure(AST _t,
@@ -897,7 +897,7 @@ namespace DotBasic.Grammar {
 		ArrayList args = new ArrayList();
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
-		match(_t, PROCEDURE);
+		match(_t, FUNCTION_DECL);
 		_t = _t.getFirstChild();
 		name = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -905,7 +905,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
 		{
-		case PARAMETER_LIST:
+		case PARAMETERS:
 		{
 			parameterList(_t, args);
 			_t = retTree_;
@@ -946,9 +946,9 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Children are the condition, the then-statements, any number of ELSE_IF clauses, and an
-	/// optional ELSE that must come last. Any other trailing node throws. else_stmts stays an empty
-	/// list when there is no ELSE.
+	/// Children are the condition, the then-statements, any number of ELSEIF_CLAUSE clauses, and an
+	/// optional ELSE_CLAUSE that must come last. Any other trailing node throws. else_stmts stays an empty
+	/// list when there is no ELSE_CLAUSE.
 	/// </summary>
 	public  z_bw_z.z_cb_z  ifStatement(AST _t,
 		z_g_z.z_cp_z f
@@ -984,7 +984,7 @@ namespace DotBasic.Grammar {
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == ELSE_IF)) {
+			if ((_t.Type == ELSEIF_CLAUSE)) {
 				elif=elseIfClause(_t, f);
 				_t = retTree_;
 				// Each entry is the two-element array from elseIfClause, not a compiled statement,
@@ -1000,7 +1000,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
 		{
-		case ELSE:
+		case ELSE_CLAUSE:
 		{
 			elseClause(_t, f, else_stmts);
 			_t = retTree_;
@@ -1026,7 +1026,7 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Unlike procedure, this rule requires a DECLARATION_SPEC. parameterList is optional, but
+	/// Unlike procedure, this rule requires a MAPPING. parameterList is optional, but
 	/// declarationSpec is always called and matches that node.
 	/// </summary>
 	public  z_bw_z.z_cb_z  declaration(AST _t,
@@ -1039,7 +1039,7 @@ namespace DotBasic.Grammar {
 		ArrayList args = new ArrayList();
 		ArrayList spec = new ArrayList();
 		AST root = _t;
-		match(_t, DECLARATION);
+		match(_t, MAP_DECL);
 		_t = _t.getFirstChild();
 		subr_name = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -1047,13 +1047,13 @@ namespace DotBasic.Grammar {
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
 		{
-		case PARAMETER_LIST:
+		case PARAMETERS:
 		{
 			parameterList(_t, args);
 			_t = retTree_;
 			break;
 		}
-		case DECLARATION_SPEC:
+		case MAPPING:
 		{
 			break;
 		}
@@ -1075,8 +1075,8 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Children are the tested value, zero or more CASE_CLAUSE nodes, then a DEFAULT_CLAUSE. The
-	/// DEFAULT_CLAUSE is mandatory even when it holds no statements; without it match throws.
+	/// Children are the tested value, zero or more CASE_CLAUSE nodes, then a CASE_ELSE. The
+	/// CASE_ELSE is mandatory even when it holds no statements; without it match throws.
 	/// </summary>
 	public  z_bw_z.z_cb_z  selectStatement(AST _t,
 		z_g_z.z_cp_z f
@@ -1106,7 +1106,7 @@ namespace DotBasic.Grammar {
 		}
 		}  // ( ... )*
 		// Case Else is optional, as the parser has it.
-		if (_t.Type == DEFAULT_CLAUSE) {
+		if (_t.Type == CASE_ELSE) {
 		defaultClause(_t, f, stmts);
 		_t = retTree_;
 		}
@@ -1131,7 +1131,7 @@ namespace DotBasic.Grammar {
 		ArrayList next = new ArrayList();
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
-		match(_t, FUNCTION_DEFINITION);
+		match(_t, SUB_DECL);
 		_t = _t.getFirstChild();
 		its = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -1139,7 +1139,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
 		{
-		case PARAMETER_LIST:
+		case PARAMETERS:
 		{
 			parameterList(_t, next);
 			_t = retTree_;
@@ -1189,7 +1189,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z el = null;
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
-		match(_t, WHILE_LOOP);
+		match(_t, WHILE_STATEMENT);
 		_t = _t.getFirstChild();
 		expr=condition(_t, f);
 		_t = retTree_;
@@ -1361,7 +1361,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z cexpr = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
-		match(_t, ELSE_IF);
+		match(_t, ELSEIF_CLAUSE);
 		_t = _t.getFirstChild();
 		expr=condition(_t, f);
 		_t = retTree_;
@@ -1398,7 +1398,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z cexpr = null;
 		
 		AST root = _t;
-		match(_t, ELSE);
+		match(_t, ELSE_CLAUSE);
 		_t = _t.getFirstChild();
 		{		// ( ... )*
 		for (;;) {
@@ -1427,18 +1427,18 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, TEXT_STATEMENT);
+		match(_t, ON_ERROR);
 		_t = _t.getFirstChild();
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
 		{
-		case TEXT:
+		case GOTO_STATEMENT:
 		{
 			lit=text(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case EMPTY_TEXT:
+		case RESUME_NEXT:
 		{
 			lit=emptyText(_t, f);
 			_t = retTree_;
@@ -1456,7 +1456,7 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// The only child must be of type TOKEN_71. It is checked but not passed on; the factory call
+	/// The only child must be of type RESUME. It is checked but not passed on; the factory call
 	/// takes no tree argument.
 	/// </summary>
 	public  z_bw_z.z_cb_z  emptyText(AST _t,
@@ -1467,9 +1467,9 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EMPTY_TEXT);
+		match(_t, RESUME_NEXT);
 		_t = _t.getFirstChild();
-		match(_t, TOKEN_71);
+		match(_t, RESUME);
 		_t = _t.getNextSibling();
 		
 		lit = f.z_nu_z();
@@ -1489,7 +1489,7 @@ namespace DotBasic.Grammar {
 		AST str = null;
 		
 		AST root = _t;
-		match(_t, TEXT);
+		match(_t, GOTO_STATEMENT);
 		_t = _t.getFirstChild();
 		str = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -1512,7 +1512,7 @@ namespace DotBasic.Grammar {
 		AST num = null;
 		
 		AST root = _t;
-		match(_t, NUMBER_STATEMENT);
+		match(_t, EXIT_STATEMENT);
 		_t = _t.getFirstChild();
 		num = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -1534,14 +1534,14 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL11);
+		match(_t, POWER_EXPR);
 		_t = _t.getFirstChild();
 		bexpr=unaryExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPR_LEVEL11_REST)) {
+			if ((_t.Type == POWER_TAIL)) {
 				bexpr=level11Rest(_t, f, bexpr);
 				_t = retTree_;
 			}
@@ -1565,30 +1565,30 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, UNARY_EXPRESSION);
+		match(_t, UNARY_EXPR);
 		_t = _t.getFirstChild();
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
 		{
-		case UNARY_TRANSFORM:
+		case NEGATE:
 		{
 			bexpr=unaryTransform(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case UNARY_PASSTHROUGH:
+		case NOT_EXPR:
 		{
 			bexpr=unaryPassthrough(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case UNARY_PASSTHROUGH_2:
+		case UNARY_PLUS:
 		{
 			bexpr=unaryPassthrough2(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case ATOM:
+		case PRIMARY:
 		{
 			bexpr=atom(_t, f);
 			_t = retTree_;
@@ -1619,7 +1619,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z r = null;
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL11_REST);
+		match(_t, POWER_TAIL);
 		_t = _t.getFirstChild();
 		r=unaryExpression(_t, f);
 		_t = retTree_;
@@ -1721,14 +1721,14 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL5);
+		match(_t, COMPARISON_EXPR);
 		_t = _t.getFirstChild();
 		cexpr=level6Expression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPR_LEVEL5_REST)) {
+			if ((_t.Type == COMPARISON_TAIL)) {
 				cexpr=level5Rest(_t, f, cexpr);
 				_t = retTree_;
 			}
@@ -1752,14 +1752,14 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL6);
+		match(_t, CONCAT_EXPR);
 		_t = _t.getFirstChild();
 		cexpr=level7Expression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPR_LEVEL6_REST)) {
+			if ((_t.Type == CONCAT_TAIL)) {
 				cexpr=level6Rest(_t, f, cexpr);
 				_t = retTree_;
 			}
@@ -1786,7 +1786,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z rhs = null;
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL5_REST);
+		match(_t, COMPARISON_TAIL);
 		_t = _t.getFirstChild();
 		o = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -1813,7 +1813,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z arr = null;
 		
 		AST root = _t;
-		match(_t, METHOD_STATEMENT);
+		match(_t, CONST_DECL);
 		_t = _t.getFirstChild();
 		methd = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -1842,7 +1842,7 @@ namespace DotBasic.Grammar {
 		ArrayList elist = null;
 		
 		AST root = _t;
-		match(_t, DIRECTIVE);
+		match(_t, DIM_DECL);
 		_t = _t.getFirstChild();
 		elist=path(_t);
 		_t = retTree_;
@@ -1868,10 +1868,10 @@ namespace DotBasic.Grammar {
 		int count=0;
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			// The range TOKEN_4..WHILE_LOOP covers every token type defined here, so any real node
+			// The range ALPHA..WHILE_STATEMENT covers every token type defined here, so any real node
 			// is accepted and only ASTNULL at the end of the list stops the loop. A type added
-			// above WHILE_LOOP would end the run early unless this bound moves with it.
-			if (((_t.Type >= TOKEN_4 && _t.Type <= WHILE_LOOP))) {
+			// above WHILE_STATEMENT would end the run early unless this bound moves with it.
+			if (((_t.Type >= ALPHA && _t.Type <= WHILE_STATEMENT))) {
 				atom = _t;
 				if (_t == null) throw new MismatchedTokenException();
 				_t = _t.getNextSibling();
@@ -1893,7 +1893,7 @@ namespace DotBasic.Grammar {
 	)
 					 {
 		// Step used when the FOR_STEP node has no child; it is replaced only when a
-		// VALUE_EXPRESSION is present. The FOR_STEP node itself must still exist, or match throws.
+		// VALUE_EXPR is present. The FOR_STEP node itself must still exist, or match throws.
 		z_bw_z.z_cb_z cexpr = new z_bw_z.z_da_z(1);
 		
 		
@@ -1907,7 +1907,7 @@ namespace DotBasic.Grammar {
 		{
 			break;
 		}
-		case VALUE_EXPRESSION:
+		case VALUE_EXPR:
 		{
 			cexpr=valueExpression(_t, f);
 			_t = retTree_;
@@ -1926,7 +1926,7 @@ namespace DotBasic.Grammar {
 	
 	/// <summary>
 	/// Collects each child token unevaluated, with nothing compiled, so no factory is needed. An
-	/// empty PARAMETER_LIST is allowed and adds nothing.
+	/// empty PARAMETERS is allowed and adds nothing.
 	/// </summary>
 	public  void  parameterList(AST _t,
 		ArrayList list
@@ -1936,12 +1936,12 @@ namespace DotBasic.Grammar {
 		AST id = null;
 		
 		AST root = _t;
-		match(_t, PARAMETER_LIST);
+		match(_t, PARAMETERS);
 		_t = _t.getFirstChild();
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if (((_t.Type >= TOKEN_4 && _t.Type <= WHILE_LOOP))) {
+			if (((_t.Type >= ALPHA && _t.Type <= WHILE_STATEMENT))) {
 				id = _t;
 				if (_t == null) throw new MismatchedTokenException();
 				_t = _t.getNextSibling();
@@ -1970,7 +1970,7 @@ namespace DotBasic.Grammar {
 		ArrayList elist = null;
 		
 		AST root = _t;
-		match(_t, QUALIFIED_PATH);
+		match(_t, GLOBAL_DECL);
 		_t = _t.getFirstChild();
 		elist=path(_t);
 		_t = retTree_;
@@ -1992,7 +1992,7 @@ namespace DotBasic.Grammar {
 		AST qualifier = null;
 		
 		AST root = _t;
-		match(_t, NAME_REFERENCE);
+		match(_t, IDENTIFIER);
 		_t = _t.getFirstChild();
 		qualifier = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -2016,7 +2016,7 @@ namespace DotBasic.Grammar {
 		ArrayList func_args = new ArrayList();
 		
 		AST root = _t;
-		match(_t, CALL_SUFFIX);
+		match(_t, INDEX);
 		_t = _t.getFirstChild();
 		callArguments(_t, f, func_args);
 		_t = retTree_;
@@ -2030,7 +2030,7 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// As in argumentList, at least one EXPRESSION is required, so a CALL_SUFFIX cannot stand for
+	/// As in argumentList, at least one EXPRESSION is required, so an INDEX cannot stand for
 	/// an empty argument list.
 	/// </summary>
 	public  void  callArguments(AST _t,
@@ -2042,7 +2042,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z cexpr = null;
 		
 		AST root = _t;
-		match(_t, CALL_ARGUMENTS);
+		match(_t, INDEX_LIST);
 		_t = _t.getFirstChild();
 		{
 		int count=0;
@@ -2077,7 +2077,7 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, CALL_REFERENCE);
+		match(_t, INDEXED_NAME);
 		_t = _t.getFirstChild();
 		cexpr=nameReference(_t, f);
 		_t = retTree_;
@@ -2097,14 +2097,14 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL9);
+		match(_t, INT_DIV_EXPR);
 		_t = _t.getFirstChild();
 		cexpr=level10Expression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPR_LEVEL9_REST)) {
+			if ((_t.Type == INT_DIV_TAIL)) {
 				cexpr=level9Rest(_t, f, cexpr);
 				_t = retTree_;
 			}
@@ -2128,14 +2128,14 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL10);
+		match(_t, MUL_EXPR);
 		_t = _t.getFirstChild();
 		cexpr=level11Expression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPR_LEVEL10_REST)) {
+			if ((_t.Type == MUL_TAIL)) {
 				cexpr=level10Rest(_t, f, cexpr);
 				_t = retTree_;
 			}
@@ -2161,7 +2161,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z rhs = null;
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL9_REST);
+		match(_t, INT_DIV_TAIL);
 		_t = _t.getFirstChild();
 		rhs=level10Expression(_t, f);
 		_t = retTree_;
@@ -2183,7 +2183,7 @@ namespace DotBasic.Grammar {
 		AST var = null;
 		
 		AST root = _t;
-		match(_t, VARIABLE_STATEMENT);
+		match(_t, LABEL_STATEMENT);
 		_t = _t.getFirstChild();
 		var = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -2200,8 +2200,8 @@ namespace DotBasic.Grammar {
 	
 	/// <summary>
 	/// Fills spec in a fixed layout that is passed on by position. Index 0 is the text of the first
-	/// SPEC_PART, index 1 is the raw text of the single token after it, then comes one string per
-	/// further SPEC_PART. Parts "A", token "x", parts "B" and "C" give ["A", "x", "B", "C"].
+	/// MEMBER_PATH, index 1 is the raw text of the single token after it, then comes one string per
+	/// further MEMBER_PATH. Parts "A", token "x", parts "B" and "C" give ["A", "x", "B", "C"].
 	/// </summary>
 	public  void  declarationSpec(AST _t,
 		ArrayList spec
@@ -2213,14 +2213,14 @@ namespace DotBasic.Grammar {
 		string s="";
 		
 		AST root = _t;
-		match(_t, DECLARATION_SPEC);
+		match(_t, MAPPING);
 		_t = _t.getFirstChild();
 		s=specPart(_t);
 		_t = retTree_;
 		
 		spec.Add(s);
 		
-		// This token is mandatory: a DECLARATION_SPEC holding only one SPEC_PART throws
+		// This token is mandatory: a MAPPING holding only one MEMBER_PATH throws
 		// MismatchedTokenException here. It is taken whatever its type.
 		str_pos = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -2231,7 +2231,7 @@ namespace DotBasic.Grammar {
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == SPEC_PART)) {
+			if ((_t.Type == MEMBER_PATH)) {
 				s=specPart(_t);
 				_t = retTree_;
 				
@@ -2251,7 +2251,7 @@ namespace DotBasic.Grammar {
 	
 	/// <summary>
 	/// Joins the texts of all child tokens with no separator, so children "a", "b", "c" give "abc".
-	/// A SPEC_PART with no children gives the empty string, never null.
+	/// A MEMBER_PATH with no children gives the empty string, never null.
 	/// </summary>
 	public  string  specPart(AST _t) {
 		string stmt="";
@@ -2259,12 +2259,12 @@ namespace DotBasic.Grammar {
 		AST atom = null;
 		
 		AST root = _t;
-		match(_t, SPEC_PART);
+		match(_t, MEMBER_PATH);
 		_t = _t.getFirstChild();
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if (((_t.Type >= TOKEN_4 && _t.Type <= WHILE_LOOP))) {
+			if (((_t.Type >= ALPHA && _t.Type <= WHILE_STATEMENT))) {
 				atom = _t;
 				if (_t == null) throw new MismatchedTokenException();
 				_t = _t.getNextSibling();
@@ -2292,7 +2292,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z rhs = null;
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL8_REST);
+		match(_t, MOD_TAIL);
 		_t = _t.getFirstChild();
 		rhs=level9Expression(_t, f);
 		_t = retTree_;
@@ -2306,7 +2306,7 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Uses argumentList, so a LIST_STATEMENT needs at least one EXPRESSION.
+	/// Uses argumentList, so a MSGBOX_STATEMENT needs at least one EXPRESSION.
 	/// </summary>
 	public  z_bw_z.z_cb_z  listStatement(AST _t,
 		z_g_z.z_cp_z f
@@ -2317,7 +2317,7 @@ namespace DotBasic.Grammar {
 		ArrayList stmts = new ArrayList();
 		
 		AST root = _t;
-		match(_t, LIST_STATEMENT);
+		match(_t, MSGBOX_STATEMENT);
 		_t = _t.getFirstChild();
 		argumentList(_t, f, stmts);
 		_t = retTree_;
@@ -2341,7 +2341,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z rhs = null;
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL10_REST);
+		match(_t, MUL_TAIL);
 		_t = _t.getFirstChild();
 		qual = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -2365,7 +2365,7 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, ATOM);
+		match(_t, PRIMARY);
 		_t = _t.getFirstChild();
 		if (_t == null) _t = ASTNULL;
 		switch ( _t.Type )
@@ -2376,19 +2376,19 @@ namespace DotBasic.Grammar {
 			_t = retTree_;
 			break;
 		}
-		case IDENTIFIER_ATOM:
+		case BOOLEAN_VALUE:
 		{
 			lit=identifierAtom(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case MEMBER_ATOM:
+		case DATE_VALUE:
 		{
 			lit=memberAtom(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case NUMBER_ATOM:
+		case FLOAT_VALUE:
 		{
 			lit=numberAtom(_t, f);
 			_t = retTree_;
@@ -2400,25 +2400,25 @@ namespace DotBasic.Grammar {
 			_t = retTree_;
 			break;
 		}
-		case CONSTANT_ATOM:
+		case INTEGER_VALUE:
 		{
 			lit=constantAtom(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case FIRST_KEYWORD_ATOM:
+		case NOTHING_VALUE:
 		{
 			lit=firstKeywordAtom(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case SECOND_KEYWORD_ATOM:
+		case NULL_VALUE:
 		{
 			lit=secondKeywordAtom(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case STRING_ATOM:
+		case STRING_VALUE:
 		{
 			lit=stringAtom(_t, f);
 			_t = retTree_;
@@ -2452,7 +2452,7 @@ namespace DotBasic.Grammar {
 		AST qualifier = null;
 		
 		AST root = _t;
-		match(_t, IDENTIFIER_ATOM);
+		match(_t, BOOLEAN_VALUE);
 		_t = _t.getFirstChild();
 		qualifier = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -2475,7 +2475,7 @@ namespace DotBasic.Grammar {
 		AST qualifier = null;
 		
 		AST root = _t;
-		match(_t, MEMBER_ATOM);
+		match(_t, DATE_VALUE);
 		_t = _t.getFirstChild();
 		qualifier = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -2498,7 +2498,7 @@ namespace DotBasic.Grammar {
 		AST qualifier = null;
 		
 		AST root = _t;
-		match(_t, NUMBER_ATOM);
+		match(_t, FLOAT_VALUE);
 		_t = _t.getFirstChild();
 		qualifier = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -2521,7 +2521,7 @@ namespace DotBasic.Grammar {
 		AST qualifier = null;
 		
 		AST root = _t;
-		match(_t, CONSTANT_ATOM);
+		match(_t, INTEGER_VALUE);
 		_t = _t.getFirstChild();
 		qualifier = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -2547,7 +2547,7 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, FIRST_KEYWORD_ATOM);
+		match(_t, NOTHING_VALUE);
 		_t = _t.getFirstChild();
 		
 		lit = f.z_oe_z();
@@ -2566,7 +2566,7 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, SECOND_KEYWORD_ATOM);
+		match(_t, NULL_VALUE);
 		_t = _t.getFirstChild();
 		
 		lit = f.z_of_z();
@@ -2586,7 +2586,7 @@ namespace DotBasic.Grammar {
 		AST str = null;
 		
 		AST root = _t;
-		match(_t, STRING_ATOM);
+		match(_t, STRING_VALUE);
 		_t = _t.getFirstChild();
 		str = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -2609,14 +2609,14 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL4);
+		match(_t, AND_EXPR);
 		_t = _t.getFirstChild();
 		cexpr=level5Expression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPR_LEVEL4_REST)) {
+			if ((_t.Type == AND_TAIL)) {
 				cexpr=level4Rest(_t, f, cexpr);
 				_t = retTree_;
 			}
@@ -2642,7 +2642,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z rhs = null;
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL4_REST);
+		match(_t, AND_TAIL);
 		_t = _t.getFirstChild();
 		rhs=level5Expression(_t, f);
 		_t = retTree_;
@@ -2663,14 +2663,14 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL2);
+		match(_t, XOR_EXPR);
 		_t = _t.getFirstChild();
 		cexpr=level3Expression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPR_LEVEL2_REST)) {
+			if ((_t.Type == XOR_TAIL)) {
 				cexpr=level2Rest(_t, f, cexpr);
 				_t = retTree_;
 			}
@@ -2696,7 +2696,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z rhs = null;
 		
 		AST root = _t;
-		match(_t, EXPRESSION_REST);
+		match(_t, EQV_TAIL);
 		_t = _t.getFirstChild();
 		rhs=level2Expression(_t, f);
 		_t = retTree_;
@@ -2718,14 +2718,14 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL3);
+		match(_t, OR_EXPR);
 		_t = _t.getFirstChild();
 		cexpr=level4Expression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == EXPR_LEVEL3_REST)) {
+			if ((_t.Type == OR_TAIL)) {
 				cexpr=level3Rest(_t, f, cexpr);
 				_t = retTree_;
 			}
@@ -2751,7 +2751,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z rhs = null;
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL3_REST);
+		match(_t, OR_TAIL);
 		_t = _t.getFirstChild();
 		rhs=level4Expression(_t, f);
 		_t = retTree_;
@@ -2774,7 +2774,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z rhs = null;
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL2_REST);
+		match(_t, XOR_TAIL);
 		_t = _t.getFirstChild();
 		rhs=level3Expression(_t, f);
 		_t = retTree_;
@@ -2796,7 +2796,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z cexpr = null;
 		
 		AST root = _t;
-		match(_t, DEFAULT_CLAUSE);
+		match(_t, CASE_ELSE);
 		_t = _t.getFirstChild();
 		{		// ( ... )*
 		for (;;) {
@@ -2818,7 +2818,7 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Only NUMBER_ATOM, CONSTANT_ATOM and STRING_ATOM children count as case values. The loop
+	/// Only FLOAT_VALUE, INTEGER_VALUE and STRING_VALUE children count as case values. The loop
 	/// stops at the first other type, zero values are allowed, and list keeps tree order.
 	/// </summary>
 	public  void  caseValues(AST _t,
@@ -2835,23 +2835,23 @@ namespace DotBasic.Grammar {
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
-			if ((_t.Type == NUMBER_ATOM || _t.Type == CONSTANT_ATOM || _t.Type == STRING_ATOM)) {
+			if ((_t.Type == FLOAT_VALUE || _t.Type == INTEGER_VALUE || _t.Type == STRING_VALUE)) {
 				if (_t == null) _t = ASTNULL;
 				switch ( _t.Type )
 				{
-				case NUMBER_ATOM:
+				case FLOAT_VALUE:
 				{
 					cexpr=numberAtom(_t, f);
 					_t = retTree_;
 					break;
 				}
-				case CONSTANT_ATOM:
+				case INTEGER_VALUE:
 				{
 					cexpr=constantAtom(_t, f);
 					_t = retTree_;
 					break;
 				}
-				case STRING_ATOM:
+				case STRING_VALUE:
 				{
 					cexpr=stringAtom(_t, f);
 					_t = retTree_;
@@ -2920,7 +2920,7 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// TEXT may appear here directly as well as wrapped in a TEXT_STATEMENT; both go through
+	/// GOTO_STATEMENT may appear here directly as well as wrapped in an ON_ERROR; both go through
 	/// text().
 	/// </summary>
 	public  z_bw_z.z_cb_z  simpleStatement(AST _t,
@@ -2948,49 +2948,49 @@ namespace DotBasic.Grammar {
 			_t = retTree_;
 			break;
 		}
-		case METHOD_STATEMENT:
+		case CONST_DECL:
 		{
 			val=methodStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case DIRECTIVE:
+		case DIM_DECL:
 		{
 			val=directive(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case TEXT_STATEMENT:
+		case ON_ERROR:
 		{
 			val=textStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case NUMBER_STATEMENT:
+		case EXIT_STATEMENT:
 		{
 			val=numberStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case QUALIFIED_PATH:
+		case GLOBAL_DECL:
 		{
 			val=qualifiedPath(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case TEXT:
+		case GOTO_STATEMENT:
 		{
 			val=text(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case VARIABLE_STATEMENT:
+		case LABEL_STATEMENT:
 		{
 			val=variableStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
-		case LIST_STATEMENT:
+		case MSGBOX_STATEMENT:
 		{
 			val=listStatement(_t, f);
 			_t = retTree_;
@@ -3023,7 +3023,7 @@ namespace DotBasic.Grammar {
 		z_bw_z.z_cb_z rhs = null;
 		
 		AST root = _t;
-		match(_t, EXPR_LEVEL6_REST);
+		match(_t, CONCAT_TAIL);
 		_t = _t.getFirstChild();
 		rhs=level7Expression(_t, f);
 		_t = retTree_;
@@ -3048,7 +3048,7 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, UNARY_TRANSFORM);
+		match(_t, NEGATE);
 		_t = _t.getFirstChild();
 		lit=atom(_t, f);
 		_t = retTree_;
@@ -3072,7 +3072,7 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, UNARY_PASSTHROUGH);
+		match(_t, NOT_EXPR);
 		_t = _t.getFirstChild();
 		lit=atom(_t, f);
 		_t = retTree_;
@@ -3093,7 +3093,7 @@ namespace DotBasic.Grammar {
 		
 		
 		AST root = _t;
-		match(_t, UNARY_PASSTHROUGH_2);
+		match(_t, UNARY_PLUS);
 		_t = _t.getFirstChild();
 		lit=atom(_t, f);
 		_t = retTree_;
@@ -3155,7 +3155,7 @@ namespace DotBasic.Grammar {
 		"\"DIM\"",
 		"\"DO\"",
 		"\"EACH\"",
-		"\"ELSE\"",
+		"\"ELSE_CLAUSE\"",
 		"\"ELSEIF\"",
 		"\"END\"",
 		"\"ENDIF\"",
