@@ -13,32 +13,32 @@ public z_cp_z()
 public z_bw_z.z_cb_z z_mq_z(object[] conds, ArrayList body) {
 	antlr.collections.AST id = ((antlr.collections.AST)conds[0]);
 	z_bw_z.z_cb_z expression = ((z_bw_z.z_cb_z)conds[1]);
- string val = id.getText().ToLower(); z_bw_z.z_cb_z stmt = 		new z_bu_z.z_gf_z(val, expression,		new z_bx_z(body)); stmt.z_mn_z = ((antlr.LineNumberAST)(object)id).getLineNumber(); stmt.z_mo_z = ((antlr.LineNumberAST)(object)id).getColNumber(); return stmt;
+ string val = id.getText().ToLower(); z_bw_z.z_cb_z stmt = 		new z_bu_z.z_gf_z(val, expression,		new z_bx_z(body)); stmt.z_mn_z = ((antlr.LineNumberAST)id).getLineNumber(); stmt.z_mo_z = ((antlr.LineNumberAST)id).getColNumber(); return stmt;
 }
 
 public z_bw_z.z_cb_z z_mr_z(object[] conds, ArrayList body) {
 	antlr.collections.AST id = ((antlr.collections.AST)conds[0]);
 	z_bw_z.z_cb_z expression = ((z_bw_z.z_cb_z)conds[1]);
- string val = id.getText().ToLower(); z_bw_z.z_cb_z stmt = 		new z_bu_z.z_gm_z(val, expression,		new z_bx_z(body)); stmt.z_mn_z = ((antlr.LineNumberAST)(object)id).getLineNumber(); stmt.z_mo_z = ((antlr.LineNumberAST)(object)id).getColNumber(); return stmt;
+ string val = id.getText().ToLower(); z_bw_z.z_cb_z stmt = 		new z_bu_z.z_gm_z(val, expression,		new z_bx_z(body)); stmt.z_mn_z = ((antlr.LineNumberAST)id).getLineNumber(); stmt.z_mo_z = ((antlr.LineNumberAST)id).getColNumber(); return stmt;
 }
 
 public z_bw_z.z_cb_z z_ms_z(antlr.collections.AST token, z_bw_z.z_cb_z list, ArrayList body) {
   z_bw_z.z_cb_z node = new z_bu_z.z_gu_z(token.getText().ToLower(),list,
-							new z_bx_z(body)); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;			
+							new z_bx_z(body)); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;			
 }
 
 public z_bw_z.z_cb_z z_mt_z(antlr.collections.AST token, ArrayList stmts) {
 
 	// The form node is registered in the global form table as soon as it is built, so its name can
 	// be looked up during the rest of parsing.
-	z_bw_z.z_cb_z node =  new z_bw_z.z_ee_z(token.getText().ToLower(),stmts); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); z_ev_z.z_mu_z(node);  return node;
+	z_bw_z.z_cb_z node =  new z_bw_z.z_ee_z(token.getText().ToLower(),stmts); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); z_ev_z.z_mu_z(node);  return node;
 }
 
 public z_bw_z.z_cb_z z_mv_z(antlr.collections.AST token,
 		z_bw_z.z_cb_z start, z_bw_z.z_cb_z limit, z_bw_z.z_cb_z step, ArrayList body) {
 
 	z_bw_z.z_cb_z node =  new z_bu_z.z_gx_z(token.getText().ToLower(),start,limit,step, 
-		new z_bx_z(body)); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+		new z_bx_z(body)); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
 public z_bw_z.z_cb_z z_mw_z(antlr.collections.AST token, ArrayList args,
@@ -51,7 +51,7 @@ public z_bw_z.z_cb_z z_mw_z(antlr.collections.AST token, ArrayList args,
 	// The function is registered when it is built. Argument names are lowercased to match the
 	// lowercased lookups.
 	z_bw_z.z_cb_z node = new z_bw_z.z_lf_z(token.getText().ToLower(),arglist,
-							 new z_bx_z(stmts)); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); z_jk_z.z_mf_z(node); return node;
+							 new z_bx_z(stmts)); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); z_jk_z.z_mf_z(node); return node;
 }
 public z_bw_z.z_cb_z z_mx_z(z_bw_z.z_cb_z cond, ArrayList then_stmts,
 		ArrayList elseif_pairs, ArrayList else_stmts) {
@@ -73,7 +73,7 @@ public z_bw_z.z_cb_z z_mx_z(z_bw_z.z_cb_z cond, ArrayList then_stmts,
 }
 
 public z_bw_z.z_cb_z z_my_z(antlr.collections.AST token) {
-  z_bw_z.z_cb_z node =  new z_bu_z.z_ho_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+  z_bw_z.z_cb_z node =  new z_bu_z.z_ho_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 public z_bw_z.z_cb_z z_nz_z(antlr.collections.AST token, ArrayList arglist, ArrayList speclist) {
 	// Convert lists of ASTs to lists of variable names
@@ -88,8 +88,8 @@ public z_bw_z.z_cb_z z_nz_z(antlr.collections.AST token, ArrayList arglist, Arra
 	}
 
 	z_bw_z.z_cb_z node = new z_bw_z.z_lv_z(token.getText().ToLower(),args,specs);
-	node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber();
-	node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber();
+	node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber();
+	node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber();
 	return node;
  }
 public z_bw_z.z_cb_z z_na_z(antlr.collections.AST token, z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
@@ -109,7 +109,7 @@ switch(token.getText().ToLower()) {
 		  	binop = new z_bw_z.z_cl_z();
      		   	break;
 	}
-	}  binop.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); binop.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return binop;
+	}  binop.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); binop.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return binop;
 }
 public z_bw_z.z_cb_z z_nb_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
   return new z_bt_z.z_iq_z(lhs,rhs);
@@ -123,8 +123,8 @@ public z_bw_z.z_cb_z z_nd_z(ArrayList lhslist,
 }
 public z_bw_z.z_cb_z z_ne_z(antlr.collections.AST token, ArrayList args) {
   z_bw_z.z_cb_z node = new z_bv_z.z_jh_z(token.getText().ToLower(),args);
-node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber();
-  node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber();
+node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber();
+  node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber();
   return node;
 }
 
@@ -134,8 +134,8 @@ public z_bw_z.z_cb_z z_nf_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
 }
 public z_bw_z.z_cb_z z_ng_z(antlr.collections.AST token, z_bw_z.z_cb_z expr) {
   z_bw_z.z_cb_z node = new z_bv_z.z_jn_z(token.getText().ToLower(),expr);
-node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber();
-    node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber();
+node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber();
+    node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber();
   return node;
 }
 
@@ -156,7 +156,7 @@ public z_bw_z.z_cb_z z_ni_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
  return new z_bt_z.z_it_z(lhs,rhs);
 }
 public z_bw_z.z_cb_z z_nj_z(antlr.collections.AST token) {
-  z_bw_z.z_cb_z node = new z_bu_z.z_gk_z(token.getText().ToLower());  node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+  z_bw_z.z_cb_z node = new z_bu_z.z_gk_z(token.getText().ToLower());  node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
 public z_bw_z.z_cb_z z_nk_z(ArrayList args) {
@@ -171,7 +171,7 @@ public z_bw_z.z_cb_z z_nk_z(ArrayList args) {
   return node;
 }
 public z_bw_z.z_cb_z z_nl_z(antlr.collections.AST token) {
-  z_bw_z.z_cb_z node = new z_bu_z.z_hc_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+  z_bw_z.z_cb_z node = new z_bu_z.z_hc_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
 public z_bw_z.z_cb_z z_nm_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
@@ -203,10 +203,10 @@ switch(token.getText().ToLower()) {
 		  	binop = new z_bw_z.z_cl_z();
      		   	break;
 	}
-	} binop.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); binop.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return binop;
+	} binop.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); binop.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return binop;
 }
 public z_bw_z.z_cb_z z_nq_z(antlr.collections.AST token) {
- z_bw_z.z_cb_z node =  new z_bv_z.z_jt_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+ z_bw_z.z_cb_z node =  new z_bv_z.z_jt_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 public z_bw_z.z_cb_z z_nr_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
  return new z_bt_z.z_jd_z(lhs, rhs);	
@@ -247,7 +247,7 @@ switch(token.getText().ToLower()) {
 		  relop = new z_bw_z.z_cl_z();
      		   break;
 	}
-	} relop.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); relop.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return relop;
+	} relop.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); relop.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return relop;
 }
 
 public z_bw_z.z_cb_z z_nu_z() {
@@ -265,7 +265,7 @@ public z_bw_z.z_cb_z z_nw_z(z_bw_z.z_cb_z exp, ArrayList rules, ArrayList estmts
 public z_bw_z.z_cb_z z_nx_z(antlr.collections.AST token,ArrayList args, ArrayList stmts) {
 
 	// The sub is registered in the shared function and sub table when it is built.
-	z_bw_z.z_cb_z node = new z_bw_z.z_mp_z(token.getText().ToLower(),args, new z_bx_z(stmts)); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); z_jk_z.z_ny_z(node); return node;
+	z_bw_z.z_cb_z node = new z_bw_z.z_mp_z(token.getText().ToLower(),args, new z_bx_z(stmts)); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); z_jk_z.z_ny_z(node); return node;
 }
 public z_bw_z.z_cb_z z_oz_z(antlr.collections.AST token) {
   z_bw_z.z_cb_z node;
@@ -282,28 +282,28 @@ switch(token.getText().ToLower()) {
 		  node = new z_bw_z.z_cl_z();
      		   break;
 	}
-	} node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+	} node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
 public z_bw_z.z_cb_z z_oa_z(antlr.collections.AST token) {
    // The date text is parsed with the invariant culture (month first), so a script reads the same
    // date on every machine.
    DateTime dt = DateTime.Parse(token.getText().ToLower(), System.Globalization.CultureInfo.InvariantCulture);
-  z_bw_z.z_cb_z node = new z_bw_z.z_jx_z(dt); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+  z_bw_z.z_cb_z node = new z_bw_z.z_jx_z(dt); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
 public z_bw_z.z_cb_z z_ob_z(antlr.collections.AST token) {
    // The literal's decimal separator is a dot, whatever the current culture.
    decimal val = decimal.Parse(token.getText().ToLower(), System.Globalization.CultureInfo.InvariantCulture);
-  z_bw_z.z_cb_z node = new z_bw_z.z_dc_z(val); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+  z_bw_z.z_cb_z node = new z_bw_z.z_dc_z(val); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 public z_bw_z.z_cb_z z_oc_z(antlr.collections.AST token) {
-  z_bw_z.z_cb_z node = new z_bw_z.z_lm_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+  z_bw_z.z_cb_z node = new z_bw_z.z_lm_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 public z_bw_z.z_cb_z z_od_z(antlr.collections.AST token) {
    // Int32.Parse throws OverflowException for literals outside the Int32 range.
    int val = Int32.Parse(token.getText().ToLower());
-  z_bw_z.z_cb_z node = new z_bw_z.z_da_z(val); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+  z_bw_z.z_cb_z node = new z_bw_z.z_da_z(val); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
 public z_bw_z.z_cb_z z_oe_z () {
@@ -316,7 +316,7 @@ public z_bw_z.z_cb_z z_of_z () {
 
 public z_bw_z.z_cb_z z_og_z(antlr.collections.AST token) {
   // String literal text keeps its case, unlike names and keywords, which are lowercased.
-  z_bw_z.z_cb_z node = new z_bw_z.z_dh_z(token.getText()); node.z_mn_z = ((antlr.LineNumberAST)(object)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)(object)token).getColNumber(); return node;
+  z_bw_z.z_cb_z node = new z_bw_z.z_dh_z(token.getText()); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
 public z_bw_z.z_cb_z z_oh_z(z_bw_z.z_cb_z cond, ArrayList body) {
