@@ -17,13 +17,13 @@ namespace DotBasicRuntime {
 	public class Runtime : z_as_z
 	{
 		// Message passing for async eval.
-		public const int ParserEventType_1 = 1;
+		public const int ParserEventParseFailed = 1;
 		/// <summary>
 		/// Codes passed to ParserEvent: 1 when the parse rule throws, 2 when fetching the AST
 		/// throws, 3 when building statements or starting the thread-based evaluation throws.
 		/// </summary>
-		public const int ParserEventType_2 = 2;
-		public const int ParserEventType_3 = 3;
+		public const int ParserEventTreeFailed = 2;
+		public const int ParserEventBuildFailed = 3;
 
 		public delegate void ParserEventHandler(object sender, z_av_z dummy);
 		/// <summary>
@@ -55,18 +55,18 @@ namespace DotBasicRuntime {
 			System.Collections.ArrayList tree = Parse(text);
 			if (tree==null) return null;
 
-			Engine parser = new Engine(new z_bx_z(tree), m_context);
+			Engine engine = new Engine(new z_bx_z(tree), m_context);
 
 			try {
-				parser.AsyncInterpret(writer);
+				engine.AsyncInterpret(writer);
 
 			} catch (Exception e) {
                 m_context.z_f_z.WriteLine(e.ToString());
-                FireParserEvent(ParserEventType_3, e.ToString());
+                FireParserEvent(ParserEventBuildFailed, e.ToString());
 				return null;
 			}
 
-			return parser;
+			return engine;
 		}
 
 
@@ -76,13 +76,13 @@ namespace DotBasicRuntime {
 			// z_cb_z back.
 			if (tree==null) return new z_cl_z();
 
-			Engine parser = new Engine(new z_bx_z(tree), m_context);
-			return parser.GetResult();
+			Engine engine = new Engine(new z_bx_z(tree), m_context);
+			return engine.GetResult();
 		}
 
 		public void EvalBlock(z_bx_z block) {
-			Engine parser = new Engine(block, m_context);
-			parser.GetResult();
+			Engine engine = new Engine(block, m_context);
+			engine.GetResult();
 		}
 
 		/// <summary>
@@ -102,7 +102,7 @@ namespace DotBasicRuntime {
 			try {
 				parser.module();
 			} catch (Exception e) {
-				FireParserEvent(ParserEventType_1, e.ToString());
+				FireParserEvent(ParserEventParseFailed, e.ToString());
 				m_context.z_f_z.WriteLine(e.ToString());
 				return null;
 			}
@@ -110,7 +110,7 @@ namespace DotBasicRuntime {
 			try {
 				tree = (antlr.CommonAST)parser.getAST();
 			} catch (Exception e) {
-				FireParserEvent(ParserEventType_2, e.ToString());
+				FireParserEvent(ParserEventTreeFailed, e.ToString());
 				m_context.z_f_z.WriteLine(e.ToString());
 				return null;
 			}
@@ -120,7 +120,7 @@ namespace DotBasicRuntime {
 			try {
 				return b.statementList(tree, new z_cp_z());
 			} catch (Exception e) {
-				FireParserEvent(ParserEventType_3, e.ToString());
+				FireParserEvent(ParserEventBuildFailed, e.ToString());
 				m_context.z_f_z.WriteLine(e.ToString());
 				return null;
 			}
