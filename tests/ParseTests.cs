@@ -56,9 +56,9 @@ Show(Twice(x), s)
 	{
 		ArrayList nodes = new Runtime(null).Parse(Program);
 		Assert.Equal(16, nodes.Count);
-		Assert.Equal("twice", ((z_cb_z)nodes[10]).z_cy_z());
-		Assert.Equal("show", ((z_cb_z)nodes[11]).z_cy_z());
-		Assert.Equal("main", ((z_cb_z)nodes[14]).z_cy_z());
+		Assert.Equal("twice", ((Value)nodes[10]).GetName());
+		Assert.Equal("show", ((Value)nodes[11]).GetName());
+		Assert.Equal("main", ((Value)nodes[14]).GetName());
 	}
 
 	[Fact]
@@ -66,7 +66,7 @@ Show(Twice(x), s)
 	{
 		ArrayList nodes = new Runtime(null).Parse("' comment\nDIM X ' trailing\n  ' another\nfUnCtIoN F()\nEND function\n\"MiXeD\"");
 		Assert.Equal(3, nodes.Count);
-		Assert.Equal("f", ((z_cb_z)nodes[1]).z_cy_z());
+		Assert.Equal("f", ((Value)nodes[1]).GetName());
 		Assert.Equal("MiXeD", nodes[2].ToString());
 	}
 
@@ -74,9 +74,9 @@ Show(Twice(x), s)
 	public void NodesCarryLineAndColumn()
 	{
 		ArrayList nodes = new Runtime(null).Parse("Dim i\n\n  For i = 1 To 2\n  Next\nFunction g()\nEnd Function");
-		z_cb_z loop = (z_cb_z)nodes[1], fn = (z_cb_z)nodes[2];
-		Assert.Equal(new[] { 3, 7 }, new[] { loop.z_mn_z, loop.z_mo_z });
-		Assert.Equal(new[] { 5, 10 }, new[] { fn.z_mn_z, fn.z_mo_z });
+		Value loop = (Value)nodes[1], fn = (Value)nodes[2];
+		Assert.Equal(new[] { 3, 7 }, new[] { loop.LineNumber, loop.ColumnNumber });
+		Assert.Equal(new[] { 5, 10 }, new[] { fn.LineNumber, fn.ColumnNumber });
 	}
 
 	[Fact]

@@ -103,7 +103,7 @@ namespace DotBasicCompiler
       {
          m_writer.WriteLine("public void Run() {");
          // Queuing the root block here makes it Init_0, the first sub written.
-         m_writer.WriteLine("z_bx_z block = (z_bx_z)" + AddSub(block) + ";");
+         m_writer.WriteLine("Block block = (Block)" + AddSub(block) + ";");
          m_writer.WriteLine("m_runtime.EvalBlock(block);");
          m_writer.WriteLine("}");
       }
@@ -146,7 +146,7 @@ namespace DotBasicCompiler
 
                  private void WriteSub(string sig, ICodeBlock aBlock)
       {
-         m_writer.WriteLine("private z_cb_z " + sig + " {");
+         m_writer.WriteLine("private Value " + sig + " {");
          // The block writes its own body back through Write and WriteLine on this generator.
          aBlock.Generate(this);
          m_writer.WriteLine("}");

@@ -5,12 +5,12 @@ using z_g_z;
 namespace DotBasicRuntime
 {
 	/// <summary>
-	/// Base of the library functions in controlfunctions.cs: a z_cb_z whose call, name and
+	/// Base of the library functions in controlfunctions.cs: a Value whose call, name and
 	/// function tests hand on to Execute, HasName, HasToString and ToString.
 	/// </summary>
-	public abstract class LibraryFunction : z_cb_z
+	public abstract class LibraryFunction : Value
 	{
-		public abstract z_cb_z Execute(z_ce_z scope, z_cb_z[] args);
+		public abstract Value Execute(z_ce_z scope, Value[] args);
 
 		public virtual bool HasName()
 		{
@@ -22,22 +22,22 @@ namespace DotBasicRuntime
 			return false;
 		}
 
-		public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+		public override Value Evaluate(z_ce_z scope, Value[] args)
 		{
 			return Execute(scope, args);
 		}
 
-		public override bool z_cw_z()
+		public override bool IsPrototype()
 		{
 			return HasName();
 		}
 
-		public override bool z_cx_z()
+		public override bool IsFunction()
 		{
 			return HasToString();
 		}
 
-		public override string z_cy_z()
+		public override string GetName()
 		{
 			return ToString();
 		}
@@ -48,20 +48,20 @@ namespace DotBasicRuntime
 	/// </summary>
 	public static class LibraryFunctionExtensions
 	{
-		public static z_cb_z Evaluate(this z_cb_z value, z_ce_z scope) { return value.z_cu_z(scope); }
-		public static bool IsControl(this z_cb_z value) { return value.z_do_z(); }
-		public static object GetObject(this z_cb_z value) { return value.z_dp_z(); }
-		public static int ToNumber(this z_cb_z value) { return value.z_df_z(); }
-		public static bool IsTruthful(this z_cb_z value) { return value.z_ez_z(); }
-		public static bool IsForm(this z_cb_z value) { return value.z_eu_z(); }
-		public static bool IsNothing(this z_cb_z value) { return value.z_fg_z(); }
-		public static bool IsNull(this z_cb_z value) { return value.z_fj_z(); }
-		public static z_cb_z[] ToArray(this z_cb_z value) { return value.z_fl_z(); }
+		public static Value Evaluate(this Value value, z_ce_z scope) { return value.Evaluate(scope); }
+		public static bool IsControl(this Value value) { return value.IsControl(); }
+		public static object GetObject(this Value value) { return value.GetObject(); }
+		public static int ToNumber(this Value value) { return value.ToInteger(); }
+		public static bool IsTruthful(this Value value) { return value.IsTruthful(); }
+		public static bool IsForm(this Value value) { return value.IsForm(); }
+		public static bool IsNothing(this Value value) { return value.IsNothing(); }
+		public static bool IsNull(this Value value) { return value.IsNull(); }
+		public static Value[] ToArray(this Value value) { return value.ToArray(); }
 
-		public static bool IsInit(this z_ee_z form) { return form.z_ef_z(); }
-		public static z_cb_z Execute(this z_ee_z form, z_ce_z scope, z_cb_z[] args) { return form.z_cu_z(scope, args); }
-		public static void ShowForm(this z_ee_z form) { form.z_fz_z(); }
-		public static void HideForm(this z_ee_z form) { form.z_ex_z(); }
+		public static bool IsInit(this FormObject form) { return form.IsShown(); }
+		public static Value Execute(this FormObject form, z_ce_z scope, Value[] args) { return form.Evaluate(scope, args); }
+		public static void ShowForm(this FormObject form) { form.ShowForm(); }
+		public static void HideForm(this FormObject form) { form.HideForm(); }
 	}
 
 	/// <summary>
@@ -69,7 +69,7 @@ namespace DotBasicRuntime
 	/// </summary>
 	public static class ScriptVars
 	{
-		public static z_cb_z GetVariable(string name)
+		public static Value GetVariable(string name)
 		{
 			return z_ev_z.z_ew_z(name.ToLower());
 		}

@@ -55,7 +55,7 @@ namespace DotBasicRuntime {
 			System.Collections.ArrayList tree = Parse(text);
 			if (tree==null) return null;
 
-			Engine engine = new Engine(new z_bx_z(tree), m_context);
+			Engine engine = new Engine(new Block(tree), m_context);
 
 			try {
 				engine.AsyncInterpret(writer);
@@ -70,17 +70,17 @@ namespace DotBasicRuntime {
 		}
 
 
-		public z_cb_z EvalOnCurrentThread(string text) {
+		public Value EvalOnCurrentThread(string text) {
 			System.Collections.ArrayList tree = Parse(text);
-			// An invalid script yields a new z_cl_z rather than null, so callers always get a
-			// z_cb_z back.
-			if (tree==null) return new z_cl_z();
+			// An invalid script yields a new Undefined rather than null, so callers always get a
+			// Value back.
+			if (tree==null) return new Undefined();
 
-			Engine engine = new Engine(new z_bx_z(tree), m_context);
+			Engine engine = new Engine(new Block(tree), m_context);
 			return engine.GetResult();
 		}
 
-		public void EvalBlock(z_bx_z block) {
+		public void EvalBlock(Block block) {
 			Engine engine = new Engine(block, m_context);
 			engine.GetResult();
 		}

@@ -2,14 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DotBasic;
-using BasicObject = z_bw_z.z_cb_z;
+using BasicObject = z_bw_z.Value;
 using Scope = z_g_z.z_ce_z;
-using DbNothing = z_bw_z.z_cl_z;
-using DbError = z_bw_z.z_cl_z;
-using DbString = z_bw_z.z_dh_z;
-using DbNumber = z_bw_z.z_da_z;
-using DbTrue = z_bw_z.z_fh_z;
-using DbForm = z_bw_z.z_ee_z;
+using DbNothing = z_bw_z.Undefined;
+using DbError = z_bw_z.Undefined;
+using DbString = z_bw_z.StringValue;
+using DbNumber = z_bw_z.IntegerValue;
+using DbTrue = z_bw_z.TrueValue;
+using DbForm = z_bw_z.FormObject;
 
 namespace DotBasicRuntime
 {

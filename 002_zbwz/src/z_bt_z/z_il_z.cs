@@ -5,22 +5,22 @@ namespace z_bt_z {
    /// <summary>
    /// Binary operator node; the left operand is evaluated before the right one.
    /// </summary>
-   public class z_il_z : z_cb_z {
-      private z_cb_z lhs, rhs;
+   public class z_il_z : Value {
+      private Value lhs, rhs;
 
-      public z_il_z(z_cb_z lhs, z_cb_z rhs) {
+      public z_il_z(Value lhs, Value rhs) {
          this.lhs = lhs; this.rhs = rhs;
       }
 
-      public override z_cb_z z_cu_z(z_g_z.z_ce_z scope) {
+      public override Value Evaluate(z_g_z.z_ce_z scope) {
          // The left value performs the operation on the evaluated right value.
-         return this.lhs.z_cu_z(scope).z_im_z(this.rhs.z_cu_z(scope));
+         return this.lhs.Evaluate(scope).Subtract(this.rhs.Evaluate(scope));
       }
 
       public override void Generate(object g) {
-         ((CodeGenerator)g).Write("z_cb_z lhs = ");
+         ((CodeGenerator)g).Write("Value lhs = ");
          ((CodeGenerator)g).WriteLine(((CodeGenerator)g).AddSub(lhs) + ";");
-         ((CodeGenerator)g).Write("z_cb_z rhs = ");
+         ((CodeGenerator)g).Write("Value rhs = ");
          ((CodeGenerator)g).WriteLine(((CodeGenerator)g).AddSub(rhs) + ";");
          ((CodeGenerator)g).WriteLine("return new z_il_z(lhs, rhs);");
       }

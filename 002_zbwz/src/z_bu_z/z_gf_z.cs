@@ -7,21 +7,21 @@ namespace z_bu_z {
    /// Loop that tests its condition before each pass; "until" flips the test, all other words mean
    /// while.
    /// </summary>
-   public class z_gf_z : z_cb_z {
+   public class z_gf_z : Value {
       private bool isUntil;
-      private z_cb_z condition;
-      private z_bx_z block;
+      private Value condition;
+      private Block block;
 
-      public z_gf_z(string parm, z_cb_z cond, z_bx_z block) {
+      public z_gf_z(string parm, Value cond, Block block) {
         isUntil   = (parm=="until");
         condition    = cond;
         this.block   = block;
       }
 
-      public override z_cb_z z_cu_z(z_ce_z scope) {
+      public override Value Evaluate(z_ce_z scope) {
          // XOR with isUntil: the loop runs while the condition differs from isUntil.
-         while (condition.z_cu_z(scope).z_ez_z() ^ isUntil) {
-            block.z_cu_z(scope);
+         while (condition.Evaluate(scope).IsTruthful() ^ isUntil) {
+            block.Evaluate(scope);
             // Any nonzero exit flag stops the loop; only 2 (the "do" exit code) is consumed here,
             // the rest pass outward.
             if (scope.z_gj_z != 0) {
@@ -29,13 +29,13 @@ namespace z_bu_z {
                break;
             }
          }
-        return new z_cl_z();
+        return new Undefined();
       }
 
       public override void Generate(object g) {
         ((CodeGenerator)g).WriteLine("string parm = \"" + ((isUntil)? "until": "while") + "\";");
-        ((CodeGenerator)g).WriteLine("z_cb_z cond = " + ((CodeGenerator)g).AddSub(condition) + ";");
-        ((CodeGenerator)g).WriteLine("z_bx_z block = (z_bx_z)" + ((CodeGenerator)g).AddSub(block) + ";");
+        ((CodeGenerator)g).WriteLine("Value cond = " + ((CodeGenerator)g).AddSub(condition) + ";");
+        ((CodeGenerator)g).WriteLine("Block block = (Block)" + ((CodeGenerator)g).AddSub(block) + ";");
         ((CodeGenerator)g).WriteLine("return new z_gf_z(parm, cond, block);");
       }
    }

@@ -8,7 +8,7 @@ namespace z_bu_z {
    /// <summary>
    /// Exit statement: sets a bit flag on the scope naming which construct to leave.
    /// </summary>
-   public class z_gk_z : z_cb_z {
+   public class z_gk_z : Value {
       public const int z_gn_z                                               = 0x0001;
       public const int z_gl_z                                           = 0x0002;
       public const int z_go_z   = 0x0004;
@@ -27,7 +27,7 @@ namespace z_bu_z {
         keyword = id.ToLower();
       }
 
-      public override z_cb_z z_cu_z(z_ce_z scope) {
+      public override Value Evaluate(z_ce_z scope) {
         switch(keyword) {
           case "do":         scope.z_gj_z = z_gk_z.z_gl_z;               break;
           case "for":        scope.z_gj_z = z_gk_z.z_go_z;              break;
@@ -38,7 +38,7 @@ namespace z_bu_z {
           // An unknown keyword leaves the flag unchanged and the statement does nothing.
           default:                                                    break;
         }
-        return new z_cl_z();
+        return new Undefined();
       }
 
       public override void Generate(object g) {

@@ -6,7 +6,7 @@ namespace z_bu_z {
    /// <summary>
    /// Jump statement: sends control to a named label through the scope.
    /// </summary>
-   public class z_hc_z : z_cb_z {
+   public class z_hc_z : Value {
       private int address;
       private string target;
       private int level;
@@ -17,7 +17,7 @@ namespace z_bu_z {
          this.target = target;
       }
 
-      public override z_cb_z z_cu_z(z_ce_z scope) {
+      public override Value Evaluate(z_ce_z scope) {
          // The target is resolved lazily on first run and then cached; it stays unresolved while
          // no resolver is present.
          if (this.address < 0 && scope.z_hg_z != null) {
@@ -31,7 +31,7 @@ namespace z_bu_z {
             scope.z_he_z = this.address;
             scope.z_hf_z = this.level;
          }
-         return new z_cl_z();
+         return new Undefined();
       }
 
       public override bool z_hi_z() { return true; }

@@ -8,67 +8,67 @@ namespace z_bu_z {
    /// <summary>
    /// If/elseif/else statement; the elseif conditions and blocks are paired by index.
    /// </summary>
-   public class z_hj_z : z_cb_z {
-      private z_cb_z condition;
-      private z_cb_z[] elseIfConditions;
-      private z_bx_z[] elseIfBlocks;
-      private z_bx_z elseBlock;
-      private z_bx_z thenBlock;
+   public class z_hj_z : Value {
+      private Value condition;
+      private Value[] elseIfConditions;
+      private Block[] elseIfBlocks;
+      private Block elseBlock;
+      private Block thenBlock;
 
-      public z_hj_z(z_cb_z cond,
-        z_bx_z thenBlock, ArrayList elseif_conds, ArrayList elseif_blocks,
-        z_bx_z elseBlock) {
+      public z_hj_z(Value cond,
+        Block thenBlock, ArrayList elseif_conds, ArrayList elseif_blocks,
+        Block elseBlock) {
 
         condition = cond;
         this.thenBlock = thenBlock;
 
         // The lists are copied into typed arrays, and a mismatched item throws
         // InvalidCastException here at construction.
-        elseIfConditions = new z_cb_z[elseif_conds.Count];
+        elseIfConditions = new Value[elseif_conds.Count];
         for (int i=0; i<elseIfConditions.Length; i++)
-          elseIfConditions[i] = (z_cb_z) elseif_conds[i];
+          elseIfConditions[i] = (Value) elseif_conds[i];
 
-        elseIfBlocks = new z_bx_z[elseif_blocks.Count];
+        elseIfBlocks = new Block[elseif_blocks.Count];
         for (int i=0; i<elseIfBlocks.Length; i++)
-          elseIfBlocks[i] = (z_bx_z) elseif_blocks[i];
+          elseIfBlocks[i] = (Block) elseif_blocks[i];
 
         this.elseBlock = elseBlock;
       }
 
-      public override z_cb_z z_cu_z(z_ce_z scope) {
+      public override Value Evaluate(z_ce_z scope) {
         // evaluate condition...
-        if (condition.z_cu_z(scope).z_ez_z())
-          thenBlock.z_cu_z(scope);
+        if (condition.Evaluate(scope).IsTruthful())
+          thenBlock.Evaluate(scope);
         else {
           // evaluate elseif conditions...
           for (int i=0; i<elseIfConditions.Length; i++)
-             if (elseIfConditions[i].z_cu_z(scope).z_ez_z()) {
-                elseIfBlocks[i].z_cu_z(scope); return new z_cl_z();
+             if (elseIfConditions[i].Evaluate(scope).IsTruthful()) {
+                elseIfBlocks[i].Evaluate(scope); return new Undefined();
              }
           // evaluate else statement...
-          elseBlock.z_cu_z(scope);
+          elseBlock.Evaluate(scope);
         }
-        return new z_cl_z();
+        return new Undefined();
       }
 
       public override void Generate(object g) {
         ((CodeGenerator)g).WriteLine("ArrayList condlist = new ArrayList();");
         // Emits code that rebuilds the elseif lists in the same order, keeping each condition
         // paired with its block.
-        foreach (z_cb_z f in this.elseIfConditions) {
+        foreach (Value f in this.elseIfConditions) {
           ((CodeGenerator)g).Write("   condlist.Add(" );
           ((CodeGenerator)g).Write(((CodeGenerator)g).AddSub(f) );
           ((CodeGenerator)g).WriteLine(");" );
         }
         ((CodeGenerator)g).WriteLine("ArrayList blocklist = new ArrayList();");
-        foreach (z_bx_z f in this.elseIfBlocks) {
+        foreach (Block f in this.elseIfBlocks) {
           ((CodeGenerator)g).Write("   blocklist.Add(" );
           ((CodeGenerator)g).Write(((CodeGenerator)g).AddSub(f) );
           ((CodeGenerator)g).WriteLine(");" );
         }
-        ((CodeGenerator)g).WriteLine("z_cb_z cond = " + ((CodeGenerator)g).AddSub(condition) + ";");
-        ((CodeGenerator)g).WriteLine("z_bx_z then_block = (z_bx_z)" + ((CodeGenerator)g).AddSub(thenBlock) + ";");
-        ((CodeGenerator)g).WriteLine("z_bx_z else_block = (z_bx_z)" + ((CodeGenerator)g).AddSub(elseBlock) + ";");
+        ((CodeGenerator)g).WriteLine("Value cond = " + ((CodeGenerator)g).AddSub(condition) + ";");
+        ((CodeGenerator)g).WriteLine("Block then_block = (Block)" + ((CodeGenerator)g).AddSub(thenBlock) + ";");
+        ((CodeGenerator)g).WriteLine("Block else_block = (Block)" + ((CodeGenerator)g).AddSub(elseBlock) + ";");
         ((CodeGenerator)g).WriteLine("return new z_hj_z(cond, then_block, condlist, blocklist, else_block);");
       }
    }

@@ -8,7 +8,7 @@ namespace z_bu_z {
    /// <summary>
    /// Label statement: a jump target that does nothing when executed.
    /// </summary>
-   public class z_ho_z : z_cb_z {
+   public class z_ho_z : Value {
       private string labelName;
 
       public z_ho_z(string name) {
@@ -17,8 +17,8 @@ namespace z_bu_z {
         labelName = name.Trim().TrimEnd(new char[] {':'});
       }
 
-      public override z_cb_z z_cu_z(z_ce_z scope) {
-        return new z_cl_z();
+      public override Value Evaluate(z_ce_z scope) {
+        return new Undefined();
       }
 
       public override bool z_hq_z() { return true; }

@@ -6,11 +6,11 @@ namespace z_bu_z {
    /// <summary>
    /// Empty statement: evaluating it has no effect.
    /// </summary>
-   public class z_hs_z : z_cb_z {
+   public class z_hs_z : Value {
       public z_hs_z() { }
 
-      public override z_cb_z z_cu_z(z_ce_z scope) {
-        return new z_cl_z();
+      public override Value Evaluate(z_ce_z scope) {
+        return new Undefined();
       }
 
       public override void Generate(object g) {

@@ -9,55 +9,55 @@ namespace z_bu_z {
    /// <summary>
    /// Select statement: runs the first rule whose match values equal the selector.
    /// </summary>
-   public class z_ht_z : z_cb_z {
-      private z_bx_z elseBlock;
-      private z_cb_z selector;
-      private z_cb_z[][] ruleMatches;
-      private z_bx_z[] ruleBlocks;
+   public class z_ht_z : Value {
+      private Block elseBlock;
+      private Value selector;
+      private Value[][] ruleMatches;
+      private Block[] ruleBlocks;
 
-      public z_ht_z(z_cb_z expression, ArrayList ruleStmts, ArrayList elseStmts) {
+      public z_ht_z(Value expression, ArrayList ruleStmts, ArrayList elseStmts) {
         selector = expression;
 
         int n = ruleStmts.Count;
-        ruleMatches = new z_cb_z[n][];
-        ruleBlocks = new z_bx_z[n];
+        ruleMatches = new Value[n][];
+        ruleBlocks = new Block[n];
         for (int i=0; i<n; i++) {
           // Each rule is a two-element array: the match expressions, then the rule's statements.
           object[] o = (object[])ruleStmts[i];
           ArrayList matches = (ArrayList)o[0];
 
-          ruleMatches[i] = new z_cb_z[matches.Count];
+          ruleMatches[i] = new Value[matches.Count];
           for (int j=0; j<matches.Count; j++) {
-            ruleMatches[i][j] = (z_cb_z)matches[j];
+            ruleMatches[i][j] = (Value)matches[j];
           }
 
           matches = (ArrayList)o[1];
-          ruleBlocks[i] = new z_bx_z(matches);
+          ruleBlocks[i] = new Block(matches);
         }
 
-        elseBlock = new z_bx_z(elseStmts);
+        elseBlock = new Block(elseStmts);
       }
 
-      public override z_cb_z z_cu_z(z_ce_z scope) {
+      public override Value Evaluate(z_ce_z scope) {
         bool didMatch = false;
         // The selector is evaluated once; match expressions are evaluated only until the first
         // match.
-        z_cb_z e = selector.z_cu_z(scope);
+        Value e = selector.Evaluate(scope);
         for (int i=0; ! didMatch && i<ruleMatches.Length; i++) {
           int n = ruleMatches[i].Length;
           for (int j=0; j<n; j++) {
             // Matching uses Equals on the evaluated values, so equality depends on the value
             // type's override.
-            if (e.Equals(ruleMatches[i][j].z_cu_z(scope))) {
-              ruleBlocks[i].z_cu_z(scope);
+            if (e.Equals(ruleMatches[i][j].Evaluate(scope))) {
+              ruleBlocks[i].Evaluate(scope);
               didMatch = true; break;
             }
           }
         }
         // The else block runs only when no rule matched; with no rules it always runs.
         if (! didMatch)
-          elseBlock.z_cu_z(scope);
-        return new z_cl_z();
+          elseBlock.Evaluate(scope);
+        return new Undefined();
       }
 
       public override void Generate(object g) {
@@ -66,7 +66,7 @@ namespace z_bu_z {
         ((CodeGenerator)g).WriteLine("ArrayList rules = new ArrayList();");
         for (int i=0; i<ruleMatches.Length; i++) {
           ((CodeGenerator)g).WriteLine("ArrayList matches" + i + " = new ArrayList();");
-          foreach (z_cb_z m in ruleMatches[i]) {
+          foreach (Value m in ruleMatches[i]) {
             ((CodeGenerator)g).WriteLine("   matches" + i + ".Add(" + ((CodeGenerator)g).AddSub(m) + ");");
           }
           ((CodeGenerator)g).WriteLine("ArrayList body" + i + " = new ArrayList();");
@@ -75,7 +75,7 @@ namespace z_bu_z {
         }
         ((CodeGenerator)g).WriteLine("ArrayList else_stmts = new ArrayList();");
         ((CodeGenerator)g).WriteLine("   else_stmts.Add(" + ((CodeGenerator)g).AddSub(elseBlock) + ");");
-        ((CodeGenerator)g).WriteLine("z_cb_z selector = " + ((CodeGenerator)g).AddSub(selector) + ";");
+        ((CodeGenerator)g).WriteLine("Value selector = " + ((CodeGenerator)g).AddSub(selector) + ";");
         ((CodeGenerator)g).WriteLine("return new z_ht_z(selector, rules, else_stmts);");
       }
    }

@@ -7,23 +7,23 @@ namespace z_bv_z
 	/// <summary>
 	/// Assignment node that can store one value into several targets.
 	/// </summary>
-	public class z_jf_z : z_bw_z.z_cb_z
+	public class z_jf_z : z_bw_z.Value
 	{
-		private z_bw_z.z_cb_z[] targets ;
+		private z_bw_z.Value[] targets ;
 
-		private z_bw_z.z_cb_z value ;
+		private z_bw_z.Value value ;
 
 		/// <summary>
 		/// Copies the list into an array, so later changes to the list do not affect the node;
-		/// every element must be a z_cb_z or the cast throws.
+		/// every element must be a Value or the cast throws.
 		/// </summary>
-		public z_jf_z (System.Collections.ArrayList lhs, z_bw_z.z_cb_z val) 
+		public z_jf_z (System.Collections.ArrayList lhs, z_bw_z.Value val) 
 		{
-			targets = new z_bw_z.z_cb_z[lhs.Count];
+			targets = new z_bw_z.Value[lhs.Count];
 			int i = 0;
 			while (i < targets.Length) 
 			{
-				targets[i] = ((z_bw_z.z_cb_z)(lhs[i]));
+				targets[i] = ((z_bw_z.Value)(lhs[i]));
 				i = i + 1;
 			}
 			value = val;
@@ -33,13 +33,13 @@ namespace z_bv_z
 		/// The value is evaluated once and the same object is handed to every target in order, then
 		/// returned so the assignment can be used as an expression.
 		/// </summary>
-		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
 		{
-			z_bw_z.z_cb_z obj = value.z_cu_z(scope);
+			z_bw_z.Value obj = value.Evaluate(scope);
 			int i = 0;
 			while (i < targets.Length) 
 			{
-				targets[i].z_jg_z(scope, obj);
+				targets[i].Assign(scope, obj);
 				i = i + 1;
 			}
 			return obj;
@@ -49,15 +49,15 @@ namespace z_bv_z
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.WriteLine("ArrayList lhs = new ArrayList();");
-			z_bw_z.z_cb_z[] entries = targets;
+			z_bw_z.Value[] entries = targets;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
-				z_bw_z.z_cb_z y = entries[j];
+				z_bw_z.Value y = entries[j];
 				w.Write("   lhs.Add(");
 				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
 				w.WriteLine(");");
 			}
-			w.Write("z_cb_z val = ");
+			w.Write("Value val = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(value))) + ";")));
 			w.WriteLine("return new z_jf_z(lhs, val);");
 		}
@@ -66,20 +66,20 @@ namespace z_bv_z
 	/// <summary>
 	/// Call node that looks a function up by name at evaluation time.
 	/// </summary>
-	public class z_jh_z : z_bw_z.z_cb_z
+	public class z_jh_z : z_bw_z.Value
 	{
-		private z_bw_z.z_cb_z[] arguments ;
+		private z_bw_z.Value[] arguments ;
 
 		private System.String functionName ;
 
 		public z_jh_z (System.String fname, System.Collections.ArrayList args) 
 		{
 			functionName = fname;
-			arguments = new z_bw_z.z_cb_z[args.Count];
+			arguments = new z_bw_z.Value[args.Count];
 			int i = 0;
 			while (i < arguments.Length) 
 			{
-				arguments[i] = ((z_bw_z.z_cb_z)(args[i]));
+				arguments[i] = ((z_bw_z.Value)(args[i]));
 				i = i + 1;
 			}
 		}
@@ -88,17 +88,17 @@ namespace z_bv_z
 		/// The function is resolved before the arguments are evaluated, and arguments are evaluated
 		/// left to right into a new array each call.
 		/// </summary>
-		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
 		{
-			z_bw_z.z_cb_z obj = z_g_z.z_jk_z.z_jl_z(functionName);
-			z_bw_z.z_cb_z[] args = new z_bw_z.z_cb_z[arguments.Length];
+			z_bw_z.Value obj = z_g_z.z_jk_z.z_jl_z(functionName);
+			z_bw_z.Value[] args = new z_bw_z.Value[arguments.Length];
 			int i = 0;
 			while (i < arguments.Length) 
 			{
-				args[i] = arguments[i].z_cu_z(scope);
+				args[i] = arguments[i].Evaluate(scope);
 				i = i + 1;
 			}
-			return obj.z_cu_z(scope, args);
+			return obj.Evaluate(scope, args);
 		}
 
 		public override void Generate (System.Object g)
@@ -108,10 +108,10 @@ namespace z_bv_z
 			// backslash yields source that does not compile.
 			w.WriteLine("string fname = \"" + functionName + "\";");
 			w.WriteLine("ArrayList args = new ArrayList();");
-			z_bw_z.z_cb_z[] entries = arguments;
+			z_bw_z.Value[] entries = arguments;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
-				z_bw_z.z_cb_z y = entries[j];
+				z_bw_z.Value y = entries[j];
 				w.Write("   args.Add(");
 				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
 				w.WriteLine(");");
@@ -129,29 +129,29 @@ namespace z_bv_z
 	/// Concatenation node: both operands are turned into text with ToString, so numbers and bools
 	/// join as their text forms.
 	/// </summary>
-	public class z_jm_z : z_bw_z.z_cb_z
+	public class z_jm_z : z_bw_z.Value
 	{
-		private z_bw_z.z_cb_z left ;
+		private z_bw_z.Value left ;
 
-		private z_bw_z.z_cb_z right ;
+		private z_bw_z.Value right ;
 
-		public z_jm_z (z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) 
+		public z_jm_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
 		{
-			return new z_bw_z.z_dh_z(left.z_cu_z(scope).ToString() + right.z_cu_z(scope).ToString());
+			return new z_bw_z.StringValue(left.Evaluate(scope).ToString() + right.Evaluate(scope).ToString());
 		}
 
 		public override void Generate (System.Object g)
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
-			w.Write("z_cb_z lhs = ");
+			w.Write("Value lhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
-			w.Write("z_cb_z rhs = ");
+			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
 			w.WriteLine("return new z_jm_z(lhs, rhs);");
 		}
@@ -159,41 +159,41 @@ namespace z_bv_z
 	} // end of z_jm_z
 	/// <summary>
 	/// Writes the value into z_ch_z under the identifier, replacing any existing entry, and yields
-	/// z_cl_z rather than the assigned value.
+	/// Undefined rather than the assigned value.
 	/// </summary>
-	public class z_jn_z : z_bw_z.z_cb_z
+	public class z_jn_z : z_bw_z.Value
 	{
-		private z_bw_z.z_cb_z expression ;
+		private z_bw_z.Value expression ;
 
 		private System.String identifier ;
 
-		public z_jn_z (System.String id, z_bw_z.z_cb_z expr) 
+		public z_jn_z (System.String id, z_bw_z.Value expr) 
 		{
 			identifier = id;
 			expression = expr;
 		}
 
-		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
 		{
-			scope.z_ch_z[identifier] = expression.z_cu_z(scope);
-			return new z_bw_z.z_cl_z();
+			scope.z_ch_z[identifier] = expression.Evaluate(scope);
+			return new z_bw_z.Undefined();
 		}
 
 		public override void Generate (System.Object g)
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.WriteLine("string id = \"" + identifier + "\";");
-			w.Write("z_cb_z expr = ");
+			w.Write("Value expr = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(expression))) + ";")));
 			w.WriteLine("return new z_jn_z(id, expr);");
 		}
 
 	} // end of z_jn_z
 	/// <summary>
-	/// Declares each name with a z_cl_z value, choosing the z_ep_z table when scope.z_jq_z is set
+	/// Declares each name with a Undefined value, choosing the z_ep_z table when scope.z_jq_z is set
 	/// and z_ch_z otherwise.
 	/// </summary>
-	public class z_jp_z : z_bw_z.z_cb_z
+	public class z_jp_z : z_bw_z.Value
 	{
 		private System.String[] names ;
 
@@ -208,22 +208,22 @@ namespace z_bv_z
 			}
 		}
 
-		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
 		{
 			int i = 0;
 			while (i < names.Length) 
 			{
 				if (scope.z_jq_z) 
 				{
-					scope.z_ep_z[names[i].ToString()] = new z_bw_z.z_cl_z();
+					scope.z_ep_z[names[i].ToString()] = new z_bw_z.Undefined();
 				}
 				else 
 				{
-					scope.z_ch_z[names[i].ToString()] = new z_bw_z.z_cl_z();
+					scope.z_ch_z[names[i].ToString()] = new z_bw_z.Undefined();
 				}
 				i = i + 1;
 			}
-			return new z_bw_z.z_cl_z();
+			return new z_bw_z.Undefined();
 		}
 
 		public override void Generate (System.Object g)
@@ -246,7 +246,7 @@ namespace z_bv_z
 	/// Stores null under each name in z_ep_z regardless of z_jq_z; an existing entry is
 	/// overwritten.
 	/// </summary>
-	public class z_jr_z : z_bw_z.z_cb_z
+	public class z_jr_z : z_bw_z.Value
 	{
 		private System.String[] names ;
 
@@ -261,7 +261,7 @@ namespace z_bv_z
 			}
 		}
 
-		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
 		{
 			int i = 0;
 			while (i < names.Length) 
@@ -269,7 +269,7 @@ namespace z_bv_z
 				scope.z_ep_z[names[i].ToString()] = null;
 				i = i + 1;
 			}
-			return new z_bw_z.z_cl_z();
+			return new z_bw_z.Undefined();
 		}
 
 		public override void Generate (System.Object g)
@@ -292,44 +292,44 @@ namespace z_bv_z
 	/// Message box node: the first argument is the text, an optional second the caption; extra
 	/// arguments are ignored.
 	/// </summary>
-	public class z_js_z : z_bw_z.z_cb_z
+	public class z_js_z : z_bw_z.Value
 	{
-		private z_bw_z.z_cb_z[] arguments ;
+		private z_bw_z.Value[] arguments ;
 
 		public z_js_z (System.Collections.ArrayList args) 
 		{
-			arguments = new z_bw_z.z_cb_z[args.Count];
+			arguments = new z_bw_z.Value[args.Count];
 			int i = 0;
 			while (i < arguments.Length) 
 			{
-				arguments[i] = ((z_bw_z.z_cb_z)(args[i]));
+				arguments[i] = ((z_bw_z.Value)(args[i]));
 				i = i + 1;
 			}
 		}
 
-		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
 		{
 			// Needs at least one argument, otherwise indexing throws.
-			System.String msg = arguments[0].z_cu_z(scope).ToString();
+			System.String msg = arguments[0].Evaluate(scope).ToString();
 			if (arguments.Length > 1) 
 			{
-				System.Windows.Forms.MessageBox.Show(msg, arguments[1].z_cu_z(scope).ToString());
+				System.Windows.Forms.MessageBox.Show(msg, arguments[1].Evaluate(scope).ToString());
 			}
 			else 
 			{
 				System.Windows.Forms.MessageBox.Show(msg);
 			}
-			return new z_bw_z.z_cl_z();
+			return new z_bw_z.Undefined();
 		}
 
 		public override void Generate (System.Object g)
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.WriteLine("ArrayList args = new ArrayList();");
-			z_bw_z.z_cb_z[] entries = arguments;
+			z_bw_z.Value[] entries = arguments;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
-				z_bw_z.z_cb_z y = entries[j];
+				z_bw_z.Value y = entries[j];
 				w.Write("   args.Add(");
 				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
 				w.WriteLine(");");
@@ -339,10 +339,10 @@ namespace z_bv_z
 
 	} // end of z_js_z
 	/// <summary>
-	/// Tries a known control name first and falls back to z_jx_z.z_jy_z only when z_jw_z gives
-	/// something whose z_do_z is false.
+	/// Tries a known control name first and falls back to ObjectValue.CreateObject only when CreateControl gives
+	/// something whose IsControl is false.
 	/// </summary>
-	public class z_jt_z : z_bw_z.z_cb_z
+	public class z_jt_z : z_bw_z.Value
 	{
 		private System.String className ;
 
@@ -351,14 +351,14 @@ namespace z_bv_z
 			className = cls;
 		}
 
-		public override z_bw_z.z_cb_z z_cu_z (z_g_z.z_ce_z scope) 
+		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
 		{
-			z_bw_z.z_cb_z obj = z_bw_z.z_jv_z.z_jw_z(className);
-			if (obj.z_do_z()) 
+			z_bw_z.Value obj = z_bw_z.ControlObject.CreateControl(className);
+			if (obj.IsControl()) 
 			{
 				return obj;
 			}
-			return z_bw_z.z_jx_z.z_jy_z(className);
+			return z_bw_z.ObjectValue.CreateObject(className);
 		}
 
 		public override void Generate (System.Object g)

@@ -5,31 +5,31 @@ using System.Windows.Forms;
 namespace z_bw_z
 {
 	/// <summary>
-	/// Array value; every element is a z_cb_z.
+	/// Array value; every element is a Value.
 	/// </summary>
-	public class z_cv_z : z_cb_z
+	public class ArrayValue : Value
 	{
-		private z_cb_z[] items ;
+		private Value[] items ;
 
-		public z_cv_z (System.Collections.ArrayList array) 
+		public ArrayValue (System.Collections.ArrayList array) 
 		{
-			items = new z_cb_z[array.Count];
+			items = new Value[array.Count];
 			int i = 0;
 			while (i < items.Length) 
 			{
-				// Each raw element is wrapped with z_dl_z so the array holds only runtime values.
-				items[i] = z_cb_z.z_dl_z(array[i]);
+				// Each raw element is wrapped with FromObject so the array holds only runtime values.
+				items[i] = Value.FromObject(array[i]);
 				i = i + 1;
 			}
 		}
 
-		public z_cv_z (System.Object[] array) 
+		public ArrayValue (System.Object[] array) 
 		{
-			items = new z_cb_z[array.Length];
+			items = new Value[array.Length];
 			int i = 0;
 			while (i < array.Length) 
 			{
-				items[i] = z_cb_z.z_dl_z(array[i]);
+				items[i] = Value.FromObject(array[i]);
 				i = i + 1;
 			}
 		}
@@ -37,41 +37,41 @@ namespace z_bw_z
 		/// <summary>
 		/// Keeps the passed array itself, so changes by the caller show through.
 		/// </summary>
-		public z_cv_z (z_cb_z[] array) 
+		public ArrayValue (Value[] array) 
 		{
 			items = array;
 		}
 
-		public override z_cb_z[] z_fl_z () 
+		public override Value[] ToArray () 
 		{
 			return items;
 		}
 
-		public override System.Object z_dp_z () 
+		public override System.Object GetObject () 
 		{
 			System.Object[] array = new System.Object[items.Length];
 			int i = 0;
 			while (i < array.Length) 
 			{
-				array[i] = items[i].z_dp_z();
+				array[i] = items[i].GetObject();
 				i = i + 1;
 			}
 			return array;
 		}
 
 		/// <summary>
-		/// An index past the end yields z_cl_z instead of throwing; a negative index still throws.
+		/// An index past the end yields Undefined instead of throwing; a negative index still throws.
 		/// </summary>
-		public z_cb_z z_ka_z (int index) 
+		public Value GetItem (int index) 
 		{
 			if (index >= items.Length) 
 			{
-				return new z_cl_z();
+				return new Undefined();
 			}
 			return items[index];
 		}
 
-		public override bool z_kb_z () 
+		public override bool IsArray () 
 		{
 			return true;
 		}
@@ -100,17 +100,17 @@ namespace z_bw_z
 			return s;
 		}
 
-		private System.String FormatItem (z_cb_z anObject) 
+		private System.String FormatItem (Value anObject) 
 		{
 			// Strings are quoted and bools printed as True or False so the listing shows each
 			// element's kind.
-			if (anObject.z_kd_z()) 
+			if (anObject.IsString()) 
 			{
 				return ("\"" + (anObject + "\""));
 			}
-			if (anObject.z_ke_z()) 
+			if (anObject.IsBoolean()) 
 			{
-				if (!anObject.z_ez_z()) 
+				if (!anObject.IsTruthful()) 
 				{
 					return "False";
 				}
@@ -123,79 +123,79 @@ namespace z_bw_z
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.WriteLine("ArrayList array = new ArrayList();");
-			z_cb_z[] entries = items;
+			Value[] entries = items;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
-				z_cb_z y = entries[j];
+				Value y = entries[j];
 				w.Write("   array.Add(");
 				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
 				w.WriteLine(");");
 			}
-			w.WriteLine("return new z_cv_z(array);");
+			w.WriteLine("return new ArrayValue(array);");
 		}
 
-	} // end of z_cv_z
+	} // end of ArrayValue
 	/// <summary>
 	/// Wraps a Windows Forms control chosen from a fixed set of type names.
 	/// </summary>
-	public class z_jv_z : z_cb_z
+	public class ControlObject : Value
 	{
 		private System.String typeName ;
 
-		protected enum z_kg_z
+		protected enum ControlKind
 		{
-			z_kh_z,
-			z_ki_z,
-			z_kj_z,
-			z_kk_z,
-			z_kl_z,
-			z_km_z,
-			z_kn_z,
-			z_ko_z
+			Browser,
+			Button,
+			ListBox,
+			Panel,
+			Splitter,
+			TabControl,
+			TabPage,
+			TextBox
 		}
 
 		private System.Windows.Forms.Control control ;
 
-		protected z_jv_z (z_jv_z.z_kg_z ctltyp) 
+		protected ControlObject (ControlObject.ControlKind ctltyp) 
 		{
-			z_jv_z.z_kg_z kind = ctltyp;
-			if (kind == z_kg_z.z_kh_z) 
+			ControlObject.ControlKind kind = ctltyp;
+			if (kind == ControlKind.Browser) 
 			{
 				control = new DotBasic.Web.WebBrowserControl();
 				typeName = "browser";
 			}
-			else if (kind == z_kg_z.z_ki_z) 
+			else if (kind == ControlKind.Button) 
 			{
 				control = new System.Windows.Forms.Button();
 				typeName = "button";
 			}
-			else if (kind == z_kg_z.z_kj_z) 
+			else if (kind == ControlKind.ListBox) 
 			{
 				control = new System.Windows.Forms.ListBox();
 				((System.Windows.Forms.ListBox)(control)).IntegralHeight = false;
 				typeName = "listbox";
 			}
-			else if (kind == z_kg_z.z_kk_z) 
+			else if (kind == ControlKind.Panel) 
 			{
 				control = new System.Windows.Forms.Panel();
 				typeName = "panel";
 			}
-			else if (kind == z_kg_z.z_kl_z) 
+			else if (kind == ControlKind.Splitter) 
 			{
 				control = new System.Windows.Forms.Splitter();
 				typeName = "splitter";
 			}
-			else if (kind == z_kg_z.z_km_z) 
+			else if (kind == ControlKind.TabControl) 
 			{
 				control = new System.Windows.Forms.TabControl();
 				typeName = "tabcontrol";
 			}
-			else if (kind == z_kg_z.z_kn_z) 
+			else if (kind == ControlKind.TabPage) 
 			{
 				control = new System.Windows.Forms.TabPage();
 				typeName = "tabpage";
 			}
-			else if (kind == z_kg_z.z_ko_z) 
+			else if (kind == ControlKind.TextBox) 
 			{
 				control = new System.Windows.Forms.TextBox();
 				typeName = "textbox";
@@ -207,40 +207,40 @@ namespace z_bw_z
 			}
 		}
 
-		public override System.Object z_dp_z () 
+		public override System.Object GetObject () 
 		{
 			return control;
 		}
 
-		public static z_cb_z z_jw_z (System.String typname) 
+		public static Value CreateControl (System.String typname) 
 		{
-			// Lookup ignores case; "form" gives z_ee_z and any name not listed gives z_cl_z.
+			// Lookup ignores case; "form" gives FormObject and any name not listed gives Undefined.
 			System.String key = typname.ToLower();
 			switch (key) 
 			{
 				case "form":
-					return new z_ee_z();
+					return new FormObject();
 				case "browser":
-					return new z_jv_z(z_jv_z.z_kg_z.z_kh_z);
+					return new ControlObject(ControlObject.ControlKind.Browser);
 				case "button":
-					return new z_jv_z(z_jv_z.z_kg_z.z_ki_z);
+					return new ControlObject(ControlObject.ControlKind.Button);
 				case "listbox":
-					return new z_jv_z(z_jv_z.z_kg_z.z_kj_z);
+					return new ControlObject(ControlObject.ControlKind.ListBox);
 				case "panel":
-					return new z_jv_z(z_jv_z.z_kg_z.z_kk_z);
+					return new ControlObject(ControlObject.ControlKind.Panel);
 				case "splitter":
-					return new z_jv_z(z_jv_z.z_kg_z.z_kl_z);
+					return new ControlObject(ControlObject.ControlKind.Splitter);
 				case "tabcontrol":
-					return new z_jv_z(z_jv_z.z_kg_z.z_km_z);
+					return new ControlObject(ControlObject.ControlKind.TabControl);
 				case "tabpage":
-					return new z_jv_z(z_jv_z.z_kg_z.z_kn_z);
+					return new ControlObject(ControlObject.ControlKind.TabPage);
 				case "textbox":
-					return new z_jv_z(z_jv_z.z_kg_z.z_ko_z);
+					return new ControlObject(ControlObject.ControlKind.TextBox);
 			}
-			return new z_cl_z();
+			return new Undefined();
 		}
 
-		public override bool z_do_z () 
+		public override bool IsControl () 
 		{
 			return true;
 		}
@@ -250,7 +250,7 @@ namespace z_bw_z
 			return ("<control " + (control + ">"));
 		}
 
-		public override System.String z_gd_z () 
+		public override System.String GetTypeName () 
 		{
 			return "Control";
 		}
@@ -261,8 +261,8 @@ namespace z_bw_z
 			// The rebuilt source recreates a new control of the same type, not the same instance
 			// or its state.
 			w.WriteLine(("string typname = \"" + (typeName + "\";")));
-			w.WriteLine("return z_jv_z.z_jw_z(typname);");
+			w.WriteLine("return ControlObject.CreateControl(typname);");
 		}
 
-	} // end of z_jv_z
+	} // end of ControlObject
 } // end of z_bw_z

@@ -7,10 +7,10 @@ namespace z_bw_z
 {
     /// <summary>
     /// Base for script values. Every operation has a default here, so a subclass overrides only
-    /// what it supports. Operations taking a value return a new z_cl_z, and the bool predicates
-    /// return false except z_ez_z.
+    /// what it supports. Operations taking a value return a new Undefined, and the bool predicates
+    /// return false except IsTruthful.
     /// </summary>
-    public class z_cb_z : DotBasicCompiler.ICodeBlock
+    public class Value : DotBasicCompiler.ICodeBlock
     {
         private int lineNumber;
         private int columnNumber;
@@ -18,131 +18,131 @@ namespace z_bw_z
         /// <summary>
         /// -1 marks a line or column that has not been set.
         /// </summary>
-        public z_cb_z() 
+        public Value() 
         {
             lineNumber = -1;
             columnNumber = -1;
         }
 
-        public virtual z_cb_z z_ag_z(z_cb_z aNumber)
+        public virtual Value Add(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual z_cb_z[] z_fl_z()
+        public virtual Value[] ToArray()
         {
-            return new z_cb_z[0];
+            return new Value[0];
         }
 
         /// <summary>
         /// The base returns the value object itself. Subclasses may return a wrapped CLR object
         /// instead.
         /// </summary>
-        public virtual object z_dp_z()
+        public virtual object GetObject()
         {
             return this;
         }
 
-        public virtual z_cb_z z_lt_z(z_cb_z anInteger)
+        public virtual Value BitwiseAnd(Value anInteger)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual z_cb_z z_lu_z(z_cb_z anInteger)
+        public virtual Value BitwiseOr(Value anInteger)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual decimal z_dd_z()
+        public virtual decimal ToDecimal()
         {
             return 0;
         }
 
-        public virtual string z_ml_z()
+        public virtual string AsString()
         {
             return this.ToString();
         }
 
-        public virtual z_cb_z z_ic_z(z_cb_z aNumber)
+        public virtual Value Divide(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual z_cb_z z_ie_z(z_cb_z aNumber)
+        public virtual Value IntegerDivide(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual z_cb_z z_is_z(z_cb_z aNumber)
+        public virtual Value EqualTo(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
         /// <summary>
         /// Evaluating a plain value yields the value itself. Built-ins call this on each argument
         /// before using it.
         /// </summary>
-        public virtual z_cb_z z_cu_z(z_g_z.z_ce_z scope)
+        public virtual Value Evaluate(z_g_z.z_ce_z scope)
         {
             return this;
         }
 
-        public virtual z_cb_z z_cu_z(z_g_z.z_ce_z scope, z_cb_z[] args)
+        public virtual Value Evaluate(z_g_z.z_ce_z scope, Value[] args)
         {
             return this;
         }
 
-        public virtual z_cb_z z_iv_z(z_cb_z aNumber)
+        public virtual Value GreaterOrEqual(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual z_cb_z z_ix_z(z_cb_z aNumber)
+        public virtual Value GreaterThan(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual int z_df_z()
+        public virtual int ToInteger()
         {
             return 0;
         }
 
-        public virtual bool z_kb_z()
+        public virtual bool IsArray()
         {
             return false;
         }
 
-        public virtual bool z_ke_z()
+        public virtual bool IsBoolean()
         {
             return false;
         }
 
-        public virtual bool z_cw_z()
+        public virtual bool IsPrototype()
         {
             return false;
         }
 
-        public virtual bool z_do_z()
+        public virtual bool IsControl()
         {
             return false;
         }
 
-        public virtual bool z_kr_z()
+        public virtual bool IsDecimal()
         {
             return false;
         }
 
-        public virtual bool z_kt_z()
+        public virtual bool IsFalsy()
         {
             return false;
         }
 
-        public virtual bool z_eu_z()
+        public virtual bool IsForm()
         {
             return false;
         }
 
-        public virtual bool z_cx_z()
+        public virtual bool IsFunction()
         {
             return false;
         }
@@ -152,7 +152,7 @@ namespace z_bw_z
             return false;
         }
 
-        public virtual bool z_ls_z()
+        public virtual bool IsInteger()
         {
             return false;
         }
@@ -162,32 +162,32 @@ namespace z_bw_z
             return false;
         }
 
-        public virtual bool z_fg_z()
+        public virtual bool IsNothing()
         {
             return false;
         }
 
-        public virtual bool z_fj_z()
+        public virtual bool IsNull()
         {
             return false;
         }
 
-        public virtual bool z_ks_z()
+        public virtual bool IsNumber()
         {
             return false;
         }
 
-        public virtual bool z_kd_z()
+        public virtual bool IsString()
         {
             return false;
         }
 
-        public virtual bool z_mm_z()
+        public virtual bool IsSub()
         {
             return false;
         }
     
-        public virtual bool z_lp_z() 
+        public virtual bool IsIdentifier() 
         {
             return false;
         }
@@ -195,107 +195,107 @@ namespace z_bw_z
         /// <summary>
         /// This is the only predicate whose default is true.
         /// </summary>
-        public virtual bool z_ez_z()
+        public virtual bool IsTruthful()
         {
             return true;
         }
 
-        public virtual bool z_kq_z()
+        public virtual bool IsZero()
         {
             return false;
         }
 
-        public virtual z_cb_z z_hb_z(z_cb_z aNumber)
+        public virtual Value LessOrEqual(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual z_cb_z z_ja_z(z_cb_z aNumber)
+        public virtual Value LessThan(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual z_cb_z z_ig_z(z_cb_z aNumber)
+        public virtual Value Modulo(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual z_cb_z z_ii_z(z_cb_z aNumber)
+        public virtual Value Multiply(Value aNumber)
         {
-            return new z_cl_z();
-        }
-
-        /// <summary>
-        /// The default name is the ToString of a fresh z_cl_z.
-        /// </summary>
-        public virtual string z_cy_z()
-        {
-            return new z_cl_z().ToString();
-        }
-
-        public virtual z_cb_z z_jc_z(z_cb_z aNumber)
-        {
-            return new z_cl_z();
+            return new Undefined();
         }
 
         /// <summary>
-        /// Wraps a CLR value. A z_cb_z passes through unchanged. Only Int32 becomes z_da_z, so long
-        /// or short fall through to a new z_cl_z, as do null and any type not listed.
+        /// The default name is the ToString of a fresh Undefined.
         /// </summary>
-        public static z_cb_z z_dl_z(object obj)
+        public virtual string GetName()
         {
-            if (obj is z_cb_z)
-                return (z_cb_z)obj;
+            return new Undefined().ToString();
+        }
+
+        public virtual Value NotEqualTo(Value aNumber)
+        {
+            return new Undefined();
+        }
+
+        /// <summary>
+        /// Wraps a CLR value. A Value passes through unchanged. Only Int32 becomes IntegerValue, so long
+        /// or short fall through to a new Undefined, as do null and any type not listed.
+        /// </summary>
+        public static Value FromObject(object obj)
+        {
+            if (obj is Value)
+                return (Value)obj;
 
             if (obj is System.Int32)
-                return new z_da_z((int)obj);
+                return new IntegerValue((int)obj);
 
             if (obj is decimal)
-                return new z_dc_z((decimal) obj);
+                return new DecimalValue((decimal) obj);
 
             if (obj is string)
-                return new z_dh_z((string) obj);
+                return new StringValue((string) obj);
 
             if (obj is bool) 
             {
-                // false and true map to different classes, z_fc_z and z_fh_z.
+                // false and true map to different classes, FalseValue and TrueValue.
                 if (!((bool)obj))
-                    return new z_fc_z();
-                return new z_fh_z();
+                    return new FalseValue();
+                return new TrueValue();
             }
 
             if (obj is object[])
-                return new z_cv_z((Object[])obj);
+                return new ArrayValue((Object[])obj);
 
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual z_cb_z z_ik_z(z_cb_z aNumber)
+        public virtual Value Power(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual void z_jg_z(z_ce_z scope, z_cb_z v)
+        public virtual void Assign(z_ce_z scope, Value v)
         {
         
         }
 
-        public virtual z_cb_z z_im_z(z_cb_z aNumber)
+        public virtual Value Subtract(Value aNumber)
         {
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public virtual z_cb_z z_ip_z()
+        public virtual Value Negate()
         {
             return this;
         }
 
-        public virtual string z_gd_z()
+        public virtual string GetTypeName()
         {
             return this.GetType().ToString();
         }
 
-        public virtual int z_mn_z
+        public virtual int LineNumber
         {
             get
             {
@@ -308,7 +308,7 @@ namespace z_bw_z
             }
         }
 
-        public virtual int z_mo_z
+        public virtual int ColumnNumber
         {
             get
             {
@@ -323,12 +323,12 @@ namespace z_bw_z
 
         /// <summary>
         /// g must be a CodeGenerator or the cast throws. The emitted statement makes the generated code
-        /// return a new z_cl_z.
+        /// return a new Undefined.
         /// </summary>
         public virtual void Generate(Object g)
         {
             CodeGenerator generator = (CodeGenerator)g;
-            generator.WriteLine("return new z_cl_z();");
+            generator.WriteLine("return new Undefined();");
         }
     }
 }

@@ -1,16 +1,16 @@
 namespace z_bw_z{
 ///<summary>Indicates no value.</summary>
-public class z_cl_z: z_cb_z
+public class Undefined: Value
 {
 //ctors
-	public z_cl_z()
+	public Undefined()
 	{
 	}
 
 
 // ACCESSORS
 
-	public override object z_dp_z() { 
+	public override object GetObject() { 
 		return null; 
 	}
 
@@ -18,15 +18,15 @@ public class z_cl_z: z_cb_z
 
 // TESTING
 
-	public override bool z_kt_z() { 
+	public override bool IsFalsy() { 
 		return true; 
 	}
 
-	public override bool z_fg_z() { 
+	public override bool IsNothing() { 
 		return true; 
 	}
 
-	public override bool z_ez_z() { 
+	public override bool IsTruthful() { 
 		return false; 
 	}
 
@@ -37,7 +37,7 @@ public class z_cl_z: z_cb_z
 		return "<nothing>";
 	}
 
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "Nothing"; 
 	}
    
@@ -45,7 +45,7 @@ public class z_cl_z: z_cb_z
 	public override void Generate(object g){
 		
 	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
-	gen.WriteLine("return new z_cl_z();");
+	gen.WriteLine("return new Undefined();");
 	}
 }
 }

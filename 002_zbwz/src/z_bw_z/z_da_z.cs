@@ -3,48 +3,48 @@ using System;
 
 namespace z_bw_z{
 ///<summary>Represents an integer.</summary>
-public class z_da_z: z_cb_z
+public class IntegerValue: Value
 {
 //instance variables
 	private int value;
 
 //ctors
-	public z_da_z( int val )
+	public IntegerValue( int val )
 	{
 		value = val;
 	}
 
 // ARITHMETIC
 
-	public override z_cb_z z_ag_z( z_cb_z aNumber )
+	public override Value Add( Value aNumber )
 	{
 		// Integer plus integer stays an integer and can wrap on overflow; plus a decimal gives a
 		// decimal; any other operand leaves this value unchanged.
-		if( aNumber.z_ls_z() )
-			return new z_da_z( this.value + aNumber.z_df_z() );
+		if( aNumber.IsInteger() )
+			return new IntegerValue( this.value + aNumber.ToInteger() );
 
-		if( aNumber.z_kr_z() )
-			return new z_dc_z( ((decimal)this.value) + aNumber.z_dd_z() );
+		if( aNumber.IsDecimal() )
+			return new DecimalValue( ((decimal)this.value) + aNumber.ToDecimal() );
 
 		return this;
 	}
 
-	public override object z_dp_z()
+	public override object GetObject()
 	{
 		return value;
 	}
 
-	public override z_cb_z z_lt_z( z_cb_z anInteger )
+	public override Value BitwiseAnd( Value anInteger )
 	{
-		return new z_da_z( value & anInteger.z_df_z() );
+		return new IntegerValue( value & anInteger.ToInteger() );
 	}
 
-	public override z_cb_z z_lu_z( z_cb_z anInteger )
+	public override Value BitwiseOr( Value anInteger )
 	{
-		return new z_da_z( value | anInteger.z_df_z() );
+		return new IntegerValue( value | anInteger.ToInteger() );
 	}
 
-	public override decimal z_dd_z()
+	public override decimal ToDecimal()
 	{
 		return Convert.ToDecimal(value);
 	}
@@ -53,53 +53,53 @@ public class z_da_z: z_cb_z
 	/// Division stays integral only when exact, as in 6/3 = 2; otherwise it gives a decimal, as in
 	/// 7/2 = 3.5.
 	/// </summary>
-	public override z_cb_z z_ic_z( z_cb_z aNumber )
+	public override Value Divide( Value aNumber )
 	{
 		// A divisor that tests true here leaves this value unchanged instead of dividing.
-		if( aNumber.z_kq_z() ) return this;
+		if( aNumber.IsZero() ) return this;
 
-		decimal num1 = this.z_dd_z();
-		decimal num2 = aNumber.z_dd_z();
+		decimal num1 = this.ToDecimal();
+		decimal num2 = aNumber.ToDecimal();
 
 		if( decimal.Remainder(num1, num2) == new Decimal(0) )
-			return new z_da_z( (int)(num1 / num2) );
+			return new IntegerValue( (int)(num1 / num2) );
 		else
-			return new z_dc_z( ((decimal)this.value) / aNumber.z_dd_z() );
+			return new DecimalValue( ((decimal)this.value) / aNumber.ToDecimal() );
 	}
 
 	/// <summary>
 	/// Integer division truncates, as in 7\2 = 3; a non-integer divisor leaves this value
 	/// unchanged.
 	/// </summary>
-	public override z_cb_z z_ie_z( z_cb_z aNumber )
+	public override Value IntegerDivide( Value aNumber )
 	{
-		if( aNumber.z_kq_z() ) return this;
+		if( aNumber.IsZero() ) return this;
 
-		if( aNumber.z_ks_z() )
-			return new z_da_z( this.value / aNumber.z_df_z() );
+		if( aNumber.IsNumber() )
+			return new IntegerValue( this.value / aNumber.ToInteger() );
 
 		return this;
 	}
 
-	public override z_cb_z z_is_z( z_cb_z aNumber )
+	public override Value EqualTo( Value aNumber )
 	{
-		if( aNumber.z_ls_z() )
+		if( aNumber.IsInteger() )
 		{
-			if( this.value != aNumber.z_df_z() )
-				return new z_fc_z();
+			if( this.value != aNumber.ToInteger() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		if( aNumber.z_kr_z() )
+		if( aNumber.IsDecimal() )
 		{
-			if( ((decimal)this.value) != aNumber.z_dd_z() )
-				return new z_fc_z();
+			if( ((decimal)this.value) != aNumber.ToDecimal() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		return new z_cl_z();
+		return new Undefined();
 	}
 
 	/// <summary>
@@ -108,146 +108,146 @@ public class z_da_z: z_cb_z
 	/// </summary>
 	public override bool Equals( object anObject )
 	{
-		return (anObject is z_cb_z && z_is_z((z_cb_z)anObject).z_ez_z());
+		return (anObject is Value && EqualTo((Value)anObject).IsTruthful());
 	}
 
-	public override z_cb_z z_iv_z( z_cb_z aNumber )
+	public override Value GreaterOrEqual( Value aNumber )
 	{
 		//geq = greater or equal
 
-		if( aNumber.z_ls_z() )
+		if( aNumber.IsInteger() )
 		{
-			if( value < aNumber.z_df_z() )
-				return new z_fc_z();
+			if( value < aNumber.ToInteger() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		if( aNumber.z_kr_z() )
+		if( aNumber.IsDecimal() )
 		{
-			if( ((decimal)this.value) < aNumber.z_dd_z() )
-				return new z_fc_z();
+			if( ((decimal)this.value) < aNumber.ToDecimal() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		return new z_cl_z();
+		return new Undefined();
 	}
 
 	public override int GetHashCode() {
 		return value.GetHashCode();
 	}
 
-	public override z_cb_z z_ix_z( z_cb_z aNumber )
+	public override Value GreaterThan( Value aNumber )
 	{
 		//gt = greater than
 
-		if( aNumber.z_ls_z() )
+		if( aNumber.IsInteger() )
 		{
-			if( value <= aNumber.z_df_z() )
-				return new z_fc_z();
+			if( value <= aNumber.ToInteger() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		if( aNumber.z_kr_z() )
+		if( aNumber.IsDecimal() )
 		{
-			if( ((decimal)this.value) <= aNumber.z_dd_z() )
-				return new z_fc_z();
+			if( ((decimal)this.value) <= aNumber.ToDecimal() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		return new z_cl_z();
+		return new Undefined();
 	}
 
-	public override int z_df_z()
+	public override int ToInteger()
 	{
 		return value;
 	}
 
-	public override bool z_ls_z()
+	public override bool IsInteger()
 	{
 		return true;
 	}
 
-	public override bool z_kq_z()
+	public override bool IsZero()
 	{
 		return value == 0;
 	}
 
 	//int is only count (not measurable)
-	public override bool z_ks_z()
+	public override bool IsNumber()
 	{
 		return true;
 	}
 
-	public override z_cb_z z_hb_z( z_cb_z aNumber )
+	public override Value LessOrEqual( Value aNumber )
 	{
 		//leq = less or equal
 
-		if( aNumber.z_ls_z() )
+		if( aNumber.IsInteger() )
 		{
-			if( value > aNumber.z_df_z() )
-				return new z_fc_z();
+			if( value > aNumber.ToInteger() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		if( aNumber.z_kr_z() )
+		if( aNumber.IsDecimal() )
 		{
-			if( ((decimal)this.value) > aNumber.z_dd_z() )
-				return new z_fc_z();
+			if( ((decimal)this.value) > aNumber.ToDecimal() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		return new z_cl_z();
+		return new Undefined();
 	}
 
-	public override z_cb_z z_ja_z( z_cb_z aNumber )
+	public override Value LessThan( Value aNumber )
 	{
 		//lt = less than
 
-		if( aNumber.z_ls_z() )
+		if( aNumber.IsInteger() )
 		{
-			if( value >= aNumber.z_df_z() )
-				return new z_fc_z();
+			if( value >= aNumber.ToInteger() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		if( aNumber.z_kr_z() )
+		if( aNumber.IsDecimal() )
 		{
-			if( ((decimal)this.value) >= aNumber.z_dd_z() )
-				return new z_fc_z();
+			if( ((decimal)this.value) >= aNumber.ToDecimal() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		return new z_cl_z();
+		return new Undefined();
 	}
 
-	public override z_cb_z z_ig_z( z_cb_z aNumber )
+	public override Value Modulo( Value aNumber )
 	{
 		// Remainder keeps the dividend's sign, as in -7 mod 2 = -1; a zero divisor throws
 		// DivideByZeroException.
-		return new z_da_z( value % aNumber.z_df_z() );
+		return new IntegerValue( value % aNumber.ToInteger() );
 	}
 
 	/// <summary>
 	/// Checked multiplication: on overflow the left operand is returned unchanged rather than
 	/// throwing.
 	/// </summary>
-	public override z_cb_z z_ii_z( z_cb_z aNumber )
+	public override Value Multiply( Value aNumber )
 	{
 		try
 		{
-			if( aNumber.z_ls_z() )
-				return new z_da_z( checked( this.value * aNumber.z_df_z() ));
+			if( aNumber.IsInteger() )
+				return new IntegerValue( checked( this.value * aNumber.ToInteger() ));
 
-			if( aNumber.z_kr_z() )
-				return new z_dc_z( ((decimal)this.value) * aNumber.z_dd_z() );
+			if( aNumber.IsDecimal() )
+				return new DecimalValue( ((decimal)this.value) * aNumber.ToDecimal() );
 
 			return this;
 		}
@@ -261,37 +261,37 @@ public class z_da_z: z_cb_z
 	/// This returns false when the values are equal and true when they differ, so it acts as a
 	/// not-equal test.
 	/// </summary>
-	public override z_cb_z z_jc_z( z_cb_z aNumber )
+	public override Value NotEqualTo( Value aNumber )
 	{
-		if( aNumber.z_ls_z() )
+		if( aNumber.IsInteger() )
 		{
-			if( value == aNumber.z_df_z() )
-				return new z_fc_z();
+			if( value == aNumber.ToInteger() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 		else
 		{
-			if( ((decimal)this.value) == aNumber.z_dd_z() )
-				return new z_fc_z();
+			if( ((decimal)this.value) == aNumber.ToDecimal() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 	}
 
-	public override z_cb_z z_ik_z( z_cb_z aNumber )
+	public override Value Power( Value aNumber )
 	{
 		// Computed as a double and cast back to int; fractional results truncate, as in 2^-1 = 0.
-		return new z_da_z((int)Math.Pow(value, (double)aNumber.z_dd_z()));
+		return new IntegerValue((int)Math.Pow(value, (double)aNumber.ToDecimal()));
 	}
 
-	public override z_cb_z z_im_z( z_cb_z aNumber )
+	public override Value Subtract( Value aNumber )
 	{
-		if( aNumber.z_ls_z() )
-			return new z_da_z( this.value - aNumber.z_df_z() );
+		if( aNumber.IsInteger() )
+			return new IntegerValue( this.value - aNumber.ToInteger() );
 
-		if( aNumber.z_kr_z() )
-			return new z_dc_z( ((decimal)this.value) - aNumber.z_dd_z() );
+		if( aNumber.IsDecimal() )
+			return new DecimalValue( ((decimal)this.value) - aNumber.ToDecimal() );
 
 		return this;
 	}
@@ -303,20 +303,20 @@ public class z_da_z: z_cb_z
 	}
 
 	// UNARY
-	public override z_cb_z z_ip_z()
+	public override Value Negate()
 	{
-		return new z_da_z(-value);
+		return new IntegerValue(-value);
 	}
    
 	
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "Integer"; 
 	}
 	
 	public override void Generate(object g){
 		
 	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
-	gen.WriteLine("return new z_da_z("+ value+ ");");
+	gen.WriteLine("return new IntegerValue("+ value+ ");");
 	}
 }
 }

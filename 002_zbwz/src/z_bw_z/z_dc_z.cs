@@ -3,28 +3,28 @@ using System;
 namespace z_bw_z
 {
 	/// <summary>
-	/// Decimal number value; other operands are read through z_dd_z.
+	/// Decimal number value; other operands are read through ToDecimal.
 	/// </summary>
-	public class z_dc_z : z_cb_z
+	public class DecimalValue : Value
 	{
 		private Decimal value ;
 
-		public z_dc_z (Decimal val) 
+		public DecimalValue (Decimal val) 
 		{
 			value = val;
 		}
 
-		public override z_cb_z z_ag_z (z_cb_z aNumber) 
+		public override Value Add (Value aNumber) 
 		{
-			return new z_dc_z(value + aNumber.z_dd_z());
+			return new DecimalValue(value + aNumber.ToDecimal());
 		}
 
-		public override Decimal z_dd_z () 
+		public override Decimal ToDecimal () 
 		{
 			return value;
 		}
 
-		public override System.Object z_dp_z () 
+		public override System.Object GetObject () 
 		{
 			return value;
 		}
@@ -32,48 +32,48 @@ namespace z_bw_z
 		/// <summary>
 		/// Dividing by zero returns this value unchanged instead of throwing.
 		/// </summary>
-		public override z_cb_z z_ic_z (z_cb_z aNumber) 
+		public override Value Divide (Value aNumber) 
 		{
-			if (aNumber.z_kq_z()) 
+			if (aNumber.IsZero()) 
 			{
 				return this;
 			}
-			return new z_dc_z(value / aNumber.z_dd_z());
+			return new DecimalValue(value / aNumber.ToDecimal());
 		}
 
-		public override z_cb_z z_ie_z (z_cb_z aNumber) 
+		public override Value IntegerDivide (Value aNumber) 
 		{
-			if (aNumber.z_kq_z()) 
+			if (aNumber.IsZero()) 
 			{
 				return this;
 			}
 			// Integer division converts both sides with Convert.ToInt32, which rounds to nearest
 			// even; for example 7.5 and 2 give 8 / 2 = 4.
-			return new z_da_z(z_df_z() / aNumber.z_df_z());
+			return new IntegerValue(ToInteger() / aNumber.ToInteger());
 		}
 
-		public override z_cb_z z_is_z (z_cb_z aNumber) 
+		public override Value EqualTo (Value aNumber) 
 		{
-			if (value == aNumber.z_dd_z()) 
+			if (value == aNumber.ToDecimal()) 
 			{
-				return new z_fh_z();
+				return new TrueValue();
 			}
-			return new z_fc_z();
+			return new FalseValue();
 		}
 
 		public override System.Boolean Equals (
 			System.Object anObject)
 		{
-			return (anObject)is z_cb_z && z_is_z((z_cb_z)(anObject)).z_ez_z();
+			return (anObject)is Value && EqualTo((Value)(anObject)).IsTruthful();
 		}
 
-		public override z_cb_z z_iv_z (z_cb_z aNumber) 
+		public override Value GreaterOrEqual (Value aNumber) 
 		{
-			if (value >= aNumber.z_dd_z()) 
+			if (value >= aNumber.ToDecimal()) 
 			{
-				return new z_fh_z();
+				return new TrueValue();
 			}
-			return new z_fc_z();
+			return new FalseValue();
 		}
 
 		public override int GetHashCode () 
@@ -81,85 +81,85 @@ namespace z_bw_z
 			return value.GetHashCode();
 		}
 
-		public override z_cb_z z_ix_z (z_cb_z aNumber) 
+		public override Value GreaterThan (Value aNumber) 
 		{
-			if (value > aNumber.z_dd_z()) 
+			if (value > aNumber.ToDecimal()) 
 			{
-				return new z_fh_z();
+				return new TrueValue();
 			}
-			return new z_fc_z();
+			return new FalseValue();
 		}
 
-		public override System.Int32 z_df_z () 
+		public override System.Int32 ToInteger () 
 		{
 			// Throws OverflowException when the value is outside the Int32 range.
 			return System.Convert.ToInt32(value);
 		}
 
-		public override bool z_kr_z () 
+		public override bool IsDecimal () 
 		{
 			return true;
 		}
 
-		public override bool z_ks_z () 
+		public override bool IsNumber () 
 		{
 			return true;
 		}
 
-		public override bool z_kq_z () 
+		public override bool IsZero () 
 		{
 			return value == 0;
 		}
 
-		public override z_cb_z z_hb_z (z_cb_z aNumber) 
+		public override Value LessOrEqual (Value aNumber) 
 		{
-			if (value <= aNumber.z_dd_z()) 
+			if (value <= aNumber.ToDecimal()) 
 			{
-				return new z_fh_z();
+				return new TrueValue();
 			}
-			return new z_fc_z();
+			return new FalseValue();
 		}
 
-		public override z_cb_z z_ja_z (z_cb_z aNumber) 
+		public override Value LessThan (Value aNumber) 
 		{
-			if (value < aNumber.z_dd_z()) 
+			if (value < aNumber.ToDecimal()) 
 			{
-				return new z_fh_z();
+				return new TrueValue();
 			}
-			return new z_fc_z();
+			return new FalseValue();
 		}
 
-		public override z_cb_z z_ig_z (z_cb_z aNumber) 
+		public override Value Modulo (Value aNumber) 
 		{
 			// Decimal remainder throws DivideByZeroException when the divisor is zero; unlike
-			// z_ic_z there is no check.
-			return new z_dc_z(value % aNumber.z_dd_z());
+			// Divide there is no check.
+			return new DecimalValue(value % aNumber.ToDecimal());
 		}
 
-		public override z_cb_z z_ii_z (z_cb_z aNumber) 
+		public override Value Multiply (Value aNumber) 
 		{
-			return new z_dc_z(value * aNumber.z_dd_z());
+			return new DecimalValue(value * aNumber.ToDecimal());
 		}
 
-		public override z_cb_z z_jc_z (z_cb_z aNumber) 
+		public override Value NotEqualTo (Value aNumber) 
 		{
-			if (value != aNumber.z_dd_z()) 
+			if (value != aNumber.ToDecimal()) 
 			{
-				return new z_fh_z();
+				return new TrueValue();
 			}
-			return new z_fc_z();
+			return new FalseValue();
 		}
 
-		public override z_cb_z z_ik_z (z_cb_z aNumber) 
+		public override Value Power (Value aNumber) 
 		{
 			// Goes through double, so precision is lost and results beyond the decimal range throw
 			// OverflowException.
-			return new z_dc_z((System.Decimal)(System.Math.Pow(((System.Double)(value)), ((System.Double)(aNumber.z_dd_z())))));
+			return new DecimalValue((System.Decimal)(System.Math.Pow(((System.Double)(value)), ((System.Double)(aNumber.ToDecimal())))));
 		}
 
-		public override z_cb_z z_im_z (z_cb_z aNumber) 
+		public override Value Subtract (Value aNumber) 
 		{
-			return new z_dc_z(value - aNumber.z_dd_z());
+			return new DecimalValue(value - aNumber.ToDecimal());
 		}
 
 		public override System.String ToString () 
@@ -167,12 +167,12 @@ namespace z_bw_z
 			return value.ToString();
 		}
 
-		public override z_cb_z z_ip_z () 
+		public override Value Negate () 
 		{
-			return new z_dc_z(-value);
+			return new DecimalValue(-value);
 		}
 
-		public override System.String z_gd_z () 
+		public override System.String GetTypeName () 
 		{
 			return "Decimal";
 		}
@@ -181,8 +181,8 @@ namespace z_bw_z
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			// Written as an invariant decimal literal (m suffix), as the constructor takes a decimal.
-			w.WriteLine(("return new z_dc_z(" + (value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "m);")));
+			w.WriteLine(("return new DecimalValue(" + (value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "m);")));
 		}
 
-	} // end of z_dc_z
+	} // end of DecimalValue
 } // end of z_bw_z

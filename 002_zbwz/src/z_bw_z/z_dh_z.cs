@@ -3,24 +3,24 @@ using System;
 
 namespace z_bw_z{
 ///<summary>Represents a string.</summary>
-public class z_dh_z: z_cb_z
+public class StringValue: Value
 {
 //instance variables
 	private string value;
 
 //ctors
-	public z_dh_z( string val )
+	public StringValue( string val )
 	{
 		value = val;
 	}
 
 //accessors
 
-	public override object z_dp_z(){ 
+	public override object GetObject(){ 
 		return value; 
 	}
 	
-	public override decimal z_dd_z() {
+	public override decimal ToDecimal() {
 		return Convert.ToDecimal(value);
 	}
 
@@ -28,7 +28,7 @@ public class z_dh_z: z_cb_z
 	/// A value with a decimal point is rounded through decimal first, as in "2.5" giving 2 by
 	/// banker's rounding; bad text throws FormatException.
 	/// </summary>
-	public override int z_df_z() {
+	public override int ToInteger() {
 		if (value.IndexOf(".") > -1) {
 			return Convert.ToInt32(Convert.ToDecimal(value));
 		} else {
@@ -36,36 +36,36 @@ public class z_dh_z: z_cb_z
 		}
 	}
 
-	public override string z_ml_z() {
+	public override string AsString() {
 		return value;
 	}
 
 // COMPARISON
 
-	public override z_cb_z z_is_z( z_cb_z aString )
+	public override Value EqualTo( Value aString )
 	{
 		// Comparing text with a non-text value gives nothing rather than false.
-		if( aString.z_kd_z() )
+		if( aString.IsString() )
 		{
-			if( value != aString.z_ml_z() )
-				return new z_fc_z();
+			if( value != aString.AsString() )
+				return new FalseValue();
 			else
-				return new z_fh_z();
+				return new TrueValue();
 		}
 
-		return new z_cl_z();
+		return new Undefined();
 	}
 
 	public override bool Equals( object anObject )
 	{
-		return (anObject is z_dh_z && anObject.ToString() == value);
+		return (anObject is StringValue && anObject.ToString() == value);
 	}
 
 	public override int GetHashCode() {
 		return value.GetHashCode();
 	}
 
-	public override bool z_kd_z()
+	public override bool IsString()
 	{
 		return true;
 	}
@@ -74,7 +74,7 @@ public class z_dh_z: z_cb_z
 		return value;
 	}
 
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "String"; 
 	}	
    
@@ -84,7 +84,7 @@ public class z_dh_z: z_cb_z
 	string strvalue = value.Replace("\\","\\\\").Replace("\"","\\\"").Replace("\r","\\r").Replace("\n","\\n");   
 	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
 	gen.WriteLine("string str = \"" + strvalue +"\";");
-	gen.WriteLine("return new z_dh_z(str);");
+	gen.WriteLine("return new StringValue(str);");
 	}
 }
 }

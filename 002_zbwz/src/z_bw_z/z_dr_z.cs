@@ -5,7 +5,7 @@ namespace z_bw_z {
 ///<summary>
 /// Handler acts as bridge with C# event mechanism looping.
 ///</summary>
-public class z_dr_z : z_cb_z
+public class EventHandlerValue : Value
 {
 //instance variables
 	private Control control;
@@ -15,7 +15,7 @@ public class z_dr_z : z_cb_z
 	z_g_z.z_ce_z handlerScope;
 
 //ctors
-	public z_dr_z(z_g_z.z_ce_z scope, Control control, string eventname, string funcname)
+	public EventHandlerValue(z_g_z.z_ce_z scope, Control control, string eventname, string funcname)
 	{
 		this.control = control;
 		// Event and function names are lowercased so lookup does not depend on the script's
@@ -51,16 +51,16 @@ public class z_dr_z : z_cb_z
 	}
 
 	private void OnEvent(object sender, EventArgs e) {
-		CallFunction(new z_cb_z[] {});
+		CallFunction(new Value[] {});
 	}
 
 	/// <summary>
 	/// The function is looked up by name when each event fires, so a redefinition after the handler
 	/// was made still takes effect.
 	/// </summary>
-	private void CallFunction(z_cb_z[] args) {
-		z_cb_z fun = z_g_z.z_jk_z.z_jl_z(funcName);
-		fun.z_cu_z(handlerScope, args);
+	private void CallFunction(Value[] args) {
+		Value fun = z_g_z.z_jk_z.z_jl_z(funcName);
+		fun.Evaluate(handlerScope, args);
 	}
 
 //attribs
@@ -68,7 +68,7 @@ public class z_dr_z : z_cb_z
 		return "<handler " + eventName + " " + funcName + ">";
 	}
 
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "Handler"; 
 	}
 }

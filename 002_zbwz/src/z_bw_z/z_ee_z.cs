@@ -4,33 +4,33 @@ using System.Windows.Forms;
 
 namespace z_bw_z {
 ///<summary>Represents a window.</summary>
-public class z_ee_z: z_cb_z
+public class FormObject: Value
 {
 	private DotBasic.Forms.FormWindow form;
 	private bool shown;
 	private string title;
-	private z_cb_z[] statements;
+	private Value[] statements;
 	z_g_z.z_ce_z formScope;
 	private Thread messageThread; // Form's own message loop if is running in its own thread
 
 //ctors
-	public z_ee_z(): this("untitled", new ArrayList())
+	public FormObject(): this("untitled", new ArrayList())
 	{
 	}
 
-	public z_ee_z( string name, ArrayList stmts )
+	public FormObject( string name, ArrayList stmts )
 	{
 		Initialize(name, stmts);
 	}
 
 //accessors
-	public override object z_dp_z()
+	public override object GetObject()
 	{
 		return form;
 	}
 
 //basic
-	public override z_cb_z z_cu_z(z_g_z.z_ce_z scope, z_cb_z[] args) {
+	public override Value Evaluate(z_g_z.z_ce_z scope, Value[] args) {
 		// Calling a window only creates its child scope; the statements run later, on the message
 		// thread, when the window is first shown.
 		z_g_z.z_ce_z newscope = scope.z_la_z();
@@ -38,7 +38,7 @@ public class z_ee_z: z_cb_z
 		return this;
 	}
 
-	public void z_ex_z()
+	public void HideForm()
 	{
 		if (form != null) {
 			// A shown window is hidden on its own thread, the one that runs its message loop.
@@ -52,9 +52,9 @@ public class z_ee_z: z_cb_z
 	/// window.
 	/// </summary>
 	private void Initialize( string name, ArrayList stmts ) {
-		statements = new z_cb_z[stmts.Count];
+		statements = new Value[stmts.Count];
 		for (int i = 0; i < stmts.Count; i++) {
-			statements[i] = (z_cb_z) stmts[i];
+			statements[i] = (Value) stmts[i];
 		}
 
 		shown = false;
@@ -66,21 +66,21 @@ public class z_ee_z: z_cb_z
 	}
 
 //testing
-	public override bool z_do_z() { 
+	public override bool IsControl() { 
 		return true; 
 	}
 
-	public override bool z_eu_z(){ //isFormObject
+	public override bool IsForm(){ //isFormObject
 		return true;
 	}
 
 
-	public bool z_ef_z() { // isShown
+	public bool IsShown() { // isShown
 		return shown;
 	}
 
 //attribs
-	public override string z_cy_z() { 
+	public override string GetName() { 
 		return title; 
 	}
 
@@ -88,7 +88,7 @@ public class z_ee_z: z_cb_z
 	/// The first call starts a background thread that runs the statements and the message loop;
 	/// later calls only re-show the existing window.
 	/// </summary>
-	public void z_fz_z() {
+	public void ShowForm() {
 		if (messageThread == null) { // Form's own (message) thread is not created yet, so create it as background thread & start it
 			messageThread = new Thread(new ThreadStart(RunMessageLoop));
 			messageThread.IsBackground = true;
@@ -106,10 +106,10 @@ public class z_ee_z: z_cb_z
 		if (form == null) Initialize(title, new ArrayList(statements));
 		// Runs the statements once and binds "me" in the window scope so event handlers can refer
 		// to the window.
-		if(!z_ef_z() ) { // in case <form>func() or gui=[form], event not exe yet
+		if(!IsShown() ) { // in case <form>func() or gui=[form], event not exe yet
 			formScope.z_ch_z["me"] = this;
 			for (int i = 0; i < statements.Length; i++) {
-				statements[i].z_cu_z(formScope);
+				statements[i].Evaluate(formScope);
 			}
 			shown = true;
 			formScope.z_lc_z.z_ld_z();
@@ -133,7 +133,7 @@ public class z_ee_z: z_cb_z
 		return "<form " + title + ">";
 	}
 
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "Form"; 
 	}	
    
@@ -145,14 +145,14 @@ public class z_ee_z: z_cb_z
 	// generated code.
 	gen.WriteLine("string name = \"" + title + "\";");
 	gen.WriteLine("ArrayList stmts = new ArrayList();");
-	foreach(z_cb_z stmt in statements){
+	foreach(Value stmt in statements){
 		gen.Write("   stmts.Add(");
 		gen.Write(gen.AddSub((DotBasicCompiler.ICodeBlock)stmt));
 		gen.WriteLine(");");
 	
 	}
 	// Registered as the tree builder registers it at parse time.
-	gen.WriteLine("z_ee_z node = new z_ee_z(name, stmts); z_ev_z.z_mu_z(node); return node;");
+	gen.WriteLine("FormObject node = new FormObject(name, stmts); z_ev_z.z_mu_z(node); return node;");
 	}
 }
 }

@@ -3,38 +3,38 @@ using System;
 
 namespace z_bw_z{
 ///<summary>Represents the boolean false value.</summary>
-public class z_fc_z: z_cb_z
+public class FalseValue: Value
 {    
 //ctors
-	public z_fc_z()
+	public FalseValue()
 	{
 	}
 
-	public override object z_dp_z() { 
+	public override object GetObject() { 
 		return false; 
 	}
 
 	/// <summary>
 	/// Reports this as a boolean, the same as the true value does.
 	/// </summary>
-	public override bool z_ke_z() { 
+	public override bool IsBoolean() { 
 		return true; 
 	}
 
 // TESTING
 
-	public override bool z_kt_z() {
+	public override bool IsFalsy() {
 		return true;
 	}
 
-	public override bool z_ez_z() { 
+	public override bool IsTruthful() { 
 		return false; 
 	}
 
 // UNARY (Not)
 
-	public override z_cb_z z_ip_z() {
-		return new z_fh_z();
+	public override Value Negate() {
+		return new TrueValue();
 	}
 
 // APPEARANCE
@@ -43,7 +43,7 @@ public class z_fc_z: z_cb_z
 		return "False";
 	}
 
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "Boolean"; 
 	}
    
@@ -55,7 +55,7 @@ public class z_fc_z: z_cb_z
 	public override void Generate(object g){
 		
 	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
-	gen.WriteLine("return new z_fc_z();");
+	gen.WriteLine("return new FalseValue();");
 	}
 	
 }

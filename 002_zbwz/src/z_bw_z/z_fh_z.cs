@@ -3,37 +3,37 @@ using System;
 
 namespace z_bw_z{
 ///<summary>Represents the boolean true value.</summary>
-public class z_fh_z: z_cb_z
+public class TrueValue: Value
 {
 //ctors
-	public z_fh_z()
+	public TrueValue()
 	{
 	}
 
 
 // ACCESSORS (the same as super class)
 
-	public override object z_dp_z() { 
+	public override object GetObject() { 
 		return true; 
 	}
 
 	/// <summary>
 	/// Reports this as a boolean, the same as the false value does.
 	/// </summary>
-	public override bool z_ke_z() { 
+	public override bool IsBoolean() { 
 		return true; 
 	}
 
 // TESTING
 
-	public override bool z_ez_z() { 
+	public override bool IsTruthful() { 
 		return true; 
 	}
 
 // UNARY (Not)
 
-	public override z_cb_z z_ip_z() {
-		return new z_fc_z();
+	public override Value Negate() {
+		return new FalseValue();
 	}
 
 // APPEARANCE
@@ -42,7 +42,7 @@ public class z_fh_z: z_cb_z
 		return "True";
 	}
 
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "Boolean"; 
 	}
    
@@ -50,7 +50,7 @@ public class z_fh_z: z_cb_z
 	public override void Generate(object g){
 		
 	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
-	gen.WriteLine("return new z_fh_z();");
+	gen.WriteLine("return new TrueValue();");
 	}
 }
 }

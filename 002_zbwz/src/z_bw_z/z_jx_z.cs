@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 
 namespace z_bw_z {
 ///<summary>Represents C# objects.</summary>
-public class z_jx_z: z_cb_z
+public class ObjectValue: Value
 {
 //initializers
 	private const int DictionaryType =	1;
@@ -14,7 +14,7 @@ public class z_jx_z: z_cb_z
 	private object value; // actual object in c#
 
 //ctors
-	public z_jx_z(object val)
+	public ObjectValue(object val)
 	{
 		value = val;
 	}
@@ -22,7 +22,7 @@ public class z_jx_z: z_cb_z
 	/// <summary>
 	/// Only type 1 (dictionary) is supported; any other code leaves the value null.
 	/// </summary>
-	public z_jx_z(int type) {
+	public ObjectValue(int type) {
 		int intType = type;
 
 		switch (intType) {
@@ -38,29 +38,29 @@ public class z_jx_z: z_cb_z
 
 
 //accessors
-	public override object z_dp_z() {
+	public override object GetObject() {
 		return value;
 	}
 
 
 //static metods
-	public static z_cb_z z_jy_z(string typname) {
+	public static Value CreateObject(string typname) {
 		switch (typname.ToLower()) {
 			case "dictionary":
-				return new z_jx_z(DictionaryType);
+				return new ObjectValue(DictionaryType);
 		}
 
-		return new z_cl_z(); // invalid typename
+		return new Undefined(); // invalid typename
 	}
 
 //operations
-	public override z_cb_z z_is_z( z_cb_z anObject )
+	public override Value EqualTo( Value anObject )
 	{
 		// Throws NullReferenceException if the wrapped value is null.
-		if( value.Equals(anObject.z_dp_z()) )
-			return new z_fh_z();
+		if( value.Equals(anObject.GetObject()) )
+			return new TrueValue();
 		else
-			return new z_fc_z();
+			return new FalseValue();
 	}
 
 
@@ -70,7 +70,7 @@ public class z_jx_z: z_cb_z
 	}
 
 
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return value.GetType().ToString(); 
 	}
    
@@ -83,7 +83,7 @@ public class z_jx_z: z_cb_z
 		
 	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
 	gen.WriteLine("string typname = \"" + typeName + "\";");
-	gen.WriteLine("return z_jx_z.z_jy_z(typname);");
+	gen.WriteLine("return ObjectValue.CreateObject(typname);");
 	}
 }
 }

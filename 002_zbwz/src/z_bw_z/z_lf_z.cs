@@ -4,14 +4,14 @@ using System.Collections;
 namespace z_bw_z {
 ///<summary>Represents a function.</summary>
 
-public class z_lf_z : z_cb_z {
+public class UserFunction : Value {
 //instance variables
 	private string[] argNames;
 	private string funcName;
-	private z_g_z.z_bx_z body;
+	private z_g_z.Block body;
 
 //ctors
-	public z_lf_z( string name, ArrayList arglist, z_g_z.z_bx_z block ) {
+	public UserFunction( string name, ArrayList arglist, z_g_z.Block block ) {
 		funcName = name;
 		argNames = new string[arglist.Count];
 		
@@ -23,19 +23,19 @@ public class z_lf_z : z_cb_z {
 	}
 
 // EVALUATING
-	public override z_cb_z z_cu_z( z_g_z.z_ce_z scope, z_cb_z[] args ) {
+	public override Value Evaluate( z_g_z.z_ce_z scope, Value[] args ) {
 		int min = Math.Min(argNames.Length, args.Length);
 		z_g_z.z_ce_z newscope = scope.z_la_z();
 		newscope.z_jq_z = true;
 		// The return value is held in a local named after the function, so it starts as nothing
 		// until the body assigns it.
-		newscope.z_ep_z[funcName] = new z_cl_z();
+		newscope.z_ep_z[funcName] = new Undefined();
 
 		for (int i = 0; i < min; i++) {
 			newscope.z_ep_z[argNames[i]] = args[i];
 		}
 		
-		body.z_cu_z(newscope);
+		body.Evaluate(newscope);
 		
 		// A flag value of 16 in the child scope is copied to the caller, so that state leaves the
 		// function with it.
@@ -44,19 +44,19 @@ public class z_lf_z : z_cb_z {
 		scope.z_ld_z();
 
 		//treat return value
-		return (z_cb_z) newscope.z_ep_z[funcName];
+		return (Value) newscope.z_ep_z[funcName];
 	}
 
 
-	public override bool z_cx_z() {
+	public override bool IsFunction() {
 		return true;
 	}
 
-	public override string z_cy_z(){
+	public override string GetName(){
 		return funcName;
 	}
    
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "Function"; 
 	}
 	
@@ -72,9 +72,9 @@ public class z_lf_z : z_cb_z {
 		gen.WriteLine(");");
 		
 	}
-	gen.WriteLine("z_bx_z block = (z_bx_z)" + gen.AddSub((DotBasicCompiler.ICodeBlock)body) + ";");
+	gen.WriteLine("Block block = (Block)" + gen.AddSub((DotBasicCompiler.ICodeBlock)body) + ";");
 	// Registered as the tree builder registers it at parse time.
-	gen.WriteLine("z_lf_z node = new z_lf_z(name, args, block); z_jk_z.z_mf_z(node); return node;");
+	gen.WriteLine("UserFunction node = new UserFunction(name, args, block); z_jk_z.z_mf_z(node); return node;");
 	
 	
 	}

@@ -2,41 +2,41 @@ using System;
 
 namespace z_bw_z {
 	///<summary>Represents an identifier at this time.</summary>
-	public class z_lm_z : z_cb_z {
+	public class Identifier : Value {
 
 		//instance variables
 		private string identName;
 
 		//ctors
-		public z_lm_z(string str) {
+		public Identifier(string str) {
 			identName = str;
 		}
 
 //basic
    
 		//get from the baggage
-		public override z_cb_z z_cu_z(z_g_z.z_ce_z scope) {
-			return z_lo_z(scope);
+		public override Value Evaluate(z_g_z.z_ce_z scope) {
+			return Lookup(scope);
 		}
     
 		/// <summary>
 		/// Looks up the local table first, then the property table; an unknown name reads as
 		/// nothing rather than failing.
 		/// </summary>
-		public z_cb_z z_lo_z(z_g_z.z_ce_z scope) {
+		public Value Lookup(z_g_z.z_ce_z scope) {
 			if (scope.z_ep_z.Contains(identName))
-				return (z_cb_z) scope.z_ep_z[identName];
+				return (Value) scope.z_ep_z[identName];
 			if (scope.z_ch_z.Contains(identName)) // for beginning of func to set property variable.
-				return (z_cb_z) scope.z_ch_z[identName];
-			return new z_cl_z();
+				return (Value) scope.z_ch_z[identName];
+			return new Undefined();
 		}
 
-		public override bool z_lp_z() {
+		public override bool IsIdentifier() {
 			return true;
 		}
 
 	//attribs
-		public override void z_jg_z(z_g_z.z_ce_z scope, z_cb_z v) {
+		public override void Assign(z_g_z.z_ce_z scope, Value v) {
 			// Assignment only updates a name that already exists in one of the two tables; a new
 			// name is silently dropped.
 			if (scope.z_ep_z.Contains(identName))
@@ -49,7 +49,7 @@ namespace z_bw_z {
 
 	//operations
    
-		public override string z_gd_z() { 
+		public override string GetTypeName() { 
 			return "Identifier"; 
 		}
 	
@@ -58,7 +58,7 @@ namespace z_bw_z {
 			
 		DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
 		gen.WriteLine( "string str = \"" + identName + "\";");
-		gen.WriteLine( "return new z_lm_z(str);");
+		gen.WriteLine( "return new Identifier(str);");
 		}
 	}
 }

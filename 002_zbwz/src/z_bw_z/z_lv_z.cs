@@ -5,7 +5,7 @@ using System.Reflection;
 
 namespace z_bw_z {
 /// <summary>Represents a mapfun.</summary>
-public class z_lv_z: z_cb_z {
+public class MapFunction: Value {
 //notes
 	/*
 	This class looks for a method in C# and prepares it for execution later.
@@ -29,7 +29,7 @@ public class z_lv_z: z_cb_z {
 	private int argOffset;
 
 //ctors
-	public z_lv_z( string name, ArrayList arglist, ArrayList maplist ) {
+	public MapFunction( string name, ArrayList arglist, ArrayList maplist ) {
 		int paramsLength = 0;
 		
 		mapName = name;
@@ -44,7 +44,7 @@ public class z_lv_z: z_cb_z {
 			mapArgs[i] = maplist[i].ToString();
 		}
 
-		method = z_me_z( mapArgs );
+		method = FindMethod( mapArgs );
 
 		if( method != null ) paramsLength = method.GetParameters().Length;
 
@@ -74,7 +74,7 @@ public class z_lv_z: z_cb_z {
 
 //operations
 
-	public override z_cb_z z_cu_z(z_g_z.z_ce_z scope, z_cb_z[] args) {//@ run-time context
+	public override Value Evaluate(z_g_z.z_ce_z scope, Value[] args) {//@ run-time context
 		// A shared callArgs buffer is reused on each call and cleared afterwards, so calls on one
 		// mapfun must not overlap.
 		object jobj = null;
@@ -82,16 +82,16 @@ public class z_lv_z: z_cb_z {
 		for (int i = 0; i < callArgs.Length; i++) {
 			// Throws IndexOutOfRangeException if fewer script arguments are passed than the method
 			// needs.
-			callArgs[i] = args[argOffset + i].z_dp_z();
+			callArgs[i] = args[argOffset + i].GetObject();
 		}
 			
 		switch( kind ) {
-			case 0:	return new z_cl_z(); // invalid mapfun
+			case 0:	return new Undefined(); // invalid mapfun
 			case 1:	jobj = ((System.Reflection.ConstructorInfo)method).Invoke(callArgs); break; // constructor
 			case 2:	jobj = method.Invoke((object)null, callArgs); break; // static method
-			case 3: jobj = method.Invoke(args[0].z_dp_z(), callArgs); break; // instance method
+			case 3: jobj = method.Invoke(args[0].GetObject(), callArgs); break; // instance method
 		}
-		z_cb_z result = z_cb_z.z_dl_z(jobj);
+		Value result = Value.FromObject(jobj);
 
 		for (int i = 0; i < callArgs.Length; i++) {
 			callArgs[i] = null;
@@ -104,7 +104,7 @@ public class z_lv_z: z_cb_z {
 	/// Resolves a list laid out as class, method, then parameter type names, optionally preceded by
 	/// an Assembly; ".ctor" selects a constructor.
 	/// </summary>
-	internal static System.Reflection.MethodBase z_me_z(object[] args) {
+	internal static System.Reflection.MethodBase FindMethod(object[] args) {
 		System.Reflection.Assembly assembly = null;
 		int idx;
 		
@@ -118,7 +118,7 @@ public class z_lv_z: z_cb_z {
 		string className = args[idx-2].ToString();
 		string methodName = args[idx-1].ToString();
 		
-		System.Type clz = z_mg_z(assembly, className);
+		System.Type clz = FindType(assembly, className);
 
 		if (clz == null) return null;
 		
@@ -126,7 +126,7 @@ public class z_lv_z: z_cb_z {
 		// ArgumentNullException.
 		System.Type[] parms = new System.Type[args.Length - idx];
 		for (int i=idx;i<args.Length;i++) {
-			parms[i-idx] = z_mg_z(assembly, args[i].ToString());
+			parms[i-idx] = FindType(assembly, args[i].ToString());
 		}
 		
 		System.Reflection.MethodBase result = (methodName == ".ctor" ? 
@@ -136,11 +136,11 @@ public class z_lv_z: z_cb_z {
 		return result;
 	}
 	
-	internal static Type z_mg_z(string className) {
-		return z_mg_z(null, className);
+	internal static Type FindType(string className) {
+		return FindType(null, className);
 	}
 	
-	internal static Type z_mg_z(Assembly a, string className) {
+	internal static Type FindType(Assembly a, string className) {
 		System.Type result = null;
 		
 		if (a != null) {
@@ -159,16 +159,16 @@ public class z_lv_z: z_cb_z {
 
 //testing
 
-	public override bool z_cx_z() {
+	public override bool IsFunction() {
 		return true;
 	}
 
 //attribs
-	public override string z_cy_z() {
+	public override string GetName() {
 		return mapName;
 	}
    
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "Mapfun"; 
 	}
 	
@@ -190,7 +190,7 @@ public class z_lv_z: z_cb_z {
 		gen.WriteLine(");");
 		
 	}
-	gen.WriteLine("return new z_lv_z(name, args, mapargs);");
+	gen.WriteLine("return new MapFunction(name, args, mapargs);");
 	}
 }
 }

@@ -1,29 +1,29 @@
 namespace z_bw_z{
 ///<summary>Indicates no value.</summary>
-public class z_mh_z: z_cb_z
+public class NullValue: Value
 {
 //ctors
-	public z_mh_z( )
+	public NullValue( )
 	{
 	}
 
 // ACCESSORS
 
-	public override object z_dp_z() { 
+	public override object GetObject() { 
 		return null; 
 	}
 
 // TESTING
 
-	public override bool z_kt_z() { 
+	public override bool IsFalsy() { 
 		return true; 
 	}
 
-	public override bool z_fj_z() { 
+	public override bool IsNull() { 
 		return true; 
 	}
 
-	public override bool z_ez_z() { 
+	public override bool IsTruthful() { 
 		return false; 
 	}
 
@@ -34,7 +34,7 @@ public class z_mh_z: z_cb_z
 		return "Null";
 	}
 
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "Null"; 
 	}
    
@@ -42,7 +42,7 @@ public class z_mh_z: z_cb_z
 	public override void Generate(object g){
 		
 	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
-	gen.WriteLine("return new z_mh_z();");
+	gen.WriteLine("return new NullValue();");
 	}
 }
 }

@@ -4,15 +4,15 @@ using System.Collections;
 namespace z_bw_z{
 ///<summary>Represents a subroutine.</summary>
 
-public class z_mp_z: z_cb_z
+public class UserSubroutine: Value
 {
 	private string[] argNames;
 	private string subName;
 
-	private z_g_z.z_bx_z body;
+	private z_g_z.Block body;
 
 	//ctors
-	public z_mp_z( string name, ArrayList arglist, z_g_z.z_bx_z block )
+	public UserSubroutine( string name, ArrayList arglist, z_g_z.Block block )
 	{
 		subName = name;
 		argNames = new string[ arglist.Count ];
@@ -24,7 +24,7 @@ public class z_mp_z: z_cb_z
 
 
 	//operations
-	public override z_cb_z z_cu_z(  z_g_z.z_ce_z scope, z_cb_z[] args )
+	public override Value Evaluate(  z_g_z.z_ce_z scope, Value[] args )
 	{
 		int min = Math.Min(argNames.Length, args.Length);
 		z_g_z.z_ce_z newscope = scope.z_la_z();
@@ -34,7 +34,7 @@ public class z_mp_z: z_cb_z
 			newscope.z_ep_z[argNames[i]] = args[i];
 		}
 		
-		body.z_cu_z(newscope);
+		body.Evaluate(newscope);
 		
 		// A flag value of 16 in the child scope is copied to the caller, so that state leaves the
 		// subroutine with it.
@@ -42,20 +42,20 @@ public class z_mp_z: z_cb_z
 			scope.z_gj_z = 16;
 		scope.z_ld_z();
 
-		return new z_cl_z();
+		return new Undefined();
 	}
  
  
-	public override bool z_mm_z() {
+	public override bool IsSub() {
 		return true;
 	}
 
-	public override string z_cy_z()
+	public override string GetName()
 	{
 		return subName;
 	}
 
-	public override string z_gd_z() { 
+	public override string GetTypeName() { 
 		return "Subroutine"; 
 	}
 
@@ -71,9 +71,9 @@ public class z_mp_z: z_cb_z
 		gen.WriteLine(");");
 		
 	}
-	gen.WriteLine("z_bx_z block = (z_bx_z)" + gen.AddSub((DotBasicCompiler.ICodeBlock)body) + ";");
+	gen.WriteLine("Block block = (Block)" + gen.AddSub((DotBasicCompiler.ICodeBlock)body) + ";");
 	// Registered as the tree builder registers it at parse time.
-	gen.WriteLine("z_mp_z node = new z_mp_z(name, args, block); z_jk_z.z_ny_z(node); return node;");
+	gen.WriteLine("UserSubroutine node = new UserSubroutine(name, args, block); z_jk_z.z_ny_z(node); return node;");
 	
 	
 	

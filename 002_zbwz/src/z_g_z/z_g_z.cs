@@ -10,38 +10,38 @@ public z_cp_z()
 {
 }
 
-public z_bw_z.z_cb_z z_mq_z(object[] conds, ArrayList body) {
+public z_bw_z.Value z_mq_z(object[] conds, ArrayList body) {
 	antlr.collections.AST id = ((antlr.collections.AST)conds[0]);
-	z_bw_z.z_cb_z expression = ((z_bw_z.z_cb_z)conds[1]);
- string val = id.getText().ToLower(); z_bw_z.z_cb_z stmt = 		new z_bu_z.z_gf_z(val, expression,		new z_bx_z(body)); stmt.z_mn_z = ((antlr.LineNumberAST)id).getLineNumber(); stmt.z_mo_z = ((antlr.LineNumberAST)id).getColNumber(); return stmt;
+	z_bw_z.Value expression = ((z_bw_z.Value)conds[1]);
+ string val = id.getText().ToLower(); z_bw_z.Value stmt = 		new z_bu_z.z_gf_z(val, expression,		new Block(body)); stmt.LineNumber = ((antlr.LineNumberAST)id).getLineNumber(); stmt.ColumnNumber = ((antlr.LineNumberAST)id).getColNumber(); return stmt;
 }
 
-public z_bw_z.z_cb_z z_mr_z(object[] conds, ArrayList body) {
+public z_bw_z.Value z_mr_z(object[] conds, ArrayList body) {
 	antlr.collections.AST id = ((antlr.collections.AST)conds[0]);
-	z_bw_z.z_cb_z expression = ((z_bw_z.z_cb_z)conds[1]);
- string val = id.getText().ToLower(); z_bw_z.z_cb_z stmt = 		new z_bu_z.z_gm_z(val, expression,		new z_bx_z(body)); stmt.z_mn_z = ((antlr.LineNumberAST)id).getLineNumber(); stmt.z_mo_z = ((antlr.LineNumberAST)id).getColNumber(); return stmt;
+	z_bw_z.Value expression = ((z_bw_z.Value)conds[1]);
+ string val = id.getText().ToLower(); z_bw_z.Value stmt = 		new z_bu_z.z_gm_z(val, expression,		new Block(body)); stmt.LineNumber = ((antlr.LineNumberAST)id).getLineNumber(); stmt.ColumnNumber = ((antlr.LineNumberAST)id).getColNumber(); return stmt;
 }
 
-public z_bw_z.z_cb_z z_ms_z(antlr.collections.AST token, z_bw_z.z_cb_z list, ArrayList body) {
-  z_bw_z.z_cb_z node = new z_bu_z.z_gu_z(token.getText().ToLower(),list,
-							new z_bx_z(body)); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;			
+public z_bw_z.Value z_ms_z(antlr.collections.AST token, z_bw_z.Value list, ArrayList body) {
+  z_bw_z.Value node = new z_bu_z.z_gu_z(token.getText().ToLower(),list,
+							new Block(body)); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;			
 }
 
-public z_bw_z.z_cb_z z_mt_z(antlr.collections.AST token, ArrayList stmts) {
+public z_bw_z.Value z_mt_z(antlr.collections.AST token, ArrayList stmts) {
 
 	// The form node is registered in the global form table as soon as it is built, so its name can
 	// be looked up during the rest of parsing.
-	z_bw_z.z_cb_z node =  new z_bw_z.z_ee_z(token.getText().ToLower(),stmts); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); z_ev_z.z_mu_z(node);  return node;
+	z_bw_z.Value node =  new z_bw_z.FormObject(token.getText().ToLower(),stmts); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); z_ev_z.z_mu_z(node);  return node;
 }
 
-public z_bw_z.z_cb_z z_mv_z(antlr.collections.AST token,
-		z_bw_z.z_cb_z start, z_bw_z.z_cb_z limit, z_bw_z.z_cb_z step, ArrayList body) {
+public z_bw_z.Value z_mv_z(antlr.collections.AST token,
+		z_bw_z.Value start, z_bw_z.Value limit, z_bw_z.Value step, ArrayList body) {
 
-	z_bw_z.z_cb_z node =  new z_bu_z.z_gx_z(token.getText().ToLower(),start,limit,step, 
-		new z_bx_z(body)); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+	z_bw_z.Value node =  new z_bu_z.z_gx_z(token.getText().ToLower(),start,limit,step, 
+		new Block(body)); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.z_cb_z z_mw_z(antlr.collections.AST token, ArrayList args,
+public z_bw_z.Value z_mw_z(antlr.collections.AST token, ArrayList args,
 		ArrayList stmts) {
 	ArrayList arglist = new ArrayList();
 	for(int i = 0; i < args.Count; i++) {
@@ -50,10 +50,10 @@ public z_bw_z.z_cb_z z_mw_z(antlr.collections.AST token, ArrayList args,
 
 	// The function is registered when it is built. Argument names are lowercased to match the
 	// lowercased lookups.
-	z_bw_z.z_cb_z node = new z_bw_z.z_lf_z(token.getText().ToLower(),arglist,
-							 new z_bx_z(stmts)); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); z_jk_z.z_mf_z(node); return node;
+	z_bw_z.Value node = new z_bw_z.UserFunction(token.getText().ToLower(),arglist,
+							 new Block(stmts)); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); z_jk_z.z_mf_z(node); return node;
 }
-public z_bw_z.z_cb_z z_mx_z(z_bw_z.z_cb_z cond, ArrayList then_stmts,
+public z_bw_z.Value z_mx_z(z_bw_z.Value cond, ArrayList then_stmts,
 		ArrayList elseif_pairs, ArrayList else_stmts) {
 	ArrayList elseif_conds = new ArrayList();
 	ArrayList elseif_stmts = new ArrayList();
@@ -62,20 +62,20 @@ public z_bw_z.z_cb_z z_mx_z(z_bw_z.z_cb_z cond, ArrayList then_stmts,
 	for(int i = 0; i < elseif_pairs.Count; i++) {
 		object[] pair = ((object[])elseif_pairs[i]);
 		elseif_conds.Add(pair[0]);
-		elseif_stmts.Add(new z_bx_z((ArrayList)pair[1]));
+		elseif_stmts.Add(new Block((ArrayList)pair[1]));
 	}
 	// Convert stmt lists to Blocks
 
 	// Create IfElseStatement instance
-	return new z_bu_z.z_hj_z(cond,new z_bx_z(then_stmts),
+	return new z_bu_z.z_hj_z(cond,new Block(then_stmts),
 						elseif_conds,elseif_stmts,
-						new z_bx_z(else_stmts)); 
+						new Block(else_stmts)); 
 }
 
-public z_bw_z.z_cb_z z_my_z(antlr.collections.AST token) {
-  z_bw_z.z_cb_z node =  new z_bu_z.z_ho_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+public z_bw_z.Value z_my_z(antlr.collections.AST token) {
+  z_bw_z.Value node =  new z_bu_z.z_ho_z(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
-public z_bw_z.z_cb_z z_nz_z(antlr.collections.AST token, ArrayList arglist, ArrayList speclist) {
+public z_bw_z.Value z_nz_z(antlr.collections.AST token, ArrayList arglist, ArrayList speclist) {
 	// Convert lists of ASTs to lists of variable names
 
 	ArrayList args = new ArrayList();
@@ -87,13 +87,13 @@ public z_bw_z.z_cb_z z_nz_z(antlr.collections.AST token, ArrayList arglist, Arra
 		specs.Add(speclist[i].ToString());
 	}
 
-	z_bw_z.z_cb_z node = new z_bw_z.z_lv_z(token.getText().ToLower(),args,specs);
-	node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber();
-	node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber();
+	z_bw_z.Value node = new z_bw_z.MapFunction(token.getText().ToLower(),args,specs);
+	node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber();
+	node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber();
 	return node;
  }
-public z_bw_z.z_cb_z z_na_z(antlr.collections.AST token, z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
-  z_bw_z.z_cb_z binop;
+public z_bw_z.Value z_na_z(antlr.collections.AST token, z_bw_z.Value lhs, z_bw_z.Value rhs) {
+  z_bw_z.Value binop;
 switch(token.getText().ToLower()) {
 	case "+" : 	{
 			 binop = new z_bt_z.z_hy_z(lhs, rhs);
@@ -104,92 +104,92 @@ switch(token.getText().ToLower()) {
 			break;
 	}
 	default : 	{
-		  	// An operator text other than + or - gives a z_cl_z node instead of throwing. The same
+		  	// An operator text other than + or - gives a Undefined node instead of throwing. The same
 		  	// fallback is used for the other operator and literal switches.
-		  	binop = new z_bw_z.z_cl_z();
+		  	binop = new z_bw_z.Undefined();
      		   	break;
 	}
-	}  binop.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); binop.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return binop;
+	}  binop.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); binop.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return binop;
 }
-public z_bw_z.z_cb_z z_nb_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
+public z_bw_z.Value z_nb_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
   return new z_bt_z.z_iq_z(lhs,rhs);
 }
-public z_bw_z.z_cb_z z_nc_z(z_bw_z.z_cb_z expr, ArrayList indexlist) {
-  return new z_bw_z.z_lq_z(expr,indexlist);
+public z_bw_z.Value z_nc_z(z_bw_z.Value expr, ArrayList indexlist) {
+  return new z_bw_z.ArrayElement(expr,indexlist);
 }
-public z_bw_z.z_cb_z z_nd_z(ArrayList lhslist, 
-				z_bw_z.z_cb_z val) {
+public z_bw_z.Value z_nd_z(ArrayList lhslist, 
+				z_bw_z.Value val) {
   return new z_bv_z.z_jf_z(lhslist,val);
 }
-public z_bw_z.z_cb_z z_ne_z(antlr.collections.AST token, ArrayList args) {
-  z_bw_z.z_cb_z node = new z_bv_z.z_jh_z(token.getText().ToLower(),args);
-node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber();
-  node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber();
+public z_bw_z.Value z_ne_z(antlr.collections.AST token, ArrayList args) {
+  z_bw_z.Value node = new z_bv_z.z_jh_z(token.getText().ToLower(),args);
+node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber();
+  node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber();
   return node;
 }
 
-public z_bw_z.z_cb_z z_nf_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
+public z_bw_z.Value z_nf_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
 
  return new z_bv_z.z_jm_z(lhs, rhs);
 }
-public z_bw_z.z_cb_z z_ng_z(antlr.collections.AST token, z_bw_z.z_cb_z expr) {
-  z_bw_z.z_cb_z node = new z_bv_z.z_jn_z(token.getText().ToLower(),expr);
-node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber();
-    node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber();
+public z_bw_z.Value z_ng_z(antlr.collections.AST token, z_bw_z.Value expr) {
+  z_bw_z.Value node = new z_bv_z.z_jn_z(token.getText().ToLower(),expr);
+node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber();
+    node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber();
   return node;
 }
 
-public z_bw_z.z_cb_z z_nh_z(ArrayList args) {
+public z_bw_z.Value z_nh_z(ArrayList args) {
 	ArrayList arglist = new ArrayList();
 	for(int i = 0; i < args.Count; i++) {
 		arglist.Add(((antlr.collections.AST)args[i]).getText().ToLower());
 	}
-  z_bw_z.z_cb_z node = new z_bv_z.z_jp_z(arglist);
+  z_bw_z.Value node = new z_bv_z.z_jp_z(arglist);
 // The position is taken from the first name in the list, so an empty list throws here.
-node.z_mn_z = ((antlr.LineNumberAST)args[0]).getLineNumber();
-   node.z_mo_z = ((antlr.LineNumberAST)args[0]).getColNumber();
+node.LineNumber = ((antlr.LineNumberAST)args[0]).getLineNumber();
+   node.ColumnNumber = ((antlr.LineNumberAST)args[0]).getColNumber();
    return node;
 }
 
-public z_bw_z.z_cb_z z_ni_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
+public z_bw_z.Value z_ni_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
 
  return new z_bt_z.z_it_z(lhs,rhs);
 }
-public z_bw_z.z_cb_z z_nj_z(antlr.collections.AST token) {
-  z_bw_z.z_cb_z node = new z_bu_z.z_gk_z(token.getText().ToLower());  node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+public z_bw_z.Value z_nj_z(antlr.collections.AST token) {
+  z_bw_z.Value node = new z_bu_z.z_gk_z(token.getText().ToLower());  node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.z_cb_z z_nk_z(ArrayList args) {
+public z_bw_z.Value z_nk_z(ArrayList args) {
 	ArrayList arglist = new ArrayList();
 	for(int i = 0; i < args.Count; i++) {
 		arglist.Add(((antlr.collections.AST)args[i]).getText().ToLower());
 	}
-  z_bw_z.z_cb_z node = new z_bv_z.z_jr_z(arglist);
+  z_bw_z.Value node = new z_bv_z.z_jr_z(arglist);
   // The first name supplies the position, so the list must hold at least one entry.
-  node.z_mn_z = ((antlr.LineNumberAST)args[0]).getLineNumber();
-  node.z_mo_z = ((antlr.LineNumberAST)args[0]).getColNumber();
+  node.LineNumber = ((antlr.LineNumberAST)args[0]).getLineNumber();
+  node.ColumnNumber = ((antlr.LineNumberAST)args[0]).getColNumber();
   return node;
 }
-public z_bw_z.z_cb_z z_nl_z(antlr.collections.AST token) {
-  z_bw_z.z_cb_z node = new z_bu_z.z_hc_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+public z_bw_z.Value z_nl_z(antlr.collections.AST token) {
+  z_bw_z.Value node = new z_bu_z.z_hc_z(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.z_cb_z z_nm_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
+public z_bw_z.Value z_nm_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
  return new z_bt_z.z_id_z(lhs, rhs);
 }
 
-public z_bw_z.z_cb_z z_nn_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
+public z_bw_z.Value z_nn_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
  return new z_bt_z.z_if_z(lhs, rhs);
 }
 
-public z_bw_z.z_cb_z z_no_z(ArrayList args) {
+public z_bw_z.Value z_no_z(ArrayList args) {
 	return new z_bv_z.z_js_z(args);
 }
 
 // mult_expr  : exp ("*"|"/") exp 
 // 
-public z_bw_z.z_cb_z z_np_z(antlr.collections.AST token, z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
-  z_bw_z.z_cb_z binop;
+public z_bw_z.Value z_np_z(antlr.collections.AST token, z_bw_z.Value lhs, z_bw_z.Value rhs) {
+  z_bw_z.Value binop;
 switch(token.getText().ToLower()) {
 	case "*" : 	{
 			binop = new z_bt_z.z_ih_z(lhs,rhs);
@@ -200,22 +200,22 @@ switch(token.getText().ToLower()) {
 		break;
 	}
 	default : 	{
-		  	binop = new z_bw_z.z_cl_z();
+		  	binop = new z_bw_z.Undefined();
      		   	break;
 	}
-	} binop.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); binop.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return binop;
+	} binop.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); binop.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return binop;
 }
-public z_bw_z.z_cb_z z_nq_z(antlr.collections.AST token) {
- z_bw_z.z_cb_z node =  new z_bv_z.z_jt_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+public z_bw_z.Value z_nq_z(antlr.collections.AST token) {
+ z_bw_z.Value node =  new z_bv_z.z_jt_z(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
-public z_bw_z.z_cb_z z_nr_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
+public z_bw_z.Value z_nr_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
  return new z_bt_z.z_jd_z(lhs, rhs);	
 }
-public z_bw_z.z_cb_z z_ns_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
+public z_bw_z.Value z_ns_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
  return new z_bt_z.z_ij_z(lhs,rhs);
 }
-public z_bw_z.z_cb_z z_nt_z(antlr.collections.AST token, z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
-  z_bw_z.z_cb_z relop;
+public z_bw_z.Value z_nt_z(antlr.collections.AST token, z_bw_z.Value lhs, z_bw_z.Value rhs) {
+  z_bw_z.Value relop;
 // The operator text is matched exactly. Equality is written "==" and inequality "<>". Any other
 // text, such as "=", falls to the default.
 switch(token.getText().ToLower()) {
@@ -244,90 +244,90 @@ switch(token.getText().ToLower()) {
 		 break;
 	}
 	default : 	{
-		  relop = new z_bw_z.z_cl_z();
+		  relop = new z_bw_z.Undefined();
      		   break;
 	}
-	} relop.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); relop.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return relop;
+	} relop.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); relop.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return relop;
 }
 
-public z_bw_z.z_cb_z z_nu_z() {
+public z_bw_z.Value z_nu_z() {
   return new z_bu_z.z_hs_z();
 }
 
-public z_bw_z.z_cb_z z_nv_z(z_bw_z.z_cb_z lhs, z_bw_z.z_cb_z rhs) {
+public z_bw_z.Value z_nv_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
 	return new z_bt_z.z_je_z(lhs,rhs);	
 }
 
-public z_bw_z.z_cb_z z_nw_z(z_bw_z.z_cb_z exp, ArrayList rules, ArrayList estmts) {
+public z_bw_z.Value z_nw_z(z_bw_z.Value exp, ArrayList rules, ArrayList estmts) {
 	return new z_bu_z.z_ht_z(exp,rules,estmts);
 }
 
-public z_bw_z.z_cb_z z_nx_z(antlr.collections.AST token,ArrayList args, ArrayList stmts) {
+public z_bw_z.Value z_nx_z(antlr.collections.AST token,ArrayList args, ArrayList stmts) {
 
 	// The sub is registered in the shared function and sub table when it is built.
-	z_bw_z.z_cb_z node = new z_bw_z.z_mp_z(token.getText().ToLower(),args, new z_bx_z(stmts)); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); z_jk_z.z_ny_z(node); return node;
+	z_bw_z.Value node = new z_bw_z.UserSubroutine(token.getText().ToLower(),args, new Block(stmts)); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); z_jk_z.z_ny_z(node); return node;
 }
-public z_bw_z.z_cb_z z_oz_z(antlr.collections.AST token) {
-  z_bw_z.z_cb_z node;
+public z_bw_z.Value z_oz_z(antlr.collections.AST token) {
+  z_bw_z.Value node;
 switch(token.getText().ToLower()) {
 	case "false" : 	{
-		   node = new z_bw_z.z_fc_z();
+		   node = new z_bw_z.FalseValue();
 		   break;
 	}
 	case "true" : 	{
-		  node = new z_bw_z.z_fh_z();
+		  node = new z_bw_z.TrueValue();
 		  break;
 	}
 	default : 	{
-		  node = new z_bw_z.z_cl_z();
+		  node = new z_bw_z.Undefined();
      		   break;
 	}
-	} node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+	} node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.z_cb_z z_oa_z(antlr.collections.AST token) {
+public z_bw_z.Value z_oa_z(antlr.collections.AST token) {
    // The date text is parsed with the invariant culture (month first), so a script reads the same
    // date on every machine.
    DateTime dt = DateTime.Parse(token.getText().ToLower(), System.Globalization.CultureInfo.InvariantCulture);
-  z_bw_z.z_cb_z node = new z_bw_z.z_jx_z(dt); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+  z_bw_z.Value node = new z_bw_z.ObjectValue(dt); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.z_cb_z z_ob_z(antlr.collections.AST token) {
+public z_bw_z.Value z_ob_z(antlr.collections.AST token) {
    // The literal's decimal separator is a dot, whatever the current culture.
    decimal val = decimal.Parse(token.getText().ToLower(), System.Globalization.CultureInfo.InvariantCulture);
-  z_bw_z.z_cb_z node = new z_bw_z.z_dc_z(val); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+  z_bw_z.Value node = new z_bw_z.DecimalValue(val); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
-public z_bw_z.z_cb_z z_oc_z(antlr.collections.AST token) {
-  z_bw_z.z_cb_z node = new z_bw_z.z_lm_z(token.getText().ToLower()); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+public z_bw_z.Value z_oc_z(antlr.collections.AST token) {
+  z_bw_z.Value node = new z_bw_z.Identifier(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
-public z_bw_z.z_cb_z z_od_z(antlr.collections.AST token) {
+public z_bw_z.Value z_od_z(antlr.collections.AST token) {
    // Int32.Parse throws OverflowException for literals outside the Int32 range.
    int val = Int32.Parse(token.getText().ToLower());
-  z_bw_z.z_cb_z node = new z_bw_z.z_da_z(val); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+  z_bw_z.Value node = new z_bw_z.IntegerValue(val); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.z_cb_z z_oe_z () {
-  return new z_bw_z.z_cl_z();
+public z_bw_z.Value z_oe_z () {
+  return new z_bw_z.Undefined();
 }
 
-public z_bw_z.z_cb_z z_of_z () {
-  return new z_bw_z.z_mh_z();
+public z_bw_z.Value z_of_z () {
+  return new z_bw_z.NullValue();
 }
 
-public z_bw_z.z_cb_z z_og_z(antlr.collections.AST token) {
+public z_bw_z.Value z_og_z(antlr.collections.AST token) {
   // String literal text keeps its case, unlike names and keywords, which are lowercased.
-  z_bw_z.z_cb_z node = new z_bw_z.z_dh_z(token.getText()); node.z_mn_z = ((antlr.LineNumberAST)token).getLineNumber(); node.z_mo_z = ((antlr.LineNumberAST)token).getColNumber(); return node;
+  z_bw_z.Value node = new z_bw_z.StringValue(token.getText()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.z_cb_z z_oh_z(z_bw_z.z_cb_z cond, ArrayList body) {
-	return new z_bu_z.z_hx_z(cond,new z_bx_z(body));
+public z_bw_z.Value z_oh_z(z_bw_z.Value cond, ArrayList body) {
+	return new z_bu_z.z_hx_z(cond,new Block(body));
 }
 
-public z_bw_z.z_cb_z z_oi_z(z_bw_z.z_cb_z node) {
-  // A node that answers true to z_ks_z builds its own negated form through z_ip_z. Every other
+public z_bw_z.Value z_oi_z(z_bw_z.Value node) {
+  // A node that answers true to IsNumber builds its own negated form through Negate. Every other
   // node is wrapped in a z_in_z node.
-  if(node.z_ks_z()) {
-	return node.z_ip_z();
+  if(node.IsNumber()) {
+	return node.Negate();
 	}
 	return new z_bt_z.z_in_z(node);
 }
@@ -336,24 +336,24 @@ public z_bw_z.z_cb_z z_oi_z(z_bw_z.z_cb_z node) {
 
 }
 
-public class z_bx_z : z_bw_z.z_cb_z {
-private z_bx_z parentBlock;
+public class Block : z_bw_z.Value {
+private Block parentBlock;
 	private System.Collections.Specialized.HybridDictionary labels;
-	private z_bw_z.z_cb_z lastResult;
-	private z_bw_z.z_cb_z[] statements;
-	public z_bx_z(z_bw_z.z_cb_z[] stmts) {
+	private z_bw_z.Value lastResult;
+	private z_bw_z.Value[] statements;
+	public Block(z_bw_z.Value[] stmts) {
 		Init(stmts);
 	}
 
-	public z_bx_z(System.Collections.ArrayList stmt_list) {
-		z_bw_z.z_cb_z[] stmts = new z_bw_z.z_cb_z[stmt_list.Count];
+	public Block(System.Collections.ArrayList stmt_list) {
+		z_bw_z.Value[] stmts = new z_bw_z.Value[stmt_list.Count];
 		for( int i = 0; i < stmts.Length; i++) {
-			stmts[i] = ((z_bw_z.z_cb_z)stmt_list[i]);
+			stmts[i] = ((z_bw_z.Value)stmt_list[i]);
 		}
 		Init(stmts);
 	}
 	// Execute the block
-	public override z_bw_z.z_cb_z z_cu_z(z_ce_z scope) {
+	public override z_bw_z.Value Evaluate(z_ce_z scope) {
 		// The enclosing block is saved here and put back when the block ends, so blocks nest as a
 		// chain through the scope. Because the link lives in a field, a block running inside
 		// itself again replaces the saved parent.
@@ -370,7 +370,7 @@ private z_bx_z parentBlock;
 		// Loop through all statements in block
 		for(int i = 0; i < this.statements.Length; i++) {
 			try{
-				lastResult = (this.statements[i].z_cu_z(scope));
+				lastResult = (this.statements[i].Evaluate(scope));
 			}
 			catch(System.Exception e) {
 				// An exception from one statement is passed to the runtime reporter and execution
@@ -423,7 +423,7 @@ private z_bx_z parentBlock;
 		return lastResult;
 	}
 
-	private void Init(z_bw_z.z_cb_z[] stmts) {
+	private void Init(z_bw_z.Value[] stmts) {
 		this.lastResult = null;
 		this.parentBlock = null;
 		statements = stmts;
@@ -431,7 +431,7 @@ private z_bx_z parentBlock;
 
 		// Find all labels within block
 		for(int i = 0; i < this.statements.Length; i++) {
-			z_bw_z.z_cb_z stmt = statements[i];
+			z_bw_z.Value stmt = statements[i];
 			if(stmt.z_hq_z()) {
 				// Each label maps to its statement index. If the same label appears twice, the
 				// later index wins.
@@ -466,12 +466,12 @@ private z_bx_z parentBlock;
 	// Writes C# source that rebuilds this block by adding each statement's generated expression to
 	// a list. Statement order is kept so label indexes stay valid.
 	gen.WriteLine("ArrayList stmts = new ArrayList();");
-	foreach (z_bw_z.z_cb_z node in statements) {
+	foreach (z_bw_z.Value node in statements) {
 		gen.Write("   stmts.Add(");
 		gen.Write(gen.AddSub((DotBasicCompiler.ICodeBlock)node));
 		gen.WriteLine(");");
 	}
- 	gen.WriteLine("return new z_bx_z(stmts);");
+ 	gen.WriteLine("return new Block(stmts);");
  
   }
 
@@ -493,24 +493,24 @@ protected z_ev_z() {
 /// <summary>
 /// Registers a form node under its name.
 /// </summary>
-public static void z_mu_z(z_bw_z.z_cb_z form) {
+public static void z_mu_z(z_bw_z.Value form) {
 	// See if it's a valid form node
-	if(!form.z_eu_z()) {
+	if(!form.IsForm()) {
 		return;
 	} // Method is form
 	
-forms[form.z_cy_z()] = form;
+forms[form.GetName()] = form;
 
 }
 /// <summary>
 /// Looks up a registered form by name.
 /// </summary>
-public static z_bw_z.z_cb_z z_ew_z(System.String formName) {
-	z_bw_z.z_cb_z form = ((z_bw_z.z_cb_z)forms[formName]);
+public static z_bw_z.Value z_ew_z(System.String formName) {
+	z_bw_z.Value form = ((z_bw_z.Value)forms[formName]);
 	if(form != null)
 		return form;
-	// An unknown form name yields a new z_cl_z node, never null.
-	return new z_bw_z.z_cl_z();
+	// An unknown form name yields a new Undefined node, never null.
+	return new z_bw_z.Undefined();
 }
 }
 
@@ -590,50 +590,50 @@ protected z_jk_z() {
 /// <summary>
 /// Registers a function node under its name.
 /// </summary>
-public static void z_mf_z(z_bw_z.z_cb_z fn) {
+public static void z_mf_z(z_bw_z.Value fn) {
 	// See if it's a valid function
-	if(!fn.z_cx_z()) {
+	if(!fn.IsFunction()) {
 		return;
 	} // Method is function
 	
 	//Check whether reigstered function was prototype
-	z_bw_z.z_cb_z value = ((z_bw_z.z_cb_z)functions[fn.z_cy_z()]);
+	z_bw_z.Value value = ((z_bw_z.Value)functions[fn.GetName()]);
 	// A name whose stored entry reports itself as a prototype is never replaced, so the first such
 	// registration under a name stays. Any other entry is overwritten by a later registration with
 	// the same name.
-	if(value != null && value.z_cw_z()) {
+	if(value != null && value.IsPrototype()) {
 		return;
 	}
-functions[fn.z_cy_z()] = fn;
+functions[fn.GetName()] = fn;
 
 }
 /// <summary>
 /// Registers a sub node under its name.
 /// </summary>
-public static void z_ny_z(z_bw_z.z_cb_z sub) {
+public static void z_ny_z(z_bw_z.Value sub) {
 	// See if it's a valid sub
-	if(!sub.z_mm_z()) {
+	if(!sub.IsSub()) {
 		return;
 	} // Method is sub call
 	
 	//Check whether registered sub was prototype
-	z_bw_z.z_cb_z value = ((z_bw_z.z_cb_z)functions[sub.z_cy_z()]);
-	if(value != null && value.z_cw_z()) {
+	z_bw_z.Value value = ((z_bw_z.Value)functions[sub.GetName()]);
+	if(value != null && value.IsPrototype()) {
 		return;
 	}
-functions[sub.z_cy_z()] = sub;
+functions[sub.GetName()] = sub;
 
 }
 /// <summary>
 /// Looks up a registered function or sub by name.
 /// </summary>
-public static z_bw_z.z_cb_z z_jl_z(System.String fnName) {
-	z_bw_z.z_cb_z fn = ((z_bw_z.z_cb_z)functions[fnName]);
+public static z_bw_z.Value z_jl_z(System.String fnName) {
+	z_bw_z.Value fn = ((z_bw_z.Value)functions[fnName]);
 	if(fn != null)
 		return fn;
-	// An unknown name returns a new z_cl_z node rather than null, so callers get a node in every
+	// An unknown name returns a new Undefined node rather than null, so callers get a node in every
 	// case. Names are stored lowercased by the builder, so lookups need lowercase names.
-	return new z_bw_z.z_cl_z();
+	return new z_bw_z.Undefined();
 }
 }
 

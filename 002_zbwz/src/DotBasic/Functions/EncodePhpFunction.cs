@@ -5,18 +5,18 @@ namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "encodephp": turns a value into PHP literal source text.
     /// </summary>
-    public class EncodePhpFunction : z_cb_z {
+    public class EncodePhpFunction : Value {
       public EncodePhpFunction() { }
-      public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
-        object expr = args[0].z_dp_z();
+      public override Value Evaluate(z_ce_z scope, Value[] args) {
+        object expr = args[0].GetObject();
         string ret  = EncodeValue(expr);
-        return new z_dh_z(ret);
+        return new StringValue(ret);
       }
-      public override bool z_cw_z() { return true; }
+      public override bool IsPrototype() { return true; }
 
-      public override bool z_cx_z() { return true; }
+      public override bool IsFunction() { return true; }
 
-      public override string z_cy_z() { return "encodephp"; }
+      public override string GetName() { return "encodephp"; }
 
       /// <summary>
       /// Handles ints, decimals, strings, booleans and nested arrays; any other type becomes

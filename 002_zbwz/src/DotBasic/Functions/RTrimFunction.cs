@@ -7,15 +7,15 @@ namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "rtrim": strips trailing whitespace only; leading whitespace is kept.
     /// </summary>
-    public class RTrimFunction : z_cb_z {
+    public class RTrimFunction : Value {
       public RTrimFunction() { }
-      public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
-        return new z_dh_z(args[0].ToString().TrimEnd());
+      public override Value Evaluate(z_ce_z scope, Value[] args) {
+        return new StringValue(args[0].ToString().TrimEnd());
       }
-      public override bool z_cw_z() { return true; }
+      public override bool IsPrototype() { return true; }
 
-      public override bool z_cx_z() { return true; }
+      public override bool IsFunction() { return true; }
 
-      public override string z_cy_z() { return "rtrim"; }
+      public override string GetName() { return "rtrim"; }
    }
 }

@@ -5,17 +5,17 @@ namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "space": a string of N blanks, where N is the first argument as an integer.
     /// </summary>
-    public class SpaceFunction : z_cb_z {
+    public class SpaceFunction : Value {
       public SpaceFunction() { }
-      public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
-        int i = args[0].z_df_z();
+      public override Value Evaluate(z_ce_z scope, Value[] args) {
+        int i = args[0].ToInteger();
         // A negative count makes the string constructor throw ArgumentOutOfRangeException.
-        return new z_dh_z(new string(' ', i));
+        return new StringValue(new string(' ', i));
       }
-      public override bool z_cw_z() { return true; }
+      public override bool IsPrototype() { return true; }
 
-      public override bool z_cx_z() { return true; }
+      public override bool IsFunction() { return true; }
 
-      public override string z_cy_z() { return "space"; }
+      public override string GetName() { return "space"; }
    }
 }

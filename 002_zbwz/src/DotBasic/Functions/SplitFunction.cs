@@ -7,9 +7,9 @@ namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "split": splits the first argument into an array of strings.
     /// </summary>
-    public class SplitFunction : z_cb_z {
+    public class SplitFunction : Value {
       public SplitFunction() { }
-      public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
+      public override Value Evaluate(z_ce_z scope, Value[] args) {
         string str     = (string) args[0].ToString();
         string splitOn = null;
         // Each character of the second argument is a separate delimiter, not one whole separator
@@ -18,12 +18,12 @@ namespace DotBasic.Functions {
         object[] strlist = (splitOn != null)
           ? (object[]) str.Split(splitOn.ToCharArray())
           : (object[]) str.Split(null);
-        return new z_cv_z(strlist);
+        return new ArrayValue(strlist);
       }
-      public override bool z_cw_z() { return true; }
+      public override bool IsPrototype() { return true; }
 
-      public override bool z_cx_z() { return true; }
+      public override bool IsFunction() { return true; }
 
-      public override string z_cy_z() { return "split"; }
+      public override string GetName() { return "split"; }
    }
 }

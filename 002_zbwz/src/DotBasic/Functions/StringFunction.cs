@@ -7,18 +7,18 @@ namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "string": repeats a character count times; the second argument is a character code.
     /// </summary>
-    public class StringFunction : z_cb_z {
+    public class StringFunction : Value {
       public StringFunction() { }
-      public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
-        int i    = args[0].z_df_z();
+      public override Value Evaluate(z_ce_z scope, Value[] args) {
+        int i    = args[0].ToInteger();
         // Convert.ToChar throws OverflowException for codes outside 0..65535.
-        char chr = Convert.ToChar(args[1].z_df_z());
-        return new z_dh_z(new string(chr, i));
+        char chr = Convert.ToChar(args[1].ToInteger());
+        return new StringValue(new string(chr, i));
       }
-      public override bool z_cw_z() { return true; }
+      public override bool IsPrototype() { return true; }
 
-      public override bool z_cx_z() { return true; }
+      public override bool IsFunction() { return true; }
 
-      public override string z_cy_z() { return "string"; }
+      public override string GetName() { return "string"; }
    }
 }

@@ -5,15 +5,15 @@ namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "typename": returns the type name the argument's own value reports.
     /// </summary>
-    public class TypeNameFunction : z_cb_z {
+    public class TypeNameFunction : Value {
       public TypeNameFunction() { }
-      public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
-        return new z_dh_z(args[0].z_gd_z());
+      public override Value Evaluate(z_ce_z scope, Value[] args) {
+        return new StringValue(args[0].GetTypeName());
       }
-      public override bool z_cw_z() { return true; }
+      public override bool IsPrototype() { return true; }
 
-      public override bool z_cx_z() { return true; }
+      public override bool IsFunction() { return true; }
 
-      public override string z_cy_z() { return "typename"; }
+      public override string GetName() { return "typename"; }
    }
 }

@@ -7,15 +7,15 @@ namespace DotBasic.Functions {
     /// <summary>
     /// Built-in "ucase": upper-cases using the current culture's rules.
     /// </summary>
-    public class UCaseFunction : z_cb_z {
+    public class UCaseFunction : Value {
       public UCaseFunction() { }
-      public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args) {
-        return new z_dh_z(args[0].ToString().ToUpper());
+      public override Value Evaluate(z_ce_z scope, Value[] args) {
+        return new StringValue(args[0].ToString().ToUpper());
       }
-      public override bool z_cw_z() { return true; }
+      public override bool IsPrototype() { return true; }
 
-      public override bool z_cx_z() { return true; }
+      public override bool IsFunction() { return true; }
 
-      public override string z_cy_z() { return "ucase"; }
+      public override string GetName() { return "ucase"; }
    }
 }

@@ -11,180 +11,180 @@ using DotBasicRuntime;
 namespace DotBasic.Functions
 {
     /// <summary>
-    /// Each built-in overrides z_cu_z(scope, args) to do its work and reports its script name
-    /// through z_cy_z.
+    /// Each built-in overrides Evaluate(scope, args) to do its work and reports its script name
+    /// through GetName.
     /// </summary>
-    public class ArrayFunction : z_bw_z.z_cb_z
+    public class ArrayFunction : z_bw_z.Value
     {
         public ArrayFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
-            // The arguments are handed to z_cv_z as passed. Their count is not checked.
-            return new z_cv_z(args);
+            // The arguments are handed to ArrayValue as passed. Their count is not checked.
+            return new ArrayValue(args);
         }
 
-        public override bool z_cw_z()
-        {
-            return true;
-        }
-
-        public override bool z_cx_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override string  z_cy_z()
+        public override bool IsFunction()
+        {
+            return true;
+        }
+
+        public override string  GetName()
         {
 	        return "array";
         }
     }
 
-    public class AscFunction : z_bw_z.z_cb_z
+    public class AscFunction : z_bw_z.Value
     {
         public AscFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
             // The appended space gives an empty argument a first character, so "" yields 32 and
             // "A" yields 65. A missing argument throws on args[0].
             string s = args[0].ToString() + " ";
-            return new z_da_z(System.Convert.ToInt32(s[0]));
+            return new IntegerValue(System.Convert.ToInt32(s[0]));
         }
 
-        public override bool z_cw_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override bool z_cx_z()
+        public override bool IsFunction()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override string GetName()
         {
             return "asc";
         }
     }
 
-    public class CDecFunction : z_bw_z.z_cb_z
+    public class CDecFunction : z_bw_z.Value
     {
         public CDecFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
-            return new z_dc_z(args[0].z_dd_z());
+            return new DecimalValue(args[0].ToDecimal());
         }
 
-        public override bool z_cw_z()
-        {
-            return true;
-        }
-
-        public override bool z_cx_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override bool IsFunction()
+        {
+            return true;
+        }
+
+        public override string GetName()
         {
             return "cdec";
         }
     }
 
-    public class ChDirFunction : z_bw_z.z_cb_z
+    public class ChDirFunction : z_bw_z.Value
     {
         public ChDirFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
             // A relative path resolves against the current folder. The change applies to the whole
             // process.
             System.IO.Directory.SetCurrentDirectory(args[0].ToString());
-            return new z_cl_z();
+            return new Undefined();
         }
 
-        public override bool z_cw_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override bool z_cx_z()
+        public override bool IsFunction()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override string GetName()
         {
             return "chdir";
         }
     }
 
-    public class ChrFunction : z_bw_z.z_cb_z
+    public class ChrFunction : z_bw_z.Value
     {
         public ChrFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
-            Int32 v = args[0].z_df_z();
+            Int32 v = args[0].ToInteger();
             // Convert.ToChar throws OverflowException for values below 0 or above 65535.
-            return new z_dh_z(Convert.ToChar(v).ToString());
+            return new StringValue(Convert.ToChar(v).ToString());
         }
 
-        public override bool z_cw_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override bool z_cx_z()
+        public override bool IsFunction()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override string GetName()
         {
             return "chr";
         }
     }
 
-    public class CIntFunction : z_bw_z.z_cb_z
+    public class CIntFunction : z_bw_z.Value
     {
         public CIntFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
-            return new z_da_z(args[0].z_df_z());
+            return new IntegerValue(args[0].ToInteger());
         }
 
-        public override bool z_cw_z()
-        {
-            return true;
-        }
-
-        public override bool z_cx_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override bool IsFunction()
+        {
+            return true;
+        }
+
+        public override string GetName()
         {
             return "cint";
         }
     }
 
-    public class CompileFunction : z_bw_z.z_cb_z
+    public class CompileFunction : z_bw_z.Value
     {
         public CompileFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
             // arg0 : source code
             bool retVal = false;
@@ -198,74 +198,74 @@ namespace DotBasic.Functions
             ArrayList alSyntaxTree = rt.Parse(strCode);
             // A null tree returns script false without running any code generation.
             if(alSyntaxTree == null) 
-                return z_cb_z.z_dl_z(retVal);
+                return Value.FromObject(retVal);
             
             DotBasicCompiler.BasicCompiler engGen = new DotBasicCompiler.BasicCompiler(".", null);
-            z_g_z.z_bx_z execGen = new z_g_z.z_bx_z(alSyntaxTree);
-            // The bool from Compile becomes a script value through z_dl_z.
+            z_g_z.Block execGen = new z_g_z.Block(alSyntaxTree);
+            // The bool from Compile becomes a script value through FromObject.
             retVal = engGen.Compile("test", execGen);
-            return z_cb_z.z_dl_z(retVal);
+            return Value.FromObject(retVal);
         }
 
-        public override bool z_cw_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override bool z_cx_z()
+        public override bool IsFunction()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override string GetName()
         {
 	        return "compile";
         }
     }
 
-    public class CStrFunction : z_bw_z.z_cb_z
+    public class CStrFunction : z_bw_z.Value
     {
         public CStrFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
-            return new z_dh_z(args[0].ToString());
+            return new StringValue(args[0].ToString());
         }
 
-        public override bool z_cw_z()
-        {
-            return true;
-        }
-
-        public override bool z_cx_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override bool IsFunction()
+        {
+            return true;
+        }
+
+        public override string GetName()
         {
             return "cstr";
         }
     }
 
-    public class CtlAddFunction : z_bw_z.z_cb_z
+    public class CtlAddFunction : z_bw_z.Value
     {
         public CtlAddFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
-            z_cb_z parent = (z_cb_z) args[0].z_cu_z(scope);
-            z_cb_z child  = (z_cb_z) args[1].z_cu_z(scope);
+            Value parent = (Value) args[0].Evaluate(scope);
+            Value child  = (Value) args[1].Evaluate(scope);
 
-            // Both arguments must pass z_do_z before their objects are cast to Control.
-            if(!parent.z_do_z() || !child.z_do_z()) {
-       	        return new z_cl_z();
+            // Both arguments must pass IsControl before their objects are cast to Control.
+            if(!parent.IsControl() || !child.IsControl()) {
+       	        return new Undefined();
             }
 
-	        Control oParent = (Control) parent.z_dp_z();
-	        Control oChild  = (Control) child.z_dp_z();
+	        Control oParent = (Control) parent.GetObject();
+	        Control oChild  = (Control) child.GetObject();
 	        // Layout is suspended while adding. ResumeLayout(false) resumes without forcing an
 	        // immediate layout pass.
 	        oParent.SuspendLayout();
@@ -280,74 +280,74 @@ namespace DotBasic.Functions
 	        return parent;
         }
 
-        public override bool z_cw_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override bool z_cx_z()
+        public override bool IsFunction()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override string GetName()
         {
             return "ctladd";
         }
     }
 
-    public class CtlAddHandlerFunction : z_bw_z.z_cb_z
+    public class CtlAddHandlerFunction : z_bw_z.Value
     {
         public CtlAddHandlerFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
-            z_cb_z dobjc	= args[0].z_cu_z(scope);
-	        if(!dobjc.z_do_z())	    			
-        		return new z_cl_z();
-	        Control wc		= (Control) dobjc.z_dp_z();
+            Value dobjc	= args[0].Evaluate(scope);
+	        if(!dobjc.IsControl())	    			
+        		return new Undefined();
+	        Control wc		= (Control) dobjc.GetObject();
 	        // Event and handler names are taken as the text of the evaluated arguments. Only the
 	        // control is checked here.
-	        String ename	= args[1].z_cu_z(scope).ToString();
-	        String hname	= args[2].z_cu_z(scope).ToString();
+	        String ename	= args[1].Evaluate(scope).ToString();
+	        String hname	= args[2].Evaluate(scope).ToString();
 
-	        return new z_dr_z(scope, wc, ename, hname);
+	        return new EventHandlerValue(scope, wc, ename, hname);
         }
 
-        public override bool z_cw_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override bool z_cx_z()
+        public override bool IsFunction()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override string GetName()
         {
             return "ctladdhandler";
         }
     }
 
-    public class CtlBackColorFunction : z_bw_z.z_cb_z
+    public class CtlBackColorFunction : z_bw_z.Value
     {
         public CtlBackColorFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
             Color c = Color.White;
 	        bool clr_sig = false;
-	        z_cb_z oc1 = args[0].z_cu_z(scope);
-	        if(!oc1.z_do_z()) return new z_cl_z();
+	        Value oc1 = args[0].Evaluate(scope);
+	        if(!oc1.IsControl()) return new Undefined();
 
-	        Control wc = (Control) oc1.z_dp_z();
-	        if(wc == null) return new z_cl_z();
+	        Control wc = (Control) oc1.GetObject();
+	        if(wc == null) return new Undefined();
 
 	        // Both sides are lowercased, so "red" and "Red" both match.
-	        String col = args[1].z_cu_z(scope).ToString().ToLower();
+	        String col = args[1].Evaluate(scope).ToString().ToLower();
 	        // GetNames and GetValues list the members in the same order, so index i of one matches
 	        // index i of the other.
 	        String[] rets = System.Enum.GetNames(typeof(KnownColor));
@@ -366,39 +366,39 @@ namespace DotBasic.Functions
 	        return oc1;
         }
 
-        public override bool z_cw_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override bool z_cx_z()
+        public override bool IsFunction()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override string GetName()
         {
             return "ctlbackcolor";
         }
     }
 
-    public class CtlBorderStyleFunction : z_bw_z.z_cb_z
+    public class CtlBorderStyleFunction : z_bw_z.Value
     {
         public CtlBorderStyleFunction()
         { }
 
-        public override z_cb_z z_cu_z(z_ce_z scope, z_cb_z[] args)
+        public override Value Evaluate(z_ce_z scope, Value[] args)
         {
-            z_cb_z oc1 = args[0].z_cu_z(scope);
-	        if(!oc1.z_do_z()) return new z_cl_z();
+            Value oc1 = args[0].Evaluate(scope);
+	        if(!oc1.IsControl()) return new Undefined();
 
-	        Control wc = (Control) oc1.z_dp_z();
-	        // Only a Panel gets a border style. Any other control returns a new z_cl_z.
-	        if(!(wc is Panel)) return new z_cl_z();
+	        Control wc = (Control) oc1.GetObject();
+	        // Only a Panel gets a border style. Any other control returns a new Undefined.
+	        if(!(wc is Panel)) return new Undefined();
 
 	        Panel p = (Panel) wc;
 	        // Matched without regard to case. Any other text leaves the border as it was.
-	        switch(args[1].z_cu_z(scope).ToString().ToLower())
+	        switch(args[1].Evaluate(scope).ToString().ToLower())
 	        {
 		        case "fixed3d":
 			        p.BorderStyle = BorderStyle.Fixed3D;
@@ -413,17 +413,17 @@ namespace DotBasic.Functions
 	        return oc1;
         }
 
-        public override bool z_cw_z()
+        public override bool IsPrototype()
         {
             return true;
         }
 
-        public override bool z_cx_z()
+        public override bool IsFunction()
         {
             return true;
         }
 
-        public override string z_cy_z()
+        public override string GetName()
         {
             return "ctlborderstyle";
         }

@@ -11,7 +11,7 @@ namespace DotBasic.Grammar {
 	using antlr.collections;
 
 	/// <summary>
-	/// Tree parser that turns a script's tree into z_bw_z.z_cb_z objects, with one rule method per
+	/// Tree parser that turns a script's tree into z_bw_z.Value objects, with one rule method per
 	/// node type. Each rule takes the node to match and the factory f. It hands back the node to
 	/// continue from through retTree_, which the caller must read right after the call; reading it
 	/// later picks up whatever a deeper rule left there.
@@ -215,7 +215,7 @@ namespace DotBasic.Grammar {
 		ArrayList cexprs = new ArrayList();
 		
 		
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		AST root = _t;
 		match(_t, MODULE);
 		_t = _t.getFirstChild();
@@ -228,7 +228,7 @@ namespace DotBasic.Grammar {
 			if ((_t.Type == STATEMENT)) {
 				cexpr=statement(_t, f);
 				_t = retTree_;
-				cexprs.Add((z_bw_z.z_cb_z) cexpr);
+				cexprs.Add((z_bw_z.Value) cexpr);
 			}
 			else {
 				break;
@@ -249,11 +249,11 @@ namespace DotBasic.Grammar {
 	/// A STATEMENT has one meaningful child, compound or simple. Any further children are skipped
 	/// when the walk resumes at the sibling of root.
 	/// </summary>
-	public  z_bw_z.z_cb_z  statement(AST _t,
+	public  z_bw_z.Value  statement(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -285,11 +285,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level7Expression(AST _t,
+	public  z_bw_z.Value  level7Expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -316,11 +316,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level8Expression(AST _t,
+	public  z_bw_z.Value  level8Expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -352,15 +352,15 @@ namespace DotBasic.Grammar {
 	/// to the factory. level5Rest and level10Rest do the same; the other _REST rules have no
 	/// operator token.
 	/// </summary>
-	public  z_bw_z.z_cb_z  level7Rest(AST _t,
+	public  z_bw_z.Value  level7Rest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST o = null;
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, ADDITIVE_TAIL);
@@ -381,11 +381,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  forEnd(AST _t,
+	public  z_bw_z.Value  forEnd(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -409,7 +409,7 @@ namespace DotBasic.Grammar {
 	)
 					 {
 		
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, ASSIGN_TARGET);
@@ -426,11 +426,11 @@ namespace DotBasic.Grammar {
 	/// Only a plain name or a name with a call suffix can be a reference; anything else throws
 	/// NoViableAltException.
 	/// </summary>
-	public  z_bw_z.z_cb_z  reference(AST _t,
+	public  z_bw_z.Value  reference(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -466,11 +466,11 @@ namespace DotBasic.Grammar {
 	/// The value is either a full value expression or a single raw token handed to the factory as
 	/// it stands.
 	/// </summary>
-	public  z_bw_z.z_cb_z  assignmentValue(AST _t,
+	public  z_bw_z.Value  assignmentValue(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -502,11 +502,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  valueExpression(AST _t,
+	public  z_bw_z.Value  valueExpression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -520,11 +520,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  valueToken(AST _t,
+	public  z_bw_z.Value  valueToken(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST n = null;
 		
@@ -548,11 +548,11 @@ namespace DotBasic.Grammar {
 	/// atom, each binding tighter than the one before. Every level reads one operand, then folds
 	/// zero or more _REST nodes onto it from the left: operands a, b, c give f(f(a, b), c).
 	/// </summary>
-	public  z_bw_z.z_cb_z  expression(AST _t,
+	public  z_bw_z.Value  expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -585,14 +585,14 @@ namespace DotBasic.Grammar {
 	/// with the single value, so two ASSIGN_TARGET children give a two-element lhs. A node with
 	/// no target throws NoViableAltException.
 	/// </summary>
-	public  z_bw_z.z_cb_z  assignment(AST _t,
+	public  z_bw_z.Value  assignment(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		ArrayList lhs = new ArrayList();
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, ASSIGNMENT);
@@ -625,11 +625,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  compoundStatement(AST _t,
+	public  z_bw_z.Value  compoundStatement(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z result = null;
+		z_bw_z.Value result = null;
 		
 		
 		AST root = _t;
@@ -709,11 +709,11 @@ namespace DotBasic.Grammar {
 		return result;
 	}
 	
-	public  z_bw_z.z_cb_z  doLoop(AST _t,
+	public  z_bw_z.Value  doLoop(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -749,15 +749,15 @@ namespace DotBasic.Grammar {
 	/// Children are the loop variable token, the value expression to iterate, then zero or more
 	/// statements. Unlike forLoop there is no FOR_TO or FOR_STEP node.
 	/// </summary>
-	public  z_bw_z.z_cb_z  forEachLoop(AST _t,
+	public  z_bw_z.Value  forEachLoop(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST var = null;
-		z_bw_z.z_cb_z start_expr = null;
-		z_bw_z.z_cb_z el = null;
+		z_bw_z.Value start_expr = null;
+		z_bw_z.Value el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, FOR_EACH);
@@ -795,17 +795,17 @@ namespace DotBasic.Grammar {
 	/// Children are read in a fixed order: loop variable token, start value, FOR_TO, FOR_STEP,
 	/// then zero or more statements. The variable token goes to the factory unevaluated.
 	/// </summary>
-	public  z_bw_z.z_cb_z  forLoop(AST _t,
+	public  z_bw_z.Value  forLoop(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST var = null;
-		z_bw_z.z_cb_z start_expr = null;
-		z_bw_z.z_cb_z end_expr = null;
-		z_bw_z.z_cb_z step_expr = null;
-		z_bw_z.z_cb_z el = null;
+		z_bw_z.Value start_expr = null;
+		z_bw_z.Value end_expr = null;
+		z_bw_z.Value step_expr = null;
+		z_bw_z.Value el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, FOR_STATEMENT);
@@ -843,14 +843,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  namedBlock(AST _t,
+	public  z_bw_z.Value  namedBlock(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST index = null;
-		z_bw_z.z_cb_z el = null;
+		z_bw_z.Value el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, FORM_DECL);
@@ -886,14 +886,14 @@ namespace DotBasic.Grammar {
 	/// PARAMETERS is optional. When the next child is a STATEMENT or nothing at all, args is
 	/// passed empty; any other node throws.
 	/// </summary>
-	public  z_bw_z.z_cb_z  procedure(AST _t,
+	public  z_bw_z.Value  procedure(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST name = null;
-		z_bw_z.z_cb_z el = null;
+		z_bw_z.Value el = null;
 		ArrayList args = new ArrayList();
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
@@ -950,14 +950,14 @@ namespace DotBasic.Grammar {
 	/// optional ELSE_CLAUSE that must come last. Any other trailing node throws. else_stmts stays an empty
 	/// list when there is no ELSE_CLAUSE.
 	/// </summary>
-	public  z_bw_z.z_cb_z  ifStatement(AST _t,
+	public  z_bw_z.Value  ifStatement(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
-		z_bw_z.z_cb_z cond = null;
-		z_bw_z.z_cb_z el = null;
+		z_bw_z.Value cond = null;
+		z_bw_z.Value el = null;
 		object[] elif = null;
 		ArrayList stmts = new ArrayList();
 		ArrayList elif_stmts = new ArrayList();
@@ -1029,11 +1029,11 @@ namespace DotBasic.Grammar {
 	/// Unlike procedure, this rule requires a MAPPING. parameterList is optional, but
 	/// declarationSpec is always called and matches that node.
 	/// </summary>
-	public  z_bw_z.z_cb_z  declaration(AST _t,
+	public  z_bw_z.Value  declaration(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST subr_name = null;
 		ArrayList args = new ArrayList();
@@ -1078,13 +1078,13 @@ namespace DotBasic.Grammar {
 	/// Children are the tested value, zero or more CASE_CLAUSE nodes, then a CASE_ELSE. The
 	/// CASE_ELSE is mandatory even when it holds no statements; without it match throws.
 	/// </summary>
-	public  z_bw_z.z_cb_z  selectStatement(AST _t,
+	public  z_bw_z.Value  selectStatement(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
-		z_bw_z.z_cb_z expr = null;
+		z_bw_z.Value expr = null;
 		ArrayList conds = new ArrayList();
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
@@ -1120,14 +1120,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  functionDefinition(AST _t,
+	public  z_bw_z.Value  functionDefinition(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST its = null;
-		z_bw_z.z_cb_z el = null;
+		z_bw_z.Value el = null;
 		ArrayList next = new ArrayList();
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
@@ -1179,14 +1179,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  whileLoop(AST _t,
+	public  z_bw_z.Value  whileLoop(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
-		z_bw_z.z_cb_z expr = null;
-		z_bw_z.z_cb_z el = null;
+		z_bw_z.Value expr = null;
+		z_bw_z.Value el = null;
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
 		match(_t, WHILE_STATEMENT);
@@ -1221,14 +1221,14 @@ namespace DotBasic.Grammar {
 	/// The condition is read before the body; doPostCondition reads the same two parts in the
 	/// opposite order.
 	/// </summary>
-	public  z_bw_z.z_cb_z  doPreCondition(AST _t,
+	public  z_bw_z.Value  doPreCondition(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		object[] cond = null;
-		z_bw_z.z_cb_z el = null;
+		z_bw_z.Value el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, DO_PRE_CONDITION);
@@ -1259,14 +1259,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  doPostCondition(AST _t,
+	public  z_bw_z.Value  doPostCondition(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		object[] cond = null;
-		z_bw_z.z_cb_z el = null;
+		z_bw_z.Value el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, DO_POST_CONDITION);
@@ -1310,7 +1310,7 @@ namespace DotBasic.Grammar {
 		object[] objs = new object [2];
 		
 		AST name = null;
-		z_bw_z.z_cb_z expr = null;
+		z_bw_z.Value expr = null;
 		
 		AST root = _t;
 		match(_t, LOOP_CONDITION);
@@ -1330,11 +1330,11 @@ namespace DotBasic.Grammar {
 		
 	}
 	
-	public  z_bw_z.z_cb_z  condition(AST _t,
+	public  z_bw_z.Value  condition(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z expr = null;
+		z_bw_z.Value expr = null;
 		
 		
 		AST root = _t;
@@ -1357,8 +1357,8 @@ namespace DotBasic.Grammar {
 					 {
 		object[] objs = new object [2];
 		
-		z_bw_z.z_cb_z expr = null;
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value expr = null;
+		z_bw_z.Value cexpr = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, ELSEIF_CLAUSE);
@@ -1395,7 +1395,7 @@ namespace DotBasic.Grammar {
 	)
 					 {
 		
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, ELSE_CLAUSE);
@@ -1419,11 +1419,11 @@ namespace DotBasic.Grammar {
 		retTree_ = _t;
 	}
 	
-	public  z_bw_z.z_cb_z  textStatement(AST _t,
+	public  z_bw_z.Value  textStatement(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		
 		AST root = _t;
@@ -1459,11 +1459,11 @@ namespace DotBasic.Grammar {
 	/// The only child must be of type RESUME. It is checked but not passed on; the factory call
 	/// takes no tree argument.
 	/// </summary>
-	public  z_bw_z.z_cb_z  emptyText(AST _t,
+	public  z_bw_z.Value  emptyText(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		
 		AST root = _t;
@@ -1480,11 +1480,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  text(AST _t,
+	public  z_bw_z.Value  text(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		AST str = null;
 		
@@ -1503,11 +1503,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  numberStatement(AST _t,
+	public  z_bw_z.Value  numberStatement(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		AST num = null;
 		
@@ -1526,11 +1526,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  level11Expression(AST _t,
+	public  z_bw_z.Value  level11Expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z bexpr = null;
+		z_bw_z.Value bexpr = null;
 		
 		
 		AST root = _t;
@@ -1557,11 +1557,11 @@ namespace DotBasic.Grammar {
 		return bexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  unaryExpression(AST _t,
+	public  z_bw_z.Value  unaryExpression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z bexpr = null;
+		z_bw_z.Value bexpr = null;
 		
 		
 		AST root = _t;
@@ -1609,14 +1609,14 @@ namespace DotBasic.Grammar {
 	/// The right operand is a unaryExpression, not a level11Expression, so each rest node holds
 	/// exactly one operand.
 	/// </summary>
-	public  z_bw_z.z_cb_z  level11Rest(AST _t,
+	public  z_bw_z.Value  level11Rest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z bexpr = null;
+		z_bw_z.Value bexpr = null;
 		
-		z_bw_z.z_cb_z r = null;
+		z_bw_z.Value r = null;
 		
 		AST root = _t;
 		match(_t, POWER_TAIL);
@@ -1633,11 +1633,11 @@ namespace DotBasic.Grammar {
 		return bexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  call(AST _t,
+	public  z_bw_z.Value  call(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST name = null;
 		ArrayList args = new ArrayList();
@@ -1687,7 +1687,7 @@ namespace DotBasic.Grammar {
 	)
 					 {
 		
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, ARGUMENT_LIST);
@@ -1713,11 +1713,11 @@ namespace DotBasic.Grammar {
 		retTree_ = _t;
 	}
 	
-	public  z_bw_z.z_cb_z  level5Expression(AST _t,
+	public  z_bw_z.Value  level5Expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -1744,11 +1744,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level6Expression(AST _t,
+	public  z_bw_z.Value  level6Expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -1775,15 +1775,15 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level5Rest(AST _t,
+	public  z_bw_z.Value  level5Rest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST o = null;
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, COMPARISON_TAIL);
@@ -1803,14 +1803,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  methodStatement(AST _t,
+	public  z_bw_z.Value  methodStatement(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST methd = null;
-		z_bw_z.z_cb_z arr = null;
+		z_bw_z.Value arr = null;
 		
 		AST root = _t;
 		match(_t, CONST_DECL);
@@ -1833,11 +1833,11 @@ namespace DotBasic.Grammar {
 	/// The factory receives the raw tokens from path with nothing compiled, and at least one token
 	/// is required.
 	/// </summary>
-	public  z_bw_z.z_cb_z  directive(AST _t,
+	public  z_bw_z.Value  directive(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		ArrayList elist = null;
 		
@@ -1888,13 +1888,13 @@ namespace DotBasic.Grammar {
 		return path;
 	}
 	
-	public  z_bw_z.z_cb_z  forStep(AST _t,
+	public  z_bw_z.Value  forStep(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
 		// Step used when the FOR_STEP node has no child; it is replaced only when a
 		// VALUE_EXPR is present. The FOR_STEP node itself must still exist, or match throws.
-		z_bw_z.z_cb_z cexpr = new z_bw_z.z_da_z(1);
+		z_bw_z.Value cexpr = new z_bw_z.IntegerValue(1);
 		
 		
 		AST root = _t;
@@ -1961,11 +1961,11 @@ namespace DotBasic.Grammar {
 	/// <summary>
 	/// Same one-or-more token rule as directive, via path.
 	/// </summary>
-	public  z_bw_z.z_cb_z  qualifiedPath(AST _t,
+	public  z_bw_z.Value  qualifiedPath(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		ArrayList elist = null;
 		
@@ -1983,11 +1983,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  nameReference(AST _t,
+	public  z_bw_z.Value  nameReference(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST qualifier = null;
 		
@@ -2006,12 +2006,12 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  callSuffix(AST _t,
+	public  z_bw_z.Value  callSuffix(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z expr
+		, z_bw_z.Value expr
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		ArrayList func_args = new ArrayList();
 		
@@ -2039,7 +2039,7 @@ namespace DotBasic.Grammar {
 	)
 					 {
 		
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, INDEX_LIST);
@@ -2069,11 +2069,11 @@ namespace DotBasic.Grammar {
 	/// The name reference is built first and then passed as the callee to callSuffix; only the
 	/// wrapped result is returned.
 	/// </summary>
-	public  z_bw_z.z_cb_z  callReference(AST _t,
+	public  z_bw_z.Value  callReference(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2089,11 +2089,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level9Expression(AST _t,
+	public  z_bw_z.Value  level9Expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2120,11 +2120,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level10Expression(AST _t,
+	public  z_bw_z.Value  level10Expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2151,14 +2151,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level9Rest(AST _t,
+	public  z_bw_z.Value  level9Rest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, INT_DIV_TAIL);
@@ -2174,11 +2174,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  variableStatement(AST _t,
+	public  z_bw_z.Value  variableStatement(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z expr = null;
+		z_bw_z.Value expr = null;
 		
 		AST var = null;
 		
@@ -2282,14 +2282,14 @@ namespace DotBasic.Grammar {
 		return stmt;
 	}
 	
-	public  z_bw_z.z_cb_z  level8Rest(AST _t,
+	public  z_bw_z.Value  level8Rest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, MOD_TAIL);
@@ -2308,11 +2308,11 @@ namespace DotBasic.Grammar {
 	/// <summary>
 	/// Uses argumentList, so a MSGBOX_STATEMENT needs at least one EXPRESSION.
 	/// </summary>
-	public  z_bw_z.z_cb_z  listStatement(AST _t,
+	public  z_bw_z.Value  listStatement(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		ArrayList stmts = new ArrayList();
 		
@@ -2330,15 +2330,15 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level10Rest(AST _t,
+	public  z_bw_z.Value  level10Rest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST qual = null;
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, MUL_TAIL);
@@ -2357,11 +2357,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  atom(AST _t,
+	public  z_bw_z.Value  atom(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		
 		AST root = _t;
@@ -2443,11 +2443,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  identifierAtom(AST _t,
+	public  z_bw_z.Value  identifierAtom(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		AST qualifier = null;
 		
@@ -2466,11 +2466,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  memberAtom(AST _t,
+	public  z_bw_z.Value  memberAtom(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		AST qualifier = null;
 		
@@ -2489,11 +2489,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  numberAtom(AST _t,
+	public  z_bw_z.Value  numberAtom(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		AST qualifier = null;
 		
@@ -2512,11 +2512,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  constantAtom(AST _t,
+	public  z_bw_z.Value  constantAtom(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		AST qualifier = null;
 		
@@ -2539,11 +2539,11 @@ namespace DotBasic.Grammar {
 	/// No child is read; the node type alone selects the factory call. secondKeywordAtom works the
 	/// same way.
 	/// </summary>
-	public  z_bw_z.z_cb_z  firstKeywordAtom(AST _t,
+	public  z_bw_z.Value  firstKeywordAtom(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		
 		AST root = _t;
@@ -2558,11 +2558,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  secondKeywordAtom(AST _t,
+	public  z_bw_z.Value  secondKeywordAtom(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		
 		AST root = _t;
@@ -2577,11 +2577,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  stringAtom(AST _t,
+	public  z_bw_z.Value  stringAtom(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		AST str = null;
 		
@@ -2601,11 +2601,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  level4Expression(AST _t,
+	public  z_bw_z.Value  level4Expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2632,14 +2632,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level4Rest(AST _t,
+	public  z_bw_z.Value  level4Rest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, AND_TAIL);
@@ -2655,11 +2655,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level2Expression(AST _t,
+	public  z_bw_z.Value  level2Expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2686,14 +2686,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  expressionRest(AST _t,
+	public  z_bw_z.Value  expressionRest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, EQV_TAIL);
@@ -2710,11 +2710,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level3Expression(AST _t,
+	public  z_bw_z.Value  level3Expression(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2741,14 +2741,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level3Rest(AST _t,
+	public  z_bw_z.Value  level3Rest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, OR_TAIL);
@@ -2764,14 +2764,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.z_cb_z  level2Rest(AST _t,
+	public  z_bw_z.Value  level2Rest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, XOR_TAIL);
@@ -2793,7 +2793,7 @@ namespace DotBasic.Grammar {
 	)
 					 {
 		
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, CASE_ELSE);
@@ -2827,7 +2827,7 @@ namespace DotBasic.Grammar {
 	)
 					 {
 		
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, CASE_VALUES);
@@ -2885,7 +2885,7 @@ namespace DotBasic.Grammar {
 	)
 					 {
 		
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		object[] el = new object [2];
 		ArrayList butif = new ArrayList();
 		ArrayList cexprs = new ArrayList();
@@ -2901,7 +2901,7 @@ namespace DotBasic.Grammar {
 			if ((_t.Type == STATEMENT)) {
 				cexpr=statement(_t, f);
 				_t = retTree_;
-				cexprs.Add((z_bw_z.z_cb_z) cexpr);
+				cexprs.Add((z_bw_z.Value) cexpr);
 			}
 			else {
 				break;
@@ -2923,11 +2923,11 @@ namespace DotBasic.Grammar {
 	/// GOTO_STATEMENT may appear here directly as well as wrapped in an ON_ERROR; both go through
 	/// text().
 	/// </summary>
-	public  z_bw_z.z_cb_z  simpleStatement(AST _t,
+	public  z_bw_z.Value  simpleStatement(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z val = null;
+		z_bw_z.Value val = null;
 		
 		
 		AST root = _t;
@@ -3013,14 +3013,14 @@ namespace DotBasic.Grammar {
 		return val;
 	}
 	
-	public  z_bw_z.z_cb_z  level6Rest(AST _t,
+	public  z_bw_z.Value  level6Rest(AST _t,
 		z_g_z.z_cp_z f
-		, z_bw_z.z_cb_z lhs
+		, z_bw_z.Value lhs
 	)
 					 {
-		z_bw_z.z_cb_z cexpr = null;
+		z_bw_z.Value cexpr = null;
 		
-		z_bw_z.z_cb_z rhs = null;
+		z_bw_z.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, CONCAT_TAIL);
@@ -3040,11 +3040,11 @@ namespace DotBasic.Grammar {
 	/// Wraps the atom in a further factory call, as the Not form below does; the unary plus form
 	/// returns the atom unchanged.
 	/// </summary>
-	public  z_bw_z.z_cb_z  unaryTransform(AST _t,
+	public  z_bw_z.Value  unaryTransform(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		
 		AST root = _t;
@@ -3062,13 +3062,13 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Not: the atom goes through the same factory call, whose z_ip_z turns True and False.
+	/// Not: the atom goes through the same factory call, whose Negate turns True and False.
 	/// </summary>
-	public  z_bw_z.z_cb_z  unaryPassthrough(AST _t,
+	public  z_bw_z.Value  unaryPassthrough(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		
 		AST root = _t;
@@ -3085,11 +3085,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.z_cb_z  unaryPassthrough2(AST _t,
+	public  z_bw_z.Value  unaryPassthrough2(AST _t,
 		z_g_z.z_cp_z f
 	)
 					 {
-		z_bw_z.z_cb_z lit = null;
+		z_bw_z.Value lit = null;
 		
 		
 		AST root = _t;

@@ -12,7 +12,7 @@ namespace DotBasic.Runtime
 	public class Engine : z_g_z.z_as_z 
 	{
 		static Thread timer;
-		z_g_z.z_bx_z block_;
+		z_g_z.Block block_;
 		z_g_z.z_ce_z scope_;
 		Thread thread_;
 		TextWriter logWriter_;
@@ -27,13 +27,13 @@ namespace DotBasic.Runtime
 			z_pg_z += new z_pe_z(StartTimer);
 			z_pg_z += new z_pe_z(StopTimer);
 		}
-		z_bw_z.z_cb_z result = null;
-		public Engine(z_g_z.z_bx_z block, z_g_z.z_ce_z scope)
+		z_bw_z.Value result = null;
+		public Engine(z_g_z.Block block, z_g_z.z_ce_z scope)
 		{
 			scope_ = scope;
 			block_ = block;
 		}
-		public z_bw_z.z_cb_z GetResult()
+		public z_bw_z.Value GetResult()
 		{
 			Interpret();
 			return result;
@@ -56,10 +56,10 @@ namespace DotBasic.Runtime
 			scope_.OnInterpret();
 			// Evaluate may return null; it is replaced with Undefined so callers and the log
 			// writer always get a value.
-			result =  block_.z_cu_z(scope_);
+			result =  block_.Evaluate(scope_);
 			if (result == null) 
 			{
-				result = new z_bw_z.z_cl_z();
+				result = new z_bw_z.Undefined();
 			}
 			if (logWriter_ != null) 
 			{

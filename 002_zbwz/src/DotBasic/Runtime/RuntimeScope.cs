@@ -10,7 +10,7 @@ namespace z_g_z
 	public class z_ce_z : z_as_z
 	{
 		z_ce_z childRuntimeScope;
-		public z_bx_z z_hg_z        = null;
+		public Block z_hg_z        = null;
 		public int   z_gj_z         = 0;
 		public bool  z_jq_z       = false;
 		public int   z_he_z = 0;
