@@ -16,7 +16,7 @@ namespace DotBasicStudio.windows
 		FileWatcher m_fileWatcherBas;
 		FileWatcher m_fileWatcherFrm;
 		System.Windows.Forms.StatusBar    m_statusBar;
-		System.Windows.Forms.MenuItem menuItem1;
+		System.Windows.Forms.MenuItem miFile;
 		System.Windows.Forms.StatusBarPanel m_statusBarPanel1;
 		System.Windows.Forms.StatusBarPanel m_statusBarPanel2;
 		System.Windows.Forms.MainMenu m_mainMenu;
@@ -27,12 +27,12 @@ namespace DotBasicStudio.windows
 
 		EditorPane m_currentEditor = null;
 		private System.Windows.Forms.ImageList m_imageList;
-		private System.Windows.Forms.MenuItem menuItem6;
-		private System.Windows.Forms.MenuItem menuItem7;
-		private System.Windows.Forms.MenuItem menuItem8;
+		private System.Windows.Forms.MenuItem miEdit;
+		private System.Windows.Forms.MenuItem miFormat;
+		private System.Windows.Forms.MenuItem miTools;
 		private System.Windows.Forms.MenuItem miConsole;
 		private System.Windows.Forms.MenuItem miEditor;
-		private System.Windows.Forms.MenuItem menuItem11;
+		private System.Windows.Forms.MenuItem miFont;
 		private System.Windows.Forms.MenuItem miExit;
 		private System.Windows.Forms.MenuItem miSave;
 		private System.Windows.Forms.MenuItem miSaveAs;
@@ -44,7 +44,7 @@ namespace DotBasicStudio.windows
 		private System.Windows.Forms.RichTextBox m_outputText;
 		private System.Windows.Forms.ContextMenu m_outputMenu;
 		private System.Windows.Forms.MenuItem miOutClear;
-		private System.Windows.Forms.MenuItem menuItem3;
+		private System.Windows.Forms.MenuItem miOutSep;
 		private System.Windows.Forms.MenuItem miOutCopy;
 		private System.Windows.Forms.MenuItem miOutSelectAll;
 		private System.Windows.Forms.TabPage m_tabOutput;
@@ -72,12 +72,12 @@ namespace DotBasicStudio.windows
 		private System.Windows.Forms.ListBox m_listFrm;
 		private System.Windows.Forms.ListBox m_listBas;
 		private System.Windows.Forms.ContextMenu m_fileListMenu;
-		private System.Windows.Forms.MenuItem menuItem9;
+		private System.Windows.Forms.MenuItem miFileListSep;
 		private System.Windows.Forms.ContextMenu m_messagesMenu;
 		private System.Windows.Forms.MenuItem miMsgClear;
 		private System.Windows.Forms.MenuItem miMsgCopy;
 		private System.Windows.Forms.MenuItem miMsgSelectAll;
-		private System.Windows.Forms.MenuItem menuItem14;
+		private System.Windows.Forms.MenuItem miMsgSep;
 		private System.Windows.Forms.TabControl m_outputTabs;
 		private System.Windows.Forms.MenuItem miNew;
 		private System.Windows.Forms.MenuItem miAdd;
@@ -147,17 +147,17 @@ namespace DotBasicStudio.windows
 			this.m_statusBarPanel1 = new System.Windows.Forms.StatusBarPanel();
 			this.m_statusBarPanel2 = new System.Windows.Forms.StatusBarPanel();
 			this.m_mainMenu = new System.Windows.Forms.MainMenu();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.miFile = new System.Windows.Forms.MenuItem();
 			this.miNew = new System.Windows.Forms.MenuItem();
 			this.miOpen = new System.Windows.Forms.MenuItem();
 			this.miSave = new System.Windows.Forms.MenuItem();
 			this.miSaveAs = new System.Windows.Forms.MenuItem();
 			this.miSep = new System.Windows.Forms.MenuItem();
 			this.miExit = new System.Windows.Forms.MenuItem();
-			this.menuItem6 = new System.Windows.Forms.MenuItem();
-			this.menuItem7 = new System.Windows.Forms.MenuItem();
-			this.menuItem11 = new System.Windows.Forms.MenuItem();
-			this.menuItem8 = new System.Windows.Forms.MenuItem();
+			this.miEdit = new System.Windows.Forms.MenuItem();
+			this.miFormat = new System.Windows.Forms.MenuItem();
+			this.miFont = new System.Windows.Forms.MenuItem();
+			this.miTools = new System.Windows.Forms.MenuItem();
 			this.miConsole = new System.Windows.Forms.MenuItem();
 			this.miEditor = new System.Windows.Forms.MenuItem();
 			this.m_imageList = new System.Windows.Forms.ImageList(this.components);
@@ -167,14 +167,14 @@ namespace DotBasicStudio.windows
 			this.m_outputText = new System.Windows.Forms.RichTextBox();
 			this.m_outputMenu = new System.Windows.Forms.ContextMenu();
 			this.miOutClear = new System.Windows.Forms.MenuItem();
-			this.menuItem3 = new System.Windows.Forms.MenuItem();
+			this.miOutSep = new System.Windows.Forms.MenuItem();
 			this.miOutCopy = new System.Windows.Forms.MenuItem();
 			this.miOutSelectAll = new System.Windows.Forms.MenuItem();
 			this.m_tabMessages = new System.Windows.Forms.TabPage();
 			this.m_messageText = new System.Windows.Forms.RichTextBox();
 			this.m_messagesMenu = new System.Windows.Forms.ContextMenu();
 			this.miMsgClear = new System.Windows.Forms.MenuItem();
-			this.menuItem14 = new System.Windows.Forms.MenuItem();
+			this.miMsgSep = new System.Windows.Forms.MenuItem();
 			this.miMsgCopy = new System.Windows.Forms.MenuItem();
 			this.miMsgSelectAll = new System.Windows.Forms.MenuItem();
 			this.m_splitter = new System.Windows.Forms.Splitter();
@@ -188,7 +188,7 @@ namespace DotBasicStudio.windows
 			this.m_listFrm = new System.Windows.Forms.ListBox();
 			this.m_fileListMenu = new System.Windows.Forms.ContextMenu();
 			this.miAdd = new System.Windows.Forms.MenuItem();
-			this.menuItem9 = new System.Windows.Forms.MenuItem();
+			this.miFileListSep = new System.Windows.Forms.MenuItem();
 			this.miDelete = new System.Windows.Forms.MenuItem();
 			this.miRename = new System.Windows.Forms.MenuItem();
 			this.m_tabBas = new System.Windows.Forms.TabPage();
@@ -242,22 +242,22 @@ namespace DotBasicStudio.windows
 			// m_mainMenu
 			// 
 			this.m_mainMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																							   this.menuItem1,
-																							   this.menuItem6,
-																							   this.menuItem7,
-																							   this.menuItem8});
+																							   this.miFile,
+																							   this.miEdit,
+																							   this.miFormat,
+																							   this.miTools});
 			// 
-			// menuItem1
+			// miFile
 			// 
-			this.menuItem1.Index = 0;
-			this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.miFile.Index = 0;
+			this.miFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					   this.miNew,
 																					   this.miOpen,
 																					   this.miSave,
 																					   this.miSaveAs,
 																					   this.miSep,
 																					   this.miExit});
-			this.menuItem1.Text = "File";
+			this.miFile.Text = "File";
 			// 
 			// miNew
 			// 
@@ -294,31 +294,31 @@ namespace DotBasicStudio.windows
 			this.miExit.Text = "Exit";
 			this.miExit.Click += new System.EventHandler(this.miExit_Click);
 			// 
-			// menuItem6
+			// miEdit
 			// 
-			this.menuItem6.Index = 1;
-			this.menuItem6.Text = "Edit";
+			this.miEdit.Index = 1;
+			this.miEdit.Text = "Edit";
 			// 
-			// menuItem7
+			// miFormat
 			// 
-			this.menuItem7.Index = 2;
-			this.menuItem7.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					   this.menuItem11});
-			this.menuItem7.Text = "Format";
+			this.miFormat.Index = 2;
+			this.miFormat.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																					   this.miFont});
+			this.miFormat.Text = "Format";
 			// 
-			// menuItem11
+			// miFont
 			// 
-			this.menuItem11.Index = 0;
-			this.menuItem11.Text = "Font";
-			this.menuItem11.Click += new System.EventHandler(this.menuItem11_Click);
+			this.miFont.Index = 0;
+			this.miFont.Text = "Font";
+			this.miFont.Click += new System.EventHandler(this.miFont_Click);
 			// 
-			// menuItem8
+			// miTools
 			// 
-			this.menuItem8.Index = 3;
-			this.menuItem8.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.miTools.Index = 3;
+			this.miTools.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					   this.miConsole,
 																					   this.miEditor});
-			this.menuItem8.Text = "Tools";
+			this.miTools.Text = "Tools";
 			// 
 			// miConsole
 			// 
@@ -390,7 +390,7 @@ namespace DotBasicStudio.windows
 			// 
 			this.m_outputMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																						  this.miOutClear,
-																						  this.menuItem3,
+																						  this.miOutSep,
 																						  this.miOutCopy,
 																						  this.miOutSelectAll});
 			// 
@@ -400,10 +400,10 @@ namespace DotBasicStudio.windows
 			this.miOutClear.Text = "Clear";
 			this.miOutClear.Click += new System.EventHandler(this.miOutClear_Click);
 			// 
-			// menuItem3
+			// miOutSep
 			// 
-			this.menuItem3.Index = 1;
-			this.menuItem3.Text = "-";
+			this.miOutSep.Index = 1;
+			this.miOutSep.Text = "-";
 			// 
 			// miOutCopy
 			// 
@@ -445,7 +445,7 @@ namespace DotBasicStudio.windows
 			// 
 			this.m_messagesMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																							this.miMsgClear,
-																							this.menuItem14,
+																							this.miMsgSep,
 																							this.miMsgCopy,
 																							this.miMsgSelectAll});
 			// 
@@ -455,10 +455,10 @@ namespace DotBasicStudio.windows
 			this.miMsgClear.Text = "Clear";
 			this.miMsgClear.Click += new System.EventHandler(this.miMsgClear_Click);
 			// 
-			// menuItem14
+			// miMsgSep
 			// 
-			this.menuItem14.Index = 1;
-			this.menuItem14.Text = "-";
+			this.miMsgSep.Index = 1;
+			this.miMsgSep.Text = "-";
 			// 
 			// miMsgCopy
 			// 
@@ -560,7 +560,7 @@ namespace DotBasicStudio.windows
 			// 
 			this.m_fileListMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																							this.miAdd,
-																							this.menuItem9,
+																							this.miFileListSep,
 																							this.miDelete,
 																							this.miRename});
 			// 
@@ -570,10 +570,10 @@ namespace DotBasicStudio.windows
 			this.miAdd.Text = "Add";
 			this.miAdd.Click += new System.EventHandler(this.miAdd_Click);
 			// 
-			// menuItem9
+			// miFileListSep
 			// 
-			this.menuItem9.Index = 1;
-			this.menuItem9.Text = "-";
+			this.miFileListSep.Index = 1;
+			this.miFileListSep.Text = "-";
 			// 
 			// miDelete
 			// 
@@ -751,7 +751,7 @@ namespace DotBasicStudio.windows
 			open_file();
 		}
 
-		private void menuItem11_Click(object sender, System.EventArgs e)
+		private void miFont_Click(object sender, System.EventArgs e)
 		{
 			if (m_currentEditor != null)
 			{
