@@ -49,12 +49,12 @@ namespace DotBasicStudio.windows
 		private System.Windows.Forms.MenuItem miOutSelectAll;
 		private System.Windows.Forms.TabPage m_tabOutput;
 		private System.Windows.Forms.Panel m_navpanel;
-		private System.Windows.Forms.ToolBarButton toolBarButton11;
-		private System.Windows.Forms.ToolBarButton toolBarButton12;
-		private System.Windows.Forms.ToolBarButton toolBarButton13;
-		private System.Windows.Forms.ToolBarButton toolBarButton14;
-		private System.Windows.Forms.ToolBarButton toolBarButton15;
-		private System.Windows.Forms.ToolBarButton toolBarButton16;
+		private System.Windows.Forms.ToolBarButton tbNew;
+		private System.Windows.Forms.ToolBarButton tbOpen;
+		private System.Windows.Forms.ToolBarButton tbSave;
+		private System.Windows.Forms.ToolBarButton tbSep;
+		private System.Windows.Forms.ToolBarButton tbRun;
+		private System.Windows.Forms.ToolBarButton tbStop;
 		private System.Windows.Forms.ToolBarButton toolBarButton17;
 		private System.Windows.Forms.ToolBar m_toolBar;
 		private System.Windows.Forms.Splitter m_splitterNav;
@@ -196,12 +196,12 @@ namespace DotBasicStudio.windows
 			this.m_statusTabs = new System.Windows.Forms.TabControl();
 			this.tabThreads = new System.Windows.Forms.TabPage();
 			this.m_propertiesList = new System.Windows.Forms.ListBox();
-			this.toolBarButton11 = new System.Windows.Forms.ToolBarButton();
-			this.toolBarButton12 = new System.Windows.Forms.ToolBarButton();
-			this.toolBarButton13 = new System.Windows.Forms.ToolBarButton();
-			this.toolBarButton14 = new System.Windows.Forms.ToolBarButton();
-			this.toolBarButton15 = new System.Windows.Forms.ToolBarButton();
-			this.toolBarButton16 = new System.Windows.Forms.ToolBarButton();
+			this.tbNew = new System.Windows.Forms.ToolBarButton();
+			this.tbOpen = new System.Windows.Forms.ToolBarButton();
+			this.tbSave = new System.Windows.Forms.ToolBarButton();
+			this.tbSep = new System.Windows.Forms.ToolBarButton();
+			this.tbRun = new System.Windows.Forms.ToolBarButton();
+			this.tbStop = new System.Windows.Forms.ToolBarButton();
 			this.toolBarButton17 = new System.Windows.Forms.ToolBarButton();
 			this.m_toolBar = new System.Windows.Forms.ToolBar();
 			this.m_splitterVert = new System.Windows.Forms.Splitter();
@@ -637,29 +637,29 @@ namespace DotBasicStudio.windows
 			this.m_propertiesList.Size = new System.Drawing.Size(88, 225);
 			this.m_propertiesList.TabIndex = 0;
 			// 
-			// toolBarButton11
+			// tbNew
 			// 
-			this.toolBarButton11.ImageIndex = 0;
+			this.tbNew.ImageIndex = 0;
 			// 
-			// toolBarButton12
+			// tbOpen
 			// 
-			this.toolBarButton12.ImageIndex = 1;
+			this.tbOpen.ImageIndex = 1;
 			// 
-			// toolBarButton13
+			// tbSave
 			// 
-			this.toolBarButton13.ImageIndex = 2;
+			this.tbSave.ImageIndex = 2;
 			// 
-			// toolBarButton14
+			// tbSep
 			// 
-			this.toolBarButton14.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
+			this.tbSep.Style = System.Windows.Forms.ToolBarButtonStyle.Separator;
 			// 
-			// toolBarButton15
+			// tbRun
 			// 
-			this.toolBarButton15.ImageIndex = 3;
+			this.tbRun.ImageIndex = 3;
 			// 
-			// toolBarButton16
+			// tbStop
 			// 
-			this.toolBarButton16.ImageIndex = 4;
+			this.tbStop.ImageIndex = 4;
 			// 
 			// toolBarButton17
 			// 
@@ -669,12 +669,12 @@ namespace DotBasicStudio.windows
 			// 
 			this.m_toolBar.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.m_toolBar.Buttons.AddRange(new System.Windows.Forms.ToolBarButton[] {
-																						  this.toolBarButton11,
-																						  this.toolBarButton12,
-																						  this.toolBarButton13,
-																						  this.toolBarButton14,
-																						  this.toolBarButton15,
-																						  this.toolBarButton16,
+																						  this.tbNew,
+																						  this.tbOpen,
+																						  this.tbSave,
+																						  this.tbSep,
+																						  this.tbRun,
+																						  this.tbStop,
 																						  this.toolBarButton17});
 			this.m_toolBar.ButtonSize = new System.Drawing.Size(25, 25);
 			this.m_toolBar.DropDownArrows = true;
