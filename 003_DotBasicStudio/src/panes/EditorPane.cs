@@ -52,17 +52,17 @@ namespace DotBasicStudio.panes
       this.m_editMenu = new System.Windows.Forms.ContextMenu();
       this.miEval = new System.Windows.Forms.MenuItem();
       this.miEvalPrint = new System.Windows.Forms.MenuItem();
-      this.menuItem1 = new System.Windows.Forms.MenuItem();
+      this.miEvalSep = new System.Windows.Forms.MenuItem();
       this.miUndo = new System.Windows.Forms.MenuItem();
       this.miRedo = new System.Windows.Forms.MenuItem();
-      this.menuItem5 = new System.Windows.Forms.MenuItem();
+      this.miUndoSep = new System.Windows.Forms.MenuItem();
       this.miCut = new System.Windows.Forms.MenuItem();
       this.miCopy = new System.Windows.Forms.MenuItem();
       this.miPaste = new System.Windows.Forms.MenuItem();
       this.miDelete = new System.Windows.Forms.MenuItem();
-      this.menuItem10 = new System.Windows.Forms.MenuItem();
+      this.miClipboardSep = new System.Windows.Forms.MenuItem();
       this.miSelectAll = new System.Windows.Forms.MenuItem();
-      this.menuItem3 = new System.Windows.Forms.MenuItem();
+      this.miSelectAllSep = new System.Windows.Forms.MenuItem();
       this.miFind = new System.Windows.Forms.MenuItem();
       this.miReplace = new System.Windows.Forms.MenuItem();
       this.miGoTo = new System.Windows.Forms.MenuItem();
@@ -91,17 +91,17 @@ namespace DotBasicStudio.panes
       this.m_editMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																				this.miEval,
 																				this.miEvalPrint,
-																				this.menuItem1,
+																				this.miEvalSep,
 																				this.miUndo,
 																				this.miRedo,
-																				this.menuItem5,
+																				this.miUndoSep,
 																				this.miCut,
 																				this.miCopy,
 																				this.miPaste,
 																				this.miDelete,
-																				this.menuItem10,
+																				this.miClipboardSep,
 																				this.miSelectAll,
-																				this.menuItem3,
+																				this.miSelectAllSep,
 																				this.miFind,
 																				this.miReplace,
 																				this.miGoTo});
@@ -119,10 +119,10 @@ namespace DotBasicStudio.panes
       this.miEvalPrint.Text = "Eval Print";
       this.miEvalPrint.Click += new System.EventHandler(this.miEvalPrint_Click);
       // 
-      // menuItem1
+      // miEvalSep
       // 
-      this.menuItem1.Index = 2;
-      this.menuItem1.Text = "-";
+      this.miEvalSep.Index = 2;
+      this.miEvalSep.Text = "-";
       // 
       // miUndo
       // 
@@ -138,10 +138,10 @@ namespace DotBasicStudio.panes
       this.miRedo.Text = "Redo";
       this.miRedo.Click += new System.EventHandler(this.miRedo_Click);
       // 
-      // menuItem5
+      // miUndoSep
       // 
-      this.menuItem5.Index = 5;
-      this.menuItem5.Text = "-";
+      this.miUndoSep.Index = 5;
+      this.miUndoSep.Text = "-";
       // 
       // miCut
       // 
@@ -171,10 +171,10 @@ namespace DotBasicStudio.panes
       this.miDelete.Text = "Delete";
       this.miDelete.Click += new System.EventHandler(this.miDelete_Click);
       // 
-      // menuItem10
+      // miClipboardSep
       // 
-      this.menuItem10.Index = 10;
-      this.menuItem10.Text = "-";
+      this.miClipboardSep.Index = 10;
+      this.miClipboardSep.Text = "-";
       // 
       // miSelectAll
       // 
@@ -183,10 +183,10 @@ namespace DotBasicStudio.panes
       this.miSelectAll.Text = "Select All";
       this.miSelectAll.Click += new System.EventHandler(this.miSelectAll_Click);
       // 
-      // menuItem3
+      // miSelectAllSep
       // 
-      this.menuItem3.Index = 12;
-      this.menuItem3.Text = "-";
+      this.miSelectAllSep.Index = 12;
+      this.miSelectAllSep.Text = "-";
       // 
       // miFind
       // 
@@ -1088,20 +1088,20 @@ namespace DotBasicStudio.panes
 	private System.ComponentModel.Container components = null;
 	private System.Windows.Forms.MenuItem miEval;
 	private System.Windows.Forms.ContextMenu m_editMenu;
-	private System.Windows.Forms.MenuItem menuItem1;
+	private System.Windows.Forms.MenuItem miEvalSep;
 	private System.Windows.Forms.MenuItem miUndo;
 	private System.Windows.Forms.MenuItem miRedo;
-	private System.Windows.Forms.MenuItem menuItem5;
+	private System.Windows.Forms.MenuItem miUndoSep;
 	private System.Windows.Forms.MenuItem miCut;
 	private System.Windows.Forms.MenuItem miCopy;
 	private System.Windows.Forms.MenuItem miPaste;
 	private System.Windows.Forms.MenuItem miDelete;
-	private System.Windows.Forms.MenuItem menuItem10;
+	private System.Windows.Forms.MenuItem miClipboardSep;
 	private System.Windows.Forms.MenuItem miSelectAll;
 	private System.Windows.Forms.MenuItem miFind;
 	private System.Windows.Forms.MenuItem miReplace;
 	private System.Windows.Forms.MenuItem miGoTo;
-	private System.Windows.Forms.MenuItem menuItem3;
+	private System.Windows.Forms.MenuItem miSelectAllSep;
 	private System.Windows.Forms.MenuItem miEvalPrint;
 
     /// <summary>
