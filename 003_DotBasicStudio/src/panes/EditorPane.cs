@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 
 using DotBasicRuntime;
 using DotBasicStudio.util;
-using TextBoxWriter = DotBasic.Output.TranscriptWriter;
+using DotBasic.Output;
 
 #endregion
 
@@ -306,14 +306,14 @@ namespace DotBasicStudio.panes
       set { m_messageText = value; }
     }
 
-    TextBoxWriter m_outputWriter = null;
-    TextBoxWriter m_messageWriter = null;
+    TranscriptWriter m_outputWriter = null;
+    TranscriptWriter m_messageWriter = null;
     /// <summary>
     /// Both writers are created once, on first use, around whatever OutputText and MessageText hold
     /// at that moment. Replacing those boxes after the first evaluation does not redirect output.
     /// </summary>
-    TextBoxWriter OutputWriter { get { if (null == m_outputWriter) m_outputWriter = new TextBoxWriter(OutputText); return m_outputWriter; } }
-    TextBoxWriter MessageWriter { get { if (null == m_messageWriter) m_messageWriter = new TextBoxWriter(MessageText); return m_messageWriter; } }
+    TranscriptWriter OutputWriter { get { if (null == m_outputWriter) m_outputWriter = new TranscriptWriter(OutputText); return m_outputWriter; } }
+    TranscriptWriter MessageWriter { get { if (null == m_messageWriter) m_messageWriter = new TranscriptWriter(MessageText); return m_messageWriter; } }
 
     /// <summary>
     /// Returns the chosen path on success, or null when the dialog is cancelled or the file cannot

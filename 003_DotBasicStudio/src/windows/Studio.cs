@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DotBasicStudio.panes;
 using DotBasicStudio.util;
 using DotBasicRuntime;
-using RichTextWriter = DotBasic.Output.TranscriptWriter;
+using DotBasic.Output;
 
 namespace DotBasicStudio.windows
 {
@@ -86,7 +86,7 @@ namespace DotBasicStudio.windows
 		double m_splitHorizPct = 0.20;
 		double m_splitVertPctLeft = 0.55;
 		double m_splitVertPctRight = 0.65;
-		private RichTextWriter m_runtimeWriter;
+		private TranscriptWriter m_runtimeWriter;
 
 		public Studio()
 		{
@@ -118,8 +118,8 @@ namespace DotBasicStudio.windows
 			DotBasicRuntime.Runtime.RuntimeEvent += new DotBasicRuntime.Runtime.RuntimeEventHandler(OnDisplayRuntime);
 			// From here on, anything written to Console goes to the Output pane, and Console
 			// errors go to the Messages pane.
-			Console.SetOut (new RichTextWriter (m_outputText));
-			Console.SetError (new RichTextWriter (m_messageText));
+			Console.SetOut (new TranscriptWriter (m_outputText));
+			Console.SetError (new TranscriptWriter (m_messageText));
 		}
 
 		/// <summary>
@@ -857,7 +857,7 @@ namespace DotBasicStudio.windows
 			m_outputTabs.SelectedTab = m_tabMessages;
 			// This writer must exist before OnDisplayRuntime runs, because that handler writes
 			// through it.
-			m_runtimeWriter = new RichTextWriter(m_messageText);
+			m_runtimeWriter = new TranscriptWriter(m_messageText);
 			m_outputTabs.SelectedTab = m_tabOutput;
 			if (m_currentEditor != null)
 			{
