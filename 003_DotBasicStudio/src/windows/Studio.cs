@@ -971,8 +971,7 @@ namespace DotBasicStudio.windows
 			TabPage selPage = m_editorTabs.SelectedTab;
 			// Every editor tab holds its EditorPane as its first control, as add_new_editor_tab
 			// sets up. A tab built any other way would break this cast.
-			EditorPane editor = (EditorPane)selPage.Controls[0];
-			m_currentEditor = editor;
+			m_currentEditor = (EditorPane)selPage.Controls[0];
 		}
 
 		private void mi_closeSelected_Click(object sender, System.EventArgs e)
