@@ -72,12 +72,12 @@ show(""p"", ""q"")";
 	{
 		string dir = Folder();
 		try {
-			var block = new z_g_z.Block(new Runtime(null).Parse(Program));
+			var block = new DotBasic.Runtime.Block(new Runtime(null).Parse(Program));
 			var compiler = new DotBasicCompiler.BasicCompiler(dir, null);
 			Assert.True(compiler.Compile("prog", block));
 			Assert.Equal("fifteen\n37.5 42 ABC ell\npq\n", RunExe(Path.Combine(dir, "prog.exe")));
 			// the same compiler again, with another program
-			Assert.True(compiler.Compile("again", new z_g_z.Block(new Runtime(null).Parse("print(\"again\")"))));
+			Assert.True(compiler.Compile("again", new DotBasic.Runtime.Block(new Runtime(null).Parse("print(\"again\")"))));
 			Assert.Equal("again\n", RunExe(Path.Combine(dir, "again.exe")));
 		} finally {
 			Directory.Delete(dir, true);

@@ -1,7 +1,7 @@
 using System.Collections;
 using System.IO;
 using DotBasicRuntime;
-using z_bw_z;
+using DotBasic.Types;
 using Xunit;
 
 public class ParseTests
@@ -86,7 +86,7 @@ Show(Twice(x), s)
 		var rt = new Runtime(null);
 		rt.SetMessageWriter(messages);
 		int code = 0;
-		Runtime.ParserEventHandler h = (s, e) => code = e.z_pm_z;
+		Runtime.ParserEventHandler h = (s, e) => code = e.Code;
 		Runtime.ParserEvent += h;
 		try {
 			Assert.Null(rt.Parse("x = (1 +"));

@@ -28,7 +28,7 @@ public class RunTests
 	public void StatementThatThrowsIsReportedAndNextRuns()
 	{
 		string message = null;
-		Runtime.RuntimeEventHandler h = (s, e) => message = e.z_pm_z + " " + e.z_ax_z;
+		Runtime.RuntimeEventHandler h = (s, e) => message = e.Code + " " + e.Message;
 		Runtime.RuntimeEvent += h;
 		try {
 			Assert.Equal("after\n", Basic.Run("print(left(\"abc\", -1))\nprint(\"after\")"));
@@ -188,12 +188,12 @@ Greet(""x"")"));
 	/// is left out: it would run a message loop on a pool thread for the rest of the run, and under
 	/// Mono that loop takes the X events of later tests' windows, which then hang.
 	/// </summary>
-	class ShortTrial : z_g_z.z_as_z
+	class ShortTrial : DotBasic.Runtime.z_as_z
 	{
 		public static void Run(Action test)
 		{
 			int timeout = z_oy_z;
-			var expiryBox = (z_pe_z)Delegate.CreateDelegate(typeof(z_pe_z), typeof(z_g_z.z_ce_z), "EnforceTrial");
+			var expiryBox = (z_pe_z)Delegate.CreateDelegate(typeof(z_pe_z), typeof(DotBasic.Runtime.RuntimeScope), "EnforceTrial");
 			z_oy_z = 300;
 			z_pg_z -= expiryBox;
 			try { test(); } finally { z_oy_z = timeout; z_pd_z = true; z_pg_z += expiryBox; }
@@ -206,7 +206,7 @@ Greet(""x"")"));
 		var rt = new Runtime(null);
 		Assert.Equal("1", rt.EvalOnCurrentThread("1").ToString());
 		ShortTrial.Run(() => {
-			z_g_z.z_as_z.z_at_z(1, "not a key");
+			DotBasic.Runtime.z_as_z.z_at_z(1, "not a key");
 			Assert.Equal("2", rt.EvalOnCurrentThread("2").ToString());
 			Thread.Sleep(1500);
 			Assert.Null(rt.EvalOnCurrentThread("3"));

@@ -79,11 +79,11 @@ namespace DotBasicCompiler
 			m_writer.WriteLine("using System.Collections;");
 			m_writer.WriteLine("using System.IO;");
 			m_writer.WriteLine("using DotBasicRuntime;");
-			m_writer.WriteLine("using z_bt_z;");
-			m_writer.WriteLine("using z_bu_z;");
-			m_writer.WriteLine("using z_g_z;");
-			m_writer.WriteLine("using z_bv_z;");
-			m_writer.WriteLine("using z_bw_z;");
+			m_writer.WriteLine("using DotBasic.Operators;");
+			m_writer.WriteLine("using DotBasic.Statements;");
+			m_writer.WriteLine("using DotBasic.Runtime;");
+			m_writer.WriteLine("using DotBasic.Commands;");
+			m_writer.WriteLine("using DotBasic.Types;");
          // The interface is closed inside its own namespace, so the main class that follows sits
          // in the global namespace.
          m_writer.WriteLine("namespace DotBasicCompiler {");

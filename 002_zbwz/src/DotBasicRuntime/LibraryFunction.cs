@@ -1,6 +1,6 @@
 using System;
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 
 namespace DotBasicRuntime
 {
@@ -10,7 +10,7 @@ namespace DotBasicRuntime
 	/// </summary>
 	public abstract class LibraryFunction : Value
 	{
-		public abstract Value Execute(z_ce_z scope, Value[] args);
+		public abstract Value Execute(RuntimeScope scope, Value[] args);
 
 		public virtual bool HasName()
 		{
@@ -22,7 +22,7 @@ namespace DotBasicRuntime
 			return false;
 		}
 
-		public override Value Evaluate(z_ce_z scope, Value[] args)
+		public override Value Evaluate(RuntimeScope scope, Value[] args)
 		{
 			return Execute(scope, args);
 		}
@@ -48,7 +48,7 @@ namespace DotBasicRuntime
 	/// </summary>
 	public static class LibraryFunctionExtensions
 	{
-		public static Value Evaluate(this Value value, z_ce_z scope) { return value.Evaluate(scope); }
+		public static Value Evaluate(this Value value, RuntimeScope scope) { return value.Evaluate(scope); }
 		public static bool IsControl(this Value value) { return value.IsControl(); }
 		public static object GetObject(this Value value) { return value.GetObject(); }
 		public static int ToNumber(this Value value) { return value.ToInteger(); }
@@ -59,7 +59,7 @@ namespace DotBasicRuntime
 		public static Value[] ToArray(this Value value) { return value.ToArray(); }
 
 		public static bool IsInit(this FormObject form) { return form.IsShown(); }
-		public static Value Execute(this FormObject form, z_ce_z scope, Value[] args) { return form.Evaluate(scope, args); }
+		public static Value Execute(this FormObject form, RuntimeScope scope, Value[] args) { return form.Evaluate(scope, args); }
 		public static void ShowForm(this FormObject form) { form.ShowForm(); }
 		public static void HideForm(this FormObject form) { form.HideForm(); }
 	}
@@ -71,7 +71,7 @@ namespace DotBasicRuntime
 	{
 		public static Value GetVariable(string name)
 		{
-			return z_ev_z.z_ew_z(name.ToLower());
+			return FormRegistry.GetForm(name.ToLower());
 		}
 	}
 }

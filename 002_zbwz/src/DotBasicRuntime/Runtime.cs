@@ -4,8 +4,8 @@ using System.Runtime.Remoting;
 using System.Collections;
 using System.Collections.Specialized;
 using DotBasic.Grammar;
-using z_g_z;
-using z_bw_z;
+using DotBasic.Runtime;
+using DotBasic.Types;
 using antlr;
 using DotBasic.Runtime;
 
@@ -25,26 +25,26 @@ namespace DotBasicRuntime {
 		public const int ParserEventTreeFailed = 2;
 		public const int ParserEventBuildFailed = 3;
 
-		public delegate void ParserEventHandler(object sender, z_av_z dummy);
+		public delegate void ParserEventHandler(object sender, RuntimeEventArgs dummy);
 		/// <summary>
 		/// These events are static, so handlers receive events from every Runtime instance, always
 		/// with a null sender.
 		/// </summary>
 		public static event ParserEventHandler ParserEvent;
-		public delegate void RuntimeEventHandler(object sender, z_av_z dummy);
+		public delegate void RuntimeEventHandler(object sender, RuntimeEventArgs dummy);
 		public static event RuntimeEventHandler RuntimeEvent;
 
-		z_ce_z m_context;
+		RuntimeScope m_context;
 
 
 		public Runtime(string license) {
 			// Output and messages start on the console until SetOutputWriter and SetMessageWriter
 			// replace them.
-			m_context = new z_ce_z(new HybridDictionary(), System.Console.Out, System.Console.Out, null);
+			m_context = new RuntimeScope(new HybridDictionary(), System.Console.Out, System.Console.Out, null);
 
 			RegisterLicense(license);
 			// Registers this instance in the context table under "_runtime_".
-			m_context.z_ch_z["_runtime_"] = this;
+			m_context.ModuleTable["_runtime_"] = this;
 		}
 
 		/// <summary>
@@ -61,7 +61,7 @@ namespace DotBasicRuntime {
 				engine.AsyncInterpret(writer);
 
 			} catch (Exception e) {
-                m_context.z_f_z.WriteLine(e.ToString());
+                m_context.ErrorWriter.WriteLine(e.ToString());
                 FireParserEvent(ParserEventBuildFailed, e.ToString());
 				return null;
 			}
@@ -103,7 +103,7 @@ namespace DotBasicRuntime {
 				parser.module();
 			} catch (Exception e) {
 				FireParserEvent(ParserEventParseFailed, e.ToString());
-				m_context.z_f_z.WriteLine(e.ToString());
+				m_context.ErrorWriter.WriteLine(e.ToString());
 				return null;
 			}
 
@@ -111,17 +111,17 @@ namespace DotBasicRuntime {
 				tree = (antlr.CommonAST)parser.getAST();
 			} catch (Exception e) {
 				FireParserEvent(ParserEventTreeFailed, e.ToString());
-				m_context.z_f_z.WriteLine(e.ToString());
+				m_context.ErrorWriter.WriteLine(e.ToString());
 				return null;
 			}
 
 			DotBasic.Grammar.CodeTreeWalker b = new DotBasic.Grammar.CodeTreeWalker();
 
 			try {
-				return b.statementList(tree, new z_cp_z());
+				return b.statementList(tree, new NodeFactory());
 			} catch (Exception e) {
 				FireParserEvent(ParserEventBuildFailed, e.ToString());
-				m_context.z_f_z.WriteLine(e.ToString());
+				m_context.ErrorWriter.WriteLine(e.ToString());
 				return null;
 			}
 		}
@@ -131,24 +131,24 @@ namespace DotBasicRuntime {
 		/// </summary>
 		public static void FireParserEvent(int code, string val) {
 			if (ParserEvent != null) {
-				z_av_z e = new z_av_z(code, val);
+				RuntimeEventArgs e = new RuntimeEventArgs(code, val);
 				ParserEvent(null, e);
 			}
 		}
 
 		public static void FireRuntimeEvent(int code, string val) {
 			if (RuntimeEvent != null) {
-				z_av_z e = new z_av_z(code, val);
+				RuntimeEventArgs e = new RuntimeEventArgs(code, val);
 				RuntimeEvent(null, e);
 			}
 		}
 
 		public void SetMessageWriter(TextWriter writer) {
-			m_context.z_f_z = writer;
+			m_context.ErrorWriter = writer;
 		}
 
 		public void SetOutputWriter(TextWriter writer) {
-			m_context.z_e_z = writer;
+			m_context.LogWriter = writer;
 		}
 
 

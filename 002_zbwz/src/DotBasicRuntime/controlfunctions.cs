@@ -2,14 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DotBasic;
-using BasicObject = z_bw_z.Value;
-using Scope = z_g_z.z_ce_z;
-using DbNothing = z_bw_z.Undefined;
-using DbError = z_bw_z.Undefined;
-using DbString = z_bw_z.StringValue;
-using DbNumber = z_bw_z.IntegerValue;
-using DbTrue = z_bw_z.TrueValue;
-using DbForm = z_bw_z.FormObject;
+using BasicObject = DotBasic.Types.Value;
+using Scope = DotBasic.Runtime.RuntimeScope;
+using DbNothing = DotBasic.Types.Undefined;
+using DbError = DotBasic.Types.Undefined;
+using DbString = DotBasic.Types.StringValue;
+using DbNumber = DotBasic.Types.IntegerValue;
+using DbTrue = DotBasic.Types.TrueValue;
+using DbForm = DotBasic.Types.FormObject;
 
 namespace DotBasicRuntime
 {

@@ -1,18 +1,18 @@
 using System;
 
-namespace z_bt_z
+namespace DotBasic.Operators
 {
 	/// <summary>
 	/// Logical And node. Both operands are always evaluated, so side effects on the right run even
 	/// when the left is already false.
 	/// </summary>
-	public class z_iq_z : z_bw_z.Value
+	public class AndExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_iq_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public AndExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
@@ -22,15 +22,15 @@ namespace z_bt_z
 		/// Each operand is reduced to a bool with IsTruthful before combining; the result is a fresh
 		/// TrueValue when true and FalseValue when false.
 		/// </summary>
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			bool ca = left.Evaluate(scope).IsTruthful();
 			bool cb = right.Evaluate(scope).IsTruthful();
 			if (ca && cb) 
 			{
-				return new z_bw_z.TrueValue();
+				return new DotBasic.Types.TrueValue();
 			}
-			return new z_bw_z.FalseValue();
+			return new DotBasic.Types.FalseValue();
 		}
 
 		/// <summary>
@@ -44,27 +44,27 @@ namespace z_bt_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_iq_z(lhs, rhs);");
+			w.WriteLine("return new AndExpr(lhs, rhs);");
 		}
 
-	} // end of z_iq_z
+	} // end of AndExpr
 	/// <summary>
 	/// Binary node that hands comparison to the left value's EqualTo, so the left operand's type
 	/// decides how the two are compared.
 	/// </summary>
-	public class z_ir_z : z_bw_z.Value
+	public class EqualExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_ir_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public EqualExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			// Left is evaluated before right; the order matters when either side changes the
 			// scope.
@@ -78,34 +78,34 @@ namespace z_bt_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_ir_z(lhs, rhs);");
+			w.WriteLine("return new EqualExpr(lhs, rhs);");
 		}
 
-	} // end of z_ir_z
+	} // end of EqualExpr
 	/// <summary>
 	/// Compares the two operands as bools: true and true or false and false both give TrueValue.
 	/// </summary>
-	public class z_it_z : z_bw_z.Value
+	public class EqvExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_it_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public EqvExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			bool ca = left.Evaluate(scope).IsTruthful();
 			bool cb = right.Evaluate(scope).IsTruthful();
 			if (ca == cb) 
 			{
-				return new z_bw_z.TrueValue();
+				return new DotBasic.Types.TrueValue();
 			}
-			return new z_bw_z.FalseValue();
+			return new DotBasic.Types.FalseValue();
 		}
 
 		public override void Generate (System.Object g)
@@ -115,27 +115,27 @@ namespace z_bt_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_it_z(lhs, rhs);");
+			w.WriteLine("return new EqvExpr(lhs, rhs);");
 		}
 
-	} // end of z_it_z
+	} // end of EqvExpr
 	/// <summary>
 	/// Delegates to the left value's GreaterOrEqual with the evaluated right value; on a decimal this is a
 	/// greater-or-equal test.
 	/// </summary>
-	public class z_iu_z : z_bw_z.Value
+	public class GreaterOrEqualExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_iu_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public GreaterOrEqualExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			return left.Evaluate(scope).GreaterOrEqual(right.Evaluate(scope));
 		}
@@ -147,26 +147,26 @@ namespace z_bt_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_iu_z(lhs, rhs);");
+			w.WriteLine("return new GreaterOrEqualExpr(lhs, rhs);");
 		}
 
-	} // end of z_iu_z
+	} // end of GreaterOrEqualExpr
 	/// <summary>
 	/// Delegates to GreaterThan on the left value; on a decimal this is a strict greater-than test.
 	/// </summary>
-	public class z_iw_z : z_bw_z.Value
+	public class GreaterThanExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_iw_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public GreaterThanExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			return left.Evaluate(scope).GreaterThan(right.Evaluate(scope));
 		}
@@ -178,26 +178,26 @@ namespace z_bt_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_iw_z(lhs, rhs);");
+			w.WriteLine("return new GreaterThanExpr(lhs, rhs);");
 		}
 
-	} // end of z_iw_z
+	} // end of GreaterThanExpr
 	/// <summary>
 	/// Delegates to LessOrEqual on the left value; on a decimal this is a less-or-equal test.
 	/// </summary>
-	public class z_iy_z : z_bw_z.Value
+	public class LessOrEqualExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_iy_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public LessOrEqualExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			return left.Evaluate(scope).LessOrEqual(right.Evaluate(scope));
 		}
@@ -209,26 +209,26 @@ namespace z_bt_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_iy_z(lhs, rhs);");
+			w.WriteLine("return new LessOrEqualExpr(lhs, rhs);");
 		}
 
-	} // end of z_iy_z
+	} // end of LessOrEqualExpr
 	/// <summary>
 	/// Delegates to LessThan on the left value; on a decimal this is a strict less-than test.
 	/// </summary>
-	public class z_jz_z : z_bw_z.Value
+	public class LessThanExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_jz_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public LessThanExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			return left.Evaluate(scope).LessThan(right.Evaluate(scope));
 		}
@@ -240,26 +240,26 @@ namespace z_bt_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_jz_z(lhs, rhs);");
+			w.WriteLine("return new LessThanExpr(lhs, rhs);");
 		}
 
-	} // end of z_jz_z
+	} // end of LessThanExpr
 	/// <summary>
 	/// Delegates to NotEqualTo on the left value; on a decimal this is a not-equal test.
 	/// </summary>
-	public class z_jb_z : z_bw_z.Value
+	public class NotEqualExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_jb_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public NotEqualExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			return left.Evaluate(scope).NotEqualTo(right.Evaluate(scope));
 		}
@@ -271,26 +271,26 @@ namespace z_bt_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_jb_z(lhs, rhs);");
+			w.WriteLine("return new NotEqualExpr(lhs, rhs);");
 		}
 
-	} // end of z_jb_z
+	} // end of NotEqualExpr
 	/// <summary>
 	/// Logical Or with the non-short-circuit operator, so both sides are always evaluated.
 	/// </summary>
-	public class z_jd_z : z_bw_z.Value
+	public class OrExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_jd_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public OrExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			bool ca = left.Evaluate(scope).IsTruthful();
 			bool cb = right.Evaluate(scope).IsTruthful();
@@ -298,9 +298,9 @@ namespace z_bt_z
 			// which sides run, because they were already reduced to bools.
 			if (ca | cb) 
 			{
-				return new z_bw_z.TrueValue();
+				return new DotBasic.Types.TrueValue();
 			}
-			return new z_bw_z.FalseValue();
+			return new DotBasic.Types.FalseValue();
 		}
 
 		public override void Generate (System.Object g)
@@ -310,35 +310,35 @@ namespace z_bt_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_jd_z(lhs, rhs);");
+			w.WriteLine("return new OrExpr(lhs, rhs);");
 		}
 
-	} // end of z_jd_z
+	} // end of OrExpr
 	/// <summary>
 	/// Exclusive Or: true only when exactly one operand is true, for example true and false give
 	/// TrueValue while true and true give FalseValue.
 	/// </summary>
-	public class z_je_z : z_bw_z.Value
+	public class XorExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_je_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public XorExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			bool ca = left.Evaluate(scope).IsTruthful();
 			bool cb = right.Evaluate(scope).IsTruthful();
 			if (ca ^ cb) 
 			{
-				return new z_bw_z.TrueValue();
+				return new DotBasic.Types.TrueValue();
 			}
-			return new z_bw_z.FalseValue();
+			return new DotBasic.Types.FalseValue();
 		}
 
 		public override void Generate (System.Object g)
@@ -348,8 +348,8 @@ namespace z_bt_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_je_z(lhs, rhs);");
+			w.WriteLine("return new XorExpr(lhs, rhs);");
 		}
 
-	} // end of z_je_z
-} // end of z_bt_z
+	} // end of XorExpr
+} // end of DotBasic.Operators

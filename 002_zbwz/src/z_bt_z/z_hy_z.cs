@@ -1,19 +1,19 @@
-using z_bw_z;
+using DotBasic.Types;
 using DotBasicCompiler;
 
-namespace z_bt_z {
+namespace DotBasic.Operators {
    /// <summary>
    /// Binary operator applying the value's add operation, the same one the for-loop uses for
    /// stepping.
    /// </summary>
-   public class z_hy_z : Value {
+   public class AddExpr : Value {
       private Value lhs, rhs;
 
-      public z_hy_z(Value lhs, Value rhs) {
+      public AddExpr(Value lhs, Value rhs) {
          this.lhs = lhs; this.rhs = rhs;
       }
 
-      public override Value Evaluate(z_g_z.z_ce_z scope) {
+      public override Value Evaluate(DotBasic.Runtime.RuntimeScope scope) {
          // The left operand is evaluated before the right.
          return this.lhs.Evaluate(scope).Add(this.rhs.Evaluate(scope));
       }
@@ -23,7 +23,7 @@ namespace z_bt_z {
          ((CodeGenerator)g).WriteLine(((CodeGenerator)g).AddSub(lhs) + ";");
          ((CodeGenerator)g).Write("Value rhs = ");
          ((CodeGenerator)g).WriteLine(((CodeGenerator)g).AddSub(rhs) + ";");
-         ((CodeGenerator)g).WriteLine("return new z_hy_z(lhs, rhs);");
+         ((CodeGenerator)g).WriteLine("return new AddExpr(lhs, rhs);");
       }
    }
 }

@@ -1,24 +1,24 @@
-using z_bw_z;
+using DotBasic.Types;
 using DotBasicCompiler;
 
-namespace z_bt_z {
+namespace DotBasic.Operators {
    /// <summary>
    /// Unary operator node: evaluates its single operand, then applies the value's one-argument
    /// operation.
    /// </summary>
-   public class z_in_z : Value {
+   public class NegateExpr : Value {
       private Value operand;
 
-      public z_in_z(Value val) { this.operand = val; }
+      public NegateExpr(Value val) { this.operand = val; }
 
-      public override Value Evaluate(z_g_z.z_ce_z scope) {
+      public override Value Evaluate(DotBasic.Runtime.RuntimeScope scope) {
          return this.operand.Evaluate(scope).Negate();
       }
 
       public override void Generate(object g) {
          ((CodeGenerator)g).Write("Value val = ");
          ((CodeGenerator)g).WriteLine(((CodeGenerator)g).AddSub(operand) + ";");
-         ((CodeGenerator)g).WriteLine("return new z_in_z(val);");
+         ((CodeGenerator)g).WriteLine("return new NegateExpr(val);");
       }
    }
 }

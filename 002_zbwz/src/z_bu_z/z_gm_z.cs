@@ -1,29 +1,29 @@
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 using DotBasicCompiler;
 
-namespace z_bu_z {
+namespace DotBasic.Statements {
    /// <summary>
    /// Loop that tests its condition after each pass, so the body runs at least once.
    /// </summary>
-   public class z_gm_z : Value {
+   public class DoPostConditionStatement : Value {
       private bool isUntil;
       private Value condition;
       private Block block;
 
-      public z_gm_z(string parm, Value cond, Block block) {
+      public DoPostConditionStatement(string parm, Value cond, Block block) {
         isUntil   = (parm=="until");
         condition    = cond;
         this.block   = block;
       }
 
-      public override Value Evaluate(z_ce_z scope) {
+      public override Value Evaluate(RuntimeScope scope) {
          do {
             block.Evaluate(scope);
-            if (scope.z_gj_z != 0) {
+            if (scope.State != 0) {
                // Only 2, the "do" exit code, is cleared; any other flag is left set for an outer
                // construct.
-               if (scope.z_gj_z == 2) scope.z_gj_z = 0;
+               if (scope.State == 2) scope.State = 0;
                break;
             }
          } while (condition.Evaluate(scope).IsTruthful() ^ isUntil);
@@ -34,7 +34,7 @@ namespace z_bu_z {
         ((CodeGenerator)g).WriteLine("string parm = \"" + ((isUntil)? "until": "while") + "\";");
         ((CodeGenerator)g).WriteLine("Value cond = " + ((CodeGenerator)g).AddSub(condition) + ";");
         ((CodeGenerator)g).WriteLine("Block block = (Block)" + ((CodeGenerator)g).AddSub(block) + ";");
-        ((CodeGenerator)g).WriteLine("return new z_gm_z(parm, cond, block);");
+        ((CodeGenerator)g).WriteLine("return new DoPostConditionStatement(parm, cond, block);");
       }
    }
 }

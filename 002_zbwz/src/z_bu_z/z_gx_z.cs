@@ -1,19 +1,19 @@
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 using DotBasicCompiler;
 
-namespace z_bu_z {
+namespace DotBasic.Statements {
    /// <summary>
    /// Counted for-loop: steps the index from start while the limit check holds.
    /// </summary>
-   public class z_gx_z : Value {
+   public class ForStatement : Value {
       private Block block;
       private string indexName;
       private Value limitExpr;
       private Value startExpr;
       private Value stepExpr;
 
-      public z_gx_z(string index, Value start, Value limit, Value step, Block block) {
+      public ForStatement(string index, Value start, Value limit, Value step, Block block) {
         indexName = index;
         startExpr  = start;
         limitExpr = limit;
@@ -21,9 +21,9 @@ namespace z_bu_z {
         this.block = block;
       }
 
-      public override Value Evaluate(z_ce_z scope) {
+      public override Value Evaluate(RuntimeScope scope) {
          // The prior value is captured before start is evaluated, so it can be restored on exit.
-         Value oldVar = (Value)scope.z_ep_z[indexName];
+         Value oldVar = (Value)scope.Environment[indexName];
          Value start     = startExpr.Evaluate(scope);
          Value limit    = limitExpr.Evaluate(scope);
          // Start, limit and step are each evaluated once, before the first pass.
@@ -33,17 +33,17 @@ namespace z_bu_z {
          while (start.LessOrEqual(limit).IsTruthful()) {
             // The index is reset from the internal counter each pass, so the body assigning to it
             // does not change iteration.
-            scope.z_ep_z[indexName] = start;
+            scope.Environment[indexName] = start;
             block.Evaluate(scope);
-            if (scope.z_gj_z != 0) {
-               if (scope.z_gj_z == z_gk_z.z_go_z) scope.z_gj_z = 0;
+            if (scope.State != 0) {
+               if (scope.State == ExitStatement.ExitFor) scope.State = 0;
                break;
             }
             // The step is skipped on break, so the index keeps the value of the pass that exited.
             start = start.Add(step);
          }
-         if (oldVar == null) scope.z_ep_z.Remove(indexName);
-         else scope.z_ep_z[indexName] = oldVar;
+         if (oldVar == null) scope.Environment.Remove(indexName);
+         else scope.Environment[indexName] = oldVar;
         return new Undefined();
       }
 
@@ -53,7 +53,7 @@ namespace z_bu_z {
         ((CodeGenerator)g).WriteLine("Value start = " + ((CodeGenerator)g).AddSub(startExpr) + ";");
         ((CodeGenerator)g).WriteLine("Value step = " + ((CodeGenerator)g).AddSub(stepExpr) + ";");
         ((CodeGenerator)g).WriteLine("Block block = (Block)" + ((CodeGenerator)g).AddSub(block) + ";");
-        ((CodeGenerator)g).WriteLine("return new z_gx_z(index, start, limit, step, block);");
+        ((CodeGenerator)g).WriteLine("return new ForStatement(index, start, limit, step, block);");
       }
    }
 }

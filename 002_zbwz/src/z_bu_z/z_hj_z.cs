@@ -1,21 +1,21 @@
 using System.Collections;
 
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 using DotBasicCompiler;
 
-namespace z_bu_z {
+namespace DotBasic.Statements {
    /// <summary>
    /// If/elseif/else statement; the elseif conditions and blocks are paired by index.
    /// </summary>
-   public class z_hj_z : Value {
+   public class IfStatement : Value {
       private Value condition;
       private Value[] elseIfConditions;
       private Block[] elseIfBlocks;
       private Block elseBlock;
       private Block thenBlock;
 
-      public z_hj_z(Value cond,
+      public IfStatement(Value cond,
         Block thenBlock, ArrayList elseif_conds, ArrayList elseif_blocks,
         Block elseBlock) {
 
@@ -35,7 +35,7 @@ namespace z_bu_z {
         this.elseBlock = elseBlock;
       }
 
-      public override Value Evaluate(z_ce_z scope) {
+      public override Value Evaluate(RuntimeScope scope) {
         // evaluate condition...
         if (condition.Evaluate(scope).IsTruthful())
           thenBlock.Evaluate(scope);
@@ -69,7 +69,7 @@ namespace z_bu_z {
         ((CodeGenerator)g).WriteLine("Value cond = " + ((CodeGenerator)g).AddSub(condition) + ";");
         ((CodeGenerator)g).WriteLine("Block then_block = (Block)" + ((CodeGenerator)g).AddSub(thenBlock) + ";");
         ((CodeGenerator)g).WriteLine("Block else_block = (Block)" + ((CodeGenerator)g).AddSub(elseBlock) + ";");
-        ((CodeGenerator)g).WriteLine("return new z_hj_z(cond, then_block, condlist, blocklist, else_block);");
+        ((CodeGenerator)g).WriteLine("return new IfStatement(cond, then_block, condlist, blocklist, else_block);");
       }
    }
 }

@@ -1,33 +1,33 @@
 using System;
 
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 using DotBasicCompiler;
 
-namespace z_bu_z {
+namespace DotBasic.Statements {
    /// <summary>
    /// Label statement: a jump target that does nothing when executed.
    /// </summary>
-   public class z_ho_z : Value {
+   public class LabelStatement : Value {
       private string labelName;
 
-      public z_ho_z(string name) {
+      public LabelStatement(string name) {
         // Surrounding whitespace and trailing colons are removed, so "loop1:" is stored as
         // "loop1".
         labelName = name.Trim().TrimEnd(new char[] {':'});
       }
 
-      public override Value Evaluate(z_ce_z scope) {
+      public override Value Evaluate(RuntimeScope scope) {
         return new Undefined();
       }
 
-      public override bool z_hq_z() { return true; }
+      public override bool IsLabel() { return true; }
 
-      public string z_hr_z() { return labelName; }
+      public string GetLabelName() { return labelName; }
 
       public override void Generate(object g) {
         ((CodeGenerator)g).WriteLine("string name = \"" + labelName + "\";");
-        ((CodeGenerator)g).WriteLine("return new z_ho_z(name);");
+        ((CodeGenerator)g).WriteLine("return new LabelStatement(name);");
       }
    }
 }

@@ -1,20 +1,20 @@
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 using DotBasicCompiler;
 
-namespace z_bu_z {
+namespace DotBasic.Statements {
    /// <summary>
    /// Empty statement: evaluating it has no effect.
    /// </summary>
-   public class z_hs_z : Value {
-      public z_hs_z() { }
+   public class EmptyStatement : Value {
+      public EmptyStatement() { }
 
-      public override Value Evaluate(z_ce_z scope) {
+      public override Value Evaluate(RuntimeScope scope) {
         return new Undefined();
       }
 
       public override void Generate(object g) {
-        ((CodeGenerator)g).WriteLine("return new z_hs_z();");
+        ((CodeGenerator)g).WriteLine("return new EmptyStatement();");
       }
    }
 }

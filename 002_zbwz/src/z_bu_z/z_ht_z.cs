@@ -1,21 +1,21 @@
 using System;
 using System.Collections;
 
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 using DotBasicCompiler;
 
-namespace z_bu_z {
+namespace DotBasic.Statements {
    /// <summary>
    /// Select statement: runs the first rule whose match values equal the selector.
    /// </summary>
-   public class z_ht_z : Value {
+   public class SelectStatement : Value {
       private Block elseBlock;
       private Value selector;
       private Value[][] ruleMatches;
       private Block[] ruleBlocks;
 
-      public z_ht_z(Value expression, ArrayList ruleStmts, ArrayList elseStmts) {
+      public SelectStatement(Value expression, ArrayList ruleStmts, ArrayList elseStmts) {
         selector = expression;
 
         int n = ruleStmts.Count;
@@ -38,7 +38,7 @@ namespace z_bu_z {
         elseBlock = new Block(elseStmts);
       }
 
-      public override Value Evaluate(z_ce_z scope) {
+      public override Value Evaluate(RuntimeScope scope) {
         bool didMatch = false;
         // The selector is evaluated once; match expressions are evaluated only until the first
         // match.
@@ -76,7 +76,7 @@ namespace z_bu_z {
         ((CodeGenerator)g).WriteLine("ArrayList else_stmts = new ArrayList();");
         ((CodeGenerator)g).WriteLine("   else_stmts.Add(" + ((CodeGenerator)g).AddSub(elseBlock) + ");");
         ((CodeGenerator)g).WriteLine("Value selector = " + ((CodeGenerator)g).AddSub(selector) + ";");
-        ((CodeGenerator)g).WriteLine("return new z_ht_z(selector, rules, else_stmts);");
+        ((CodeGenerator)g).WriteLine("return new SelectStatement(selector, rules, else_stmts);");
       }
    }
 }

@@ -1,26 +1,26 @@
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 using DotBasicCompiler;
 
-namespace z_bu_z {
+namespace DotBasic.Statements {
    /// <summary>
    /// Plain while loop; the condition is checked before each pass.
    /// </summary>
-   public class z_hx_z : Value {
+   public class WhileStatement : Value {
       private Value condition;
       private Block block;
 
-      public z_hx_z(Value cond, Block block) {
+      public WhileStatement(Value cond, Block block) {
         condition    = cond;
         this.block   = block;
       }
 
-      public override Value Evaluate(z_ce_z scope) {
+      public override Value Evaluate(RuntimeScope scope) {
          while (condition.Evaluate(scope).IsTruthful()) {
             block.Evaluate(scope);
-            if (scope.z_gj_z != 0) {
+            if (scope.State != 0) {
                // Only the "while" exit flag is consumed here; other flags propagate outward.
-               if (scope.z_gj_z == z_gk_z.z_gs_z) scope.z_gj_z = 0;
+               if (scope.State == ExitStatement.ExitWhile) scope.State = 0;
                break;
             }
          }
@@ -30,7 +30,7 @@ namespace z_bu_z {
       public override void Generate(object g) {
         ((CodeGenerator)g).WriteLine("Value cond = " + ((CodeGenerator)g).AddSub(condition) + ";");
         ((CodeGenerator)g).WriteLine("Block block = (Block)" + ((CodeGenerator)g).AddSub(block) + ";");
-        ((CodeGenerator)g).WriteLine("return new z_hx_z(cond, block);");
+        ((CodeGenerator)g).WriteLine("return new WhileStatement(cond, block);");
       }
    }
 }

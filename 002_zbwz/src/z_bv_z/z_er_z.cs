@@ -2,28 +2,28 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-namespace z_bv_z
+namespace DotBasic.Commands
 {
 	/// <summary>
 	/// Assignment node that can store one value into several targets.
 	/// </summary>
-	public class z_jf_z : z_bw_z.Value
+	public class AssignmentStatement : DotBasic.Types.Value
 	{
-		private z_bw_z.Value[] targets ;
+		private DotBasic.Types.Value[] targets ;
 
-		private z_bw_z.Value value ;
+		private DotBasic.Types.Value value ;
 
 		/// <summary>
 		/// Copies the list into an array, so later changes to the list do not affect the node;
 		/// every element must be a Value or the cast throws.
 		/// </summary>
-		public z_jf_z (System.Collections.ArrayList lhs, z_bw_z.Value val) 
+		public AssignmentStatement (System.Collections.ArrayList lhs, DotBasic.Types.Value val) 
 		{
-			targets = new z_bw_z.Value[lhs.Count];
+			targets = new DotBasic.Types.Value[lhs.Count];
 			int i = 0;
 			while (i < targets.Length) 
 			{
-				targets[i] = ((z_bw_z.Value)(lhs[i]));
+				targets[i] = ((DotBasic.Types.Value)(lhs[i]));
 				i = i + 1;
 			}
 			value = val;
@@ -33,9 +33,9 @@ namespace z_bv_z
 		/// The value is evaluated once and the same object is handed to every target in order, then
 		/// returned so the assignment can be used as an expression.
 		/// </summary>
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
-			z_bw_z.Value obj = value.Evaluate(scope);
+			DotBasic.Types.Value obj = value.Evaluate(scope);
 			int i = 0;
 			while (i < targets.Length) 
 			{
@@ -49,37 +49,37 @@ namespace z_bv_z
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.WriteLine("ArrayList lhs = new ArrayList();");
-			z_bw_z.Value[] entries = targets;
+			DotBasic.Types.Value[] entries = targets;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
-				z_bw_z.Value y = entries[j];
+				DotBasic.Types.Value y = entries[j];
 				w.Write("   lhs.Add(");
 				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
 				w.WriteLine(");");
 			}
 			w.Write("Value val = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(value))) + ";")));
-			w.WriteLine("return new z_jf_z(lhs, val);");
+			w.WriteLine("return new AssignmentStatement(lhs, val);");
 		}
 
-	} // end of z_jf_z
+	} // end of AssignmentStatement
 	/// <summary>
 	/// Call node that looks a function up by name at evaluation time.
 	/// </summary>
-	public class z_jh_z : z_bw_z.Value
+	public class CallExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value[] arguments ;
+		private DotBasic.Types.Value[] arguments ;
 
 		private System.String functionName ;
 
-		public z_jh_z (System.String fname, System.Collections.ArrayList args) 
+		public CallExpr (System.String fname, System.Collections.ArrayList args) 
 		{
 			functionName = fname;
-			arguments = new z_bw_z.Value[args.Count];
+			arguments = new DotBasic.Types.Value[args.Count];
 			int i = 0;
 			while (i < arguments.Length) 
 			{
-				arguments[i] = ((z_bw_z.Value)(args[i]));
+				arguments[i] = ((DotBasic.Types.Value)(args[i]));
 				i = i + 1;
 			}
 		}
@@ -88,10 +88,10 @@ namespace z_bv_z
 		/// The function is resolved before the arguments are evaluated, and arguments are evaluated
 		/// left to right into a new array each call.
 		/// </summary>
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
-			z_bw_z.Value obj = z_g_z.z_jk_z.z_jl_z(functionName);
-			z_bw_z.Value[] args = new z_bw_z.Value[arguments.Length];
+			DotBasic.Types.Value obj = DotBasic.Runtime.FunctionRegistry.GetFunction(functionName);
+			DotBasic.Types.Value[] args = new DotBasic.Types.Value[arguments.Length];
 			int i = 0;
 			while (i < arguments.Length) 
 			{
@@ -108,15 +108,15 @@ namespace z_bv_z
 			// backslash yields source that does not compile.
 			w.WriteLine("string fname = \"" + functionName + "\";");
 			w.WriteLine("ArrayList args = new ArrayList();");
-			z_bw_z.Value[] entries = arguments;
+			DotBasic.Types.Value[] entries = arguments;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
-				z_bw_z.Value y = entries[j];
+				DotBasic.Types.Value y = entries[j];
 				w.Write("   args.Add(");
 				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
 				w.WriteLine(");");
 			}
-			w.WriteLine("return new z_jh_z(fname, args);");
+			w.WriteLine("return new CallExpr(fname, args);");
 		}
 
 		public override System.String ToString () 
@@ -124,26 +124,26 @@ namespace z_bv_z
 			return ("Call[" + (arguments.Length + "]"));
 		}
 
-	} // end of z_jh_z
+	} // end of CallExpr
 	/// <summary>
 	/// Concatenation node: both operands are turned into text with ToString, so numbers and bools
 	/// join as their text forms.
 	/// </summary>
-	public class z_jm_z : z_bw_z.Value
+	public class ConcatExpr : DotBasic.Types.Value
 	{
-		private z_bw_z.Value left ;
+		private DotBasic.Types.Value left ;
 
-		private z_bw_z.Value right ;
+		private DotBasic.Types.Value right ;
 
-		public z_jm_z (z_bw_z.Value lhs, z_bw_z.Value rhs) 
+		public ConcatExpr (DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) 
 		{
 			left = lhs;
 			right = rhs;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
-			return new z_bw_z.StringValue(left.Evaluate(scope).ToString() + right.Evaluate(scope).ToString());
+			return new DotBasic.Types.StringValue(left.Evaluate(scope).ToString() + right.Evaluate(scope).ToString());
 		}
 
 		public override void Generate (System.Object g)
@@ -153,30 +153,30 @@ namespace z_bv_z
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
 			w.Write("Value rhs = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
-			w.WriteLine("return new z_jm_z(lhs, rhs);");
+			w.WriteLine("return new ConcatExpr(lhs, rhs);");
 		}
 
-	} // end of z_jm_z
+	} // end of ConcatExpr
 	/// <summary>
-	/// Writes the value into z_ch_z under the identifier, replacing any existing entry, and yields
+	/// Writes the value into ModuleTable under the identifier, replacing any existing entry, and yields
 	/// Undefined rather than the assigned value.
 	/// </summary>
-	public class z_jn_z : z_bw_z.Value
+	public class ConstStatement : DotBasic.Types.Value
 	{
-		private z_bw_z.Value expression ;
+		private DotBasic.Types.Value expression ;
 
 		private System.String identifier ;
 
-		public z_jn_z (System.String id, z_bw_z.Value expr) 
+		public ConstStatement (System.String id, DotBasic.Types.Value expr) 
 		{
 			identifier = id;
 			expression = expr;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
-			scope.z_ch_z[identifier] = expression.Evaluate(scope);
-			return new z_bw_z.Undefined();
+			scope.ModuleTable[identifier] = expression.Evaluate(scope);
+			return new DotBasic.Types.Undefined();
 		}
 
 		public override void Generate (System.Object g)
@@ -185,19 +185,19 @@ namespace z_bv_z
 			w.WriteLine("string id = \"" + identifier + "\";");
 			w.Write("Value expr = ");
 			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(expression))) + ";")));
-			w.WriteLine("return new z_jn_z(id, expr);");
+			w.WriteLine("return new ConstStatement(id, expr);");
 		}
 
-	} // end of z_jn_z
+	} // end of ConstStatement
 	/// <summary>
-	/// Declares each name with a Undefined value, choosing the z_ep_z table when scope.z_jq_z is set
-	/// and z_ch_z otherwise.
+	/// Declares each name with a Undefined value, choosing the Environment table when scope.InProcedure is set
+	/// and ModuleTable otherwise.
 	/// </summary>
-	public class z_jp_z : z_bw_z.Value
+	public class DimStatement : DotBasic.Types.Value
 	{
 		private System.String[] names ;
 
-		public z_jp_z (System.Collections.ArrayList arglist) 
+		public DimStatement (System.Collections.ArrayList arglist) 
 		{
 			names = new System.String[arglist.Count];
 			int i = 0;
@@ -208,22 +208,22 @@ namespace z_bv_z
 			}
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			int i = 0;
 			while (i < names.Length) 
 			{
-				if (scope.z_jq_z) 
+				if (scope.InProcedure) 
 				{
-					scope.z_ep_z[names[i].ToString()] = new z_bw_z.Undefined();
+					scope.Environment[names[i].ToString()] = new DotBasic.Types.Undefined();
 				}
 				else 
 				{
-					scope.z_ch_z[names[i].ToString()] = new z_bw_z.Undefined();
+					scope.ModuleTable[names[i].ToString()] = new DotBasic.Types.Undefined();
 				}
 				i = i + 1;
 			}
-			return new z_bw_z.Undefined();
+			return new DotBasic.Types.Undefined();
 		}
 
 		public override void Generate (System.Object g)
@@ -238,19 +238,19 @@ namespace z_bv_z
 				w.WriteLine(("\"" + y + "\""));
 				w.WriteLine(");");
 			}
-			w.WriteLine("return new z_jp_z(args);");
+			w.WriteLine("return new DimStatement(args);");
 		}
 
-	} // end of z_jp_z
+	} // end of DimStatement
 	/// <summary>
-	/// Stores null under each name in z_ep_z regardless of z_jq_z; an existing entry is
+	/// Stores null under each name in Environment regardless of InProcedure; an existing entry is
 	/// overwritten.
 	/// </summary>
-	public class z_jr_z : z_bw_z.Value
+	public class GlobalStatement : DotBasic.Types.Value
 	{
 		private System.String[] names ;
 
-		public z_jr_z (System.Collections.ArrayList arglist) 
+		public GlobalStatement (System.Collections.ArrayList arglist) 
 		{
 			names = new System.String[arglist.Count];
 			int i = 0;
@@ -261,15 +261,15 @@ namespace z_bv_z
 			}
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			int i = 0;
 			while (i < names.Length) 
 			{
-				scope.z_ep_z[names[i].ToString()] = null;
+				scope.Environment[names[i].ToString()] = null;
 				i = i + 1;
 			}
-			return new z_bw_z.Undefined();
+			return new DotBasic.Types.Undefined();
 		}
 
 		public override void Generate (System.Object g)
@@ -284,30 +284,30 @@ namespace z_bv_z
 				w.WriteLine(("\"" + y + "\""));
 				w.WriteLine(");");
 			}
-			w.WriteLine("return new z_jr_z(args);");
+			w.WriteLine("return new GlobalStatement(args);");
 		}
 
-	} // end of z_jr_z
+	} // end of GlobalStatement
 	/// <summary>
 	/// Message box node: the first argument is the text, an optional second the caption; extra
 	/// arguments are ignored.
 	/// </summary>
-	public class z_js_z : z_bw_z.Value
+	public class MsgBoxStatement : DotBasic.Types.Value
 	{
-		private z_bw_z.Value[] arguments ;
+		private DotBasic.Types.Value[] arguments ;
 
-		public z_js_z (System.Collections.ArrayList args) 
+		public MsgBoxStatement (System.Collections.ArrayList args) 
 		{
-			arguments = new z_bw_z.Value[args.Count];
+			arguments = new DotBasic.Types.Value[args.Count];
 			int i = 0;
 			while (i < arguments.Length) 
 			{
-				arguments[i] = ((z_bw_z.Value)(args[i]));
+				arguments[i] = ((DotBasic.Types.Value)(args[i]));
 				i = i + 1;
 			}
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
 			// Needs at least one argument, otherwise indexing throws.
 			System.String msg = arguments[0].Evaluate(scope).ToString();
@@ -319,54 +319,54 @@ namespace z_bv_z
 			{
 				System.Windows.Forms.MessageBox.Show(msg);
 			}
-			return new z_bw_z.Undefined();
+			return new DotBasic.Types.Undefined();
 		}
 
 		public override void Generate (System.Object g)
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.WriteLine("ArrayList args = new ArrayList();");
-			z_bw_z.Value[] entries = arguments;
+			DotBasic.Types.Value[] entries = arguments;
 			for (int j = 0; j < entries.Length; j = j + 1) 
 			{
-				z_bw_z.Value y = entries[j];
+				DotBasic.Types.Value y = entries[j];
 				w.Write("   args.Add(");
 				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
 				w.WriteLine(");");
 			}
-			w.WriteLine("return new z_js_z(args);");
+			w.WriteLine("return new MsgBoxStatement(args);");
 		}
 
-	} // end of z_js_z
+	} // end of MsgBoxStatement
 	/// <summary>
 	/// Tries a known control name first and falls back to ObjectValue.CreateObject only when CreateControl gives
 	/// something whose IsControl is false.
 	/// </summary>
-	public class z_jt_z : z_bw_z.Value
+	public class NewExpr : DotBasic.Types.Value
 	{
 		private System.String className ;
 
-		public z_jt_z (System.String cls) 
+		public NewExpr (System.String cls) 
 		{
 			className = cls;
 		}
 
-		public override z_bw_z.Value Evaluate (z_g_z.z_ce_z scope) 
+		public override DotBasic.Types.Value Evaluate (DotBasic.Runtime.RuntimeScope scope) 
 		{
-			z_bw_z.Value obj = z_bw_z.ControlObject.CreateControl(className);
+			DotBasic.Types.Value obj = DotBasic.Types.ControlObject.CreateControl(className);
 			if (obj.IsControl()) 
 			{
 				return obj;
 			}
-			return z_bw_z.ObjectValue.CreateObject(className);
+			return DotBasic.Types.ObjectValue.CreateObject(className);
 		}
 
 		public override void Generate (System.Object g)
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.WriteLine("string cls = \"" + className + "\";");
-			w.WriteLine("return new z_jt_z(cls);");
+			w.WriteLine("return new NewExpr(cls);");
 		}
 
-	} // end of z_jt_z
-} // end of z_bv_z
+	} // end of NewExpr
+} // end of DotBasic.Commands

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-namespace z_bw_z
+namespace DotBasic.Types
 {
 	/// <summary>
 	/// Array value; every element is a Value.
@@ -265,4 +265,4 @@ namespace z_bw_z
 		}
 
 	} // end of ControlObject
-} // end of z_bw_z
+} // end of DotBasic.Types

@@ -1,9 +1,9 @@
 using System;
 using System.Reflection.Emit;
 using DotBasicCompiler;
-using z_g_z;
+using DotBasic.Runtime;
 
-namespace z_bw_z
+namespace DotBasic.Types
 {
     /// <summary>
     /// Base for script values. Every operation has a default here, so a subclass overrides only
@@ -82,12 +82,12 @@ namespace z_bw_z
         /// Evaluating a plain value yields the value itself. Built-ins call this on each argument
         /// before using it.
         /// </summary>
-        public virtual Value Evaluate(z_g_z.z_ce_z scope)
+        public virtual Value Evaluate(DotBasic.Runtime.RuntimeScope scope)
         {
             return this;
         }
 
-        public virtual Value Evaluate(z_g_z.z_ce_z scope, Value[] args)
+        public virtual Value Evaluate(DotBasic.Runtime.RuntimeScope scope, Value[] args)
         {
             return this;
         }
@@ -147,7 +147,7 @@ namespace z_bw_z
             return false;
         }
 
-        public virtual bool z_hi_z()
+        public virtual bool IsGoto()
         {
             return false;
         }
@@ -157,7 +157,7 @@ namespace z_bw_z
             return false;
         }
 
-        public virtual bool z_hq_z()
+        public virtual bool IsLabel()
         {
             return false;
         }
@@ -275,7 +275,7 @@ namespace z_bw_z
             return new Undefined();
         }
 
-        public virtual void Assign(z_ce_z scope, Value v)
+        public virtual void Assign(RuntimeScope scope, Value v)
         {
         
         }

@@ -1,7 +1,7 @@
 using System;
 
 
-namespace z_bw_z{
+namespace DotBasic.Types{
 ///<summary>Represents an integer.</summary>
 public class IntegerValue: Value
 {

@@ -1,6 +1,6 @@
 using System;
 
-namespace z_bw_z
+namespace DotBasic.Types
 {
 	/// <summary>
 	/// Decimal number value; other operands are read through ToDecimal.
@@ -185,4 +185,4 @@ namespace z_bw_z
 		}
 
 	} // end of DecimalValue
-} // end of z_bw_z
+} // end of DotBasic.Types

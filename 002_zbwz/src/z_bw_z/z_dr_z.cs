@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace z_bw_z {
+namespace DotBasic.Types {
 ///<summary>
 /// Handler acts as bridge with C# event mechanism looping.
 ///</summary>
@@ -12,10 +12,10 @@ public class EventHandlerValue : Value
 	private string eventName; // semantic event name
 	private string funcName; // function name to call
 
-	z_g_z.z_ce_z handlerScope;
+	DotBasic.Runtime.RuntimeScope handlerScope;
 
 //ctors
-	public EventHandlerValue(z_g_z.z_ce_z scope, Control control, string eventname, string funcname)
+	public EventHandlerValue(DotBasic.Runtime.RuntimeScope scope, Control control, string eventname, string funcname)
 	{
 		this.control = control;
 		// Event and function names are lowercased so lookup does not depend on the script's
@@ -59,7 +59,7 @@ public class EventHandlerValue : Value
 	/// was made still takes effect.
 	/// </summary>
 	private void CallFunction(Value[] args) {
-		Value fun = z_g_z.z_jk_z.z_jl_z(funcName);
+		Value fun = DotBasic.Runtime.FunctionRegistry.GetFunction(funcName);
 		fun.Evaluate(handlerScope, args);
 	}
 

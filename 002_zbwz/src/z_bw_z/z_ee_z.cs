@@ -2,7 +2,7 @@ using System.Collections;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace z_bw_z {
+namespace DotBasic.Types {
 ///<summary>Represents a window.</summary>
 public class FormObject: Value
 {
@@ -10,7 +10,7 @@ public class FormObject: Value
 	private bool shown;
 	private string title;
 	private Value[] statements;
-	z_g_z.z_ce_z formScope;
+	DotBasic.Runtime.RuntimeScope formScope;
 	private Thread messageThread; // Form's own message loop if is running in its own thread
 
 //ctors
@@ -30,10 +30,10 @@ public class FormObject: Value
 	}
 
 //basic
-	public override Value Evaluate(z_g_z.z_ce_z scope, Value[] args) {
+	public override Value Evaluate(DotBasic.Runtime.RuntimeScope scope, Value[] args) {
 		// Calling a window only creates its child scope; the statements run later, on the message
 		// thread, when the window is first shown.
-		z_g_z.z_ce_z newscope = scope.z_la_z();
+		DotBasic.Runtime.RuntimeScope newscope = scope.GetChildRuntimeScope();
 		this.formScope = newscope;
 		return this;
 	}
@@ -107,12 +107,12 @@ public class FormObject: Value
 		// Runs the statements once and binds "me" in the window scope so event handlers can refer
 		// to the window.
 		if(!IsShown() ) { // in case <form>func() or gui=[form], event not exe yet
-			formScope.z_ch_z["me"] = this;
+			formScope.ModuleTable["me"] = this;
 			for (int i = 0; i < statements.Length; i++) {
 				statements[i].Evaluate(formScope);
 			}
 			shown = true;
-			formScope.z_lc_z.z_ld_z();
+			formScope.ParentScope.KillChildRuntimeScope();
 		}
 
 		form.Show();
@@ -152,7 +152,7 @@ public class FormObject: Value
 	
 	}
 	// Registered as the tree builder registers it at parse time.
-	gen.WriteLine("FormObject node = new FormObject(name, stmts); z_ev_z.z_mu_z(node); return node;");
+	gen.WriteLine("FormObject node = new FormObject(name, stmts); FormRegistry.RegisterForm(node); return node;");
 	}
 }
 }

@@ -2,7 +2,7 @@ using System;
 
 using System.Collections.Specialized;
 
-namespace z_bw_z {
+namespace DotBasic.Types {
 ///<summary>Represents C# objects.</summary>
 public class ObjectValue: Value
 {

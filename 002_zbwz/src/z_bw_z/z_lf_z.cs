@@ -1,17 +1,17 @@
 using System;
 using System.Collections;
 
-namespace z_bw_z {
+namespace DotBasic.Types {
 ///<summary>Represents a function.</summary>
 
 public class UserFunction : Value {
 //instance variables
 	private string[] argNames;
 	private string funcName;
-	private z_g_z.Block body;
+	private DotBasic.Runtime.Block body;
 
 //ctors
-	public UserFunction( string name, ArrayList arglist, z_g_z.Block block ) {
+	public UserFunction( string name, ArrayList arglist, DotBasic.Runtime.Block block ) {
 		funcName = name;
 		argNames = new string[arglist.Count];
 		
@@ -23,28 +23,28 @@ public class UserFunction : Value {
 	}
 
 // EVALUATING
-	public override Value Evaluate( z_g_z.z_ce_z scope, Value[] args ) {
+	public override Value Evaluate( DotBasic.Runtime.RuntimeScope scope, Value[] args ) {
 		int min = Math.Min(argNames.Length, args.Length);
-		z_g_z.z_ce_z newscope = scope.z_la_z();
-		newscope.z_jq_z = true;
+		DotBasic.Runtime.RuntimeScope newscope = scope.GetChildRuntimeScope();
+		newscope.InProcedure = true;
 		// The return value is held in a local named after the function, so it starts as nothing
 		// until the body assigns it.
-		newscope.z_ep_z[funcName] = new Undefined();
+		newscope.Environment[funcName] = new Undefined();
 
 		for (int i = 0; i < min; i++) {
-			newscope.z_ep_z[argNames[i]] = args[i];
+			newscope.Environment[argNames[i]] = args[i];
 		}
 		
 		body.Evaluate(newscope);
 		
 		// A flag value of 16 in the child scope is copied to the caller, so that state leaves the
 		// function with it.
-		if ((newscope.z_gj_z) == 16)
-			scope.z_gj_z = 16;
-		scope.z_ld_z();
+		if ((newscope.State) == 16)
+			scope.State = 16;
+		scope.KillChildRuntimeScope();
 
 		//treat return value
-		return (Value) newscope.z_ep_z[funcName];
+		return (Value) newscope.Environment[funcName];
 	}
 
 
@@ -74,7 +74,7 @@ public class UserFunction : Value {
 	}
 	gen.WriteLine("Block block = (Block)" + gen.AddSub((DotBasicCompiler.ICodeBlock)body) + ";");
 	// Registered as the tree builder registers it at parse time.
-	gen.WriteLine("UserFunction node = new UserFunction(name, args, block); z_jk_z.z_mf_z(node); return node;");
+	gen.WriteLine("UserFunction node = new UserFunction(name, args, block); FunctionRegistry.RegisterFunction(node); return node;");
 	
 	
 	}

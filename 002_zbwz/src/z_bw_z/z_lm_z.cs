@@ -1,6 +1,6 @@
 using System;
 
-namespace z_bw_z {
+namespace DotBasic.Types {
 	///<summary>Represents an identifier at this time.</summary>
 	public class Identifier : Value {
 
@@ -15,7 +15,7 @@ namespace z_bw_z {
 //basic
    
 		//get from the baggage
-		public override Value Evaluate(z_g_z.z_ce_z scope) {
+		public override Value Evaluate(DotBasic.Runtime.RuntimeScope scope) {
 			return Lookup(scope);
 		}
     
@@ -23,11 +23,11 @@ namespace z_bw_z {
 		/// Looks up the local table first, then the property table; an unknown name reads as
 		/// nothing rather than failing.
 		/// </summary>
-		public Value Lookup(z_g_z.z_ce_z scope) {
-			if (scope.z_ep_z.Contains(identName))
-				return (Value) scope.z_ep_z[identName];
-			if (scope.z_ch_z.Contains(identName)) // for beginning of func to set property variable.
-				return (Value) scope.z_ch_z[identName];
+		public Value Lookup(DotBasic.Runtime.RuntimeScope scope) {
+			if (scope.Environment.Contains(identName))
+				return (Value) scope.Environment[identName];
+			if (scope.ModuleTable.Contains(identName)) // for beginning of func to set property variable.
+				return (Value) scope.ModuleTable[identName];
 			return new Undefined();
 		}
 
@@ -36,15 +36,15 @@ namespace z_bw_z {
 		}
 
 	//attribs
-		public override void Assign(z_g_z.z_ce_z scope, Value v) {
+		public override void Assign(DotBasic.Runtime.RuntimeScope scope, Value v) {
 			// Assignment only updates a name that already exists in one of the two tables; a new
 			// name is silently dropped.
-			if (scope.z_ep_z.Contains(identName))
-				scope.z_ep_z[identName] = v;
+			if (scope.Environment.Contains(identName))
+				scope.Environment[identName] = v;
 			else
 			// for beginning of func to set property variable.
-			if (scope.z_ch_z.Contains(identName))
-				scope.z_ch_z[identName] = v;
+			if (scope.ModuleTable.Contains(identName))
+				scope.ModuleTable[identName] = v;
 		}
 
 	//operations

@@ -1,5 +1,5 @@
 using System.Collections;
-namespace z_bw_z {
+namespace DotBasic.Types {
 ///<summary>Represents an array element.</summary>
 public class ArrayElement : Value
 {
@@ -17,7 +17,7 @@ public class ArrayElement : Value
 
 	//basic EVAL		
       	
-	public override Value Evaluate(z_g_z.z_ce_z scope)
+	public override Value Evaluate(DotBasic.Runtime.RuntimeScope scope)
 	{
 		Value result = arrayExpr.Evaluate(scope);
    		

@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Reflection;
 
-namespace z_bw_z {
+namespace DotBasic.Types {
 /// <summary>Represents a mapfun.</summary>
 public class MapFunction: Value {
 //notes
@@ -68,13 +68,13 @@ public class MapFunction: Value {
 		}
 
 		//By registering to this list, all mapfuns can look for their method instance
-		z_g_z.z_jk_z.z_mf_z(this);
+		DotBasic.Runtime.FunctionRegistry.RegisterFunction(this);
 	}
 
 
 //operations
 
-	public override Value Evaluate(z_g_z.z_ce_z scope, Value[] args) {//@ run-time context
+	public override Value Evaluate(DotBasic.Runtime.RuntimeScope scope, Value[] args) {//@ run-time context
 		// A shared callArgs buffer is reused on each call and cleared afterwards, so calls on one
 		// mapfun must not overlap.
 		object jobj = null;

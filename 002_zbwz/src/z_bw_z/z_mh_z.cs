@@ -1,4 +1,4 @@
-namespace z_bw_z{
+namespace DotBasic.Types{
 ///<summary>Indicates no value.</summary>
 public class NullValue: Value
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 
-namespace z_bw_z{
+namespace DotBasic.Types{
 ///<summary>Represents a subroutine.</summary>
 
 public class UserSubroutine: Value
@@ -9,10 +9,10 @@ public class UserSubroutine: Value
 	private string[] argNames;
 	private string subName;
 
-	private z_g_z.Block body;
+	private DotBasic.Runtime.Block body;
 
 	//ctors
-	public UserSubroutine( string name, ArrayList arglist, z_g_z.Block block )
+	public UserSubroutine( string name, ArrayList arglist, DotBasic.Runtime.Block block )
 	{
 		subName = name;
 		argNames = new string[ arglist.Count ];
@@ -24,23 +24,23 @@ public class UserSubroutine: Value
 
 
 	//operations
-	public override Value Evaluate(  z_g_z.z_ce_z scope, Value[] args )
+	public override Value Evaluate(  DotBasic.Runtime.RuntimeScope scope, Value[] args )
 	{
 		int min = Math.Min(argNames.Length, args.Length);
-		z_g_z.z_ce_z newscope = scope.z_la_z();
-		newscope.z_jq_z = true;
+		DotBasic.Runtime.RuntimeScope newscope = scope.GetChildRuntimeScope();
+		newscope.InProcedure = true;
 		
 		for( int i=0; i<min; i++){
-			newscope.z_ep_z[argNames[i]] = args[i];
+			newscope.Environment[argNames[i]] = args[i];
 		}
 		
 		body.Evaluate(newscope);
 		
 		// A flag value of 16 in the child scope is copied to the caller, so that state leaves the
 		// subroutine with it.
-		if((newscope.z_gj_z) == 16)
-			scope.z_gj_z = 16;
-		scope.z_ld_z();
+		if((newscope.State) == 16)
+			scope.State = 16;
+		scope.KillChildRuntimeScope();
 
 		return new Undefined();
 	}
@@ -73,7 +73,7 @@ public class UserSubroutine: Value
 	}
 	gen.WriteLine("Block block = (Block)" + gen.AddSub((DotBasicCompiler.ICodeBlock)body) + ";");
 	// Registered as the tree builder registers it at parse time.
-	gen.WriteLine("UserSubroutine node = new UserSubroutine(name, args, block); z_jk_z.z_ny_z(node); return node;");
+	gen.WriteLine("UserSubroutine node = new UserSubroutine(name, args, block); FunctionRegistry.RegisterSub(node); return node;");
 	
 	
 	

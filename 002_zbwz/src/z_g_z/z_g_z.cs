@@ -2,46 +2,46 @@ using System;
 using System.Collections;
 
 
-namespace z_g_z {
+namespace DotBasic.Runtime {
 
 
-public class z_cp_z {
-public z_cp_z()
+public class NodeFactory {
+public NodeFactory()
 {
 }
 
-public z_bw_z.Value z_mq_z(object[] conds, ArrayList body) {
+public DotBasic.Types.Value CreateDoPreCondition(object[] conds, ArrayList body) {
 	antlr.collections.AST id = ((antlr.collections.AST)conds[0]);
-	z_bw_z.Value expression = ((z_bw_z.Value)conds[1]);
- string val = id.getText().ToLower(); z_bw_z.Value stmt = 		new z_bu_z.z_gf_z(val, expression,		new Block(body)); stmt.LineNumber = ((antlr.LineNumberAST)id).getLineNumber(); stmt.ColumnNumber = ((antlr.LineNumberAST)id).getColNumber(); return stmt;
+	DotBasic.Types.Value expression = ((DotBasic.Types.Value)conds[1]);
+ string val = id.getText().ToLower(); DotBasic.Types.Value stmt = 		new DotBasic.Statements.DoPreConditionStatement(val, expression,		new Block(body)); stmt.LineNumber = ((antlr.LineNumberAST)id).getLineNumber(); stmt.ColumnNumber = ((antlr.LineNumberAST)id).getColNumber(); return stmt;
 }
 
-public z_bw_z.Value z_mr_z(object[] conds, ArrayList body) {
+public DotBasic.Types.Value CreateDoPostCondition(object[] conds, ArrayList body) {
 	antlr.collections.AST id = ((antlr.collections.AST)conds[0]);
-	z_bw_z.Value expression = ((z_bw_z.Value)conds[1]);
- string val = id.getText().ToLower(); z_bw_z.Value stmt = 		new z_bu_z.z_gm_z(val, expression,		new Block(body)); stmt.LineNumber = ((antlr.LineNumberAST)id).getLineNumber(); stmt.ColumnNumber = ((antlr.LineNumberAST)id).getColNumber(); return stmt;
+	DotBasic.Types.Value expression = ((DotBasic.Types.Value)conds[1]);
+ string val = id.getText().ToLower(); DotBasic.Types.Value stmt = 		new DotBasic.Statements.DoPostConditionStatement(val, expression,		new Block(body)); stmt.LineNumber = ((antlr.LineNumberAST)id).getLineNumber(); stmt.ColumnNumber = ((antlr.LineNumberAST)id).getColNumber(); return stmt;
 }
 
-public z_bw_z.Value z_ms_z(antlr.collections.AST token, z_bw_z.Value list, ArrayList body) {
-  z_bw_z.Value node = new z_bu_z.z_gu_z(token.getText().ToLower(),list,
+public DotBasic.Types.Value CreateForEach(antlr.collections.AST token, DotBasic.Types.Value list, ArrayList body) {
+  DotBasic.Types.Value node = new DotBasic.Statements.ForEachStatement(token.getText().ToLower(),list,
 							new Block(body)); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;			
 }
 
-public z_bw_z.Value z_mt_z(antlr.collections.AST token, ArrayList stmts) {
+public DotBasic.Types.Value CreateForm(antlr.collections.AST token, ArrayList stmts) {
 
 	// The form node is registered in the global form table as soon as it is built, so its name can
 	// be looked up during the rest of parsing.
-	z_bw_z.Value node =  new z_bw_z.FormObject(token.getText().ToLower(),stmts); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); z_ev_z.z_mu_z(node);  return node;
+	DotBasic.Types.Value node =  new DotBasic.Types.FormObject(token.getText().ToLower(),stmts); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); FormRegistry.RegisterForm(node);  return node;
 }
 
-public z_bw_z.Value z_mv_z(antlr.collections.AST token,
-		z_bw_z.Value start, z_bw_z.Value limit, z_bw_z.Value step, ArrayList body) {
+public DotBasic.Types.Value CreateFor(antlr.collections.AST token,
+		DotBasic.Types.Value start, DotBasic.Types.Value limit, DotBasic.Types.Value step, ArrayList body) {
 
-	z_bw_z.Value node =  new z_bu_z.z_gx_z(token.getText().ToLower(),start,limit,step, 
+	DotBasic.Types.Value node =  new DotBasic.Statements.ForStatement(token.getText().ToLower(),start,limit,step, 
 		new Block(body)); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.Value z_mw_z(antlr.collections.AST token, ArrayList args,
+public DotBasic.Types.Value CreateFunction(antlr.collections.AST token, ArrayList args,
 		ArrayList stmts) {
 	ArrayList arglist = new ArrayList();
 	for(int i = 0; i < args.Count; i++) {
@@ -50,10 +50,10 @@ public z_bw_z.Value z_mw_z(antlr.collections.AST token, ArrayList args,
 
 	// The function is registered when it is built. Argument names are lowercased to match the
 	// lowercased lookups.
-	z_bw_z.Value node = new z_bw_z.UserFunction(token.getText().ToLower(),arglist,
-							 new Block(stmts)); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); z_jk_z.z_mf_z(node); return node;
+	DotBasic.Types.Value node = new DotBasic.Types.UserFunction(token.getText().ToLower(),arglist,
+							 new Block(stmts)); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); FunctionRegistry.RegisterFunction(node); return node;
 }
-public z_bw_z.Value z_mx_z(z_bw_z.Value cond, ArrayList then_stmts,
+public DotBasic.Types.Value CreateIf(DotBasic.Types.Value cond, ArrayList then_stmts,
 		ArrayList elseif_pairs, ArrayList else_stmts) {
 	ArrayList elseif_conds = new ArrayList();
 	ArrayList elseif_stmts = new ArrayList();
@@ -67,15 +67,15 @@ public z_bw_z.Value z_mx_z(z_bw_z.Value cond, ArrayList then_stmts,
 	// Convert stmt lists to Blocks
 
 	// Create IfElseStatement instance
-	return new z_bu_z.z_hj_z(cond,new Block(then_stmts),
+	return new DotBasic.Statements.IfStatement(cond,new Block(then_stmts),
 						elseif_conds,elseif_stmts,
 						new Block(else_stmts)); 
 }
 
-public z_bw_z.Value z_my_z(antlr.collections.AST token) {
-  z_bw_z.Value node =  new z_bu_z.z_ho_z(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
+public DotBasic.Types.Value CreateLabel(antlr.collections.AST token) {
+  DotBasic.Types.Value node =  new DotBasic.Statements.LabelStatement(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
-public z_bw_z.Value z_nz_z(antlr.collections.AST token, ArrayList arglist, ArrayList speclist) {
+public DotBasic.Types.Value CreateMapFunction(antlr.collections.AST token, ArrayList arglist, ArrayList speclist) {
 	// Convert lists of ASTs to lists of variable names
 
 	ArrayList args = new ArrayList();
@@ -87,285 +87,285 @@ public z_bw_z.Value z_nz_z(antlr.collections.AST token, ArrayList arglist, Array
 		specs.Add(speclist[i].ToString());
 	}
 
-	z_bw_z.Value node = new z_bw_z.MapFunction(token.getText().ToLower(),args,specs);
+	DotBasic.Types.Value node = new DotBasic.Types.MapFunction(token.getText().ToLower(),args,specs);
 	node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber();
 	node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber();
 	return node;
  }
-public z_bw_z.Value z_na_z(antlr.collections.AST token, z_bw_z.Value lhs, z_bw_z.Value rhs) {
-  z_bw_z.Value binop;
+public DotBasic.Types.Value CreateAdditive(antlr.collections.AST token, DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
+  DotBasic.Types.Value binop;
 switch(token.getText().ToLower()) {
 	case "+" : 	{
-			 binop = new z_bt_z.z_hy_z(lhs, rhs);
+			 binop = new DotBasic.Operators.AddExpr(lhs, rhs);
 			 break;
 	}
 	case "-" : 	{
-		  	binop = new z_bt_z.z_il_z(lhs,rhs);
+		  	binop = new DotBasic.Operators.SubtractExpr(lhs,rhs);
 			break;
 	}
 	default : 	{
 		  	// An operator text other than + or - gives a Undefined node instead of throwing. The same
 		  	// fallback is used for the other operator and literal switches.
-		  	binop = new z_bw_z.Undefined();
+		  	binop = new DotBasic.Types.Undefined();
      		   	break;
 	}
 	}  binop.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); binop.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return binop;
 }
-public z_bw_z.Value z_nb_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
-  return new z_bt_z.z_iq_z(lhs,rhs);
+public DotBasic.Types.Value CreateAnd(DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
+  return new DotBasic.Operators.AndExpr(lhs,rhs);
 }
-public z_bw_z.Value z_nc_z(z_bw_z.Value expr, ArrayList indexlist) {
-  return new z_bw_z.ArrayElement(expr,indexlist);
+public DotBasic.Types.Value CreateIndex(DotBasic.Types.Value expr, ArrayList indexlist) {
+  return new DotBasic.Types.ArrayElement(expr,indexlist);
 }
-public z_bw_z.Value z_nd_z(ArrayList lhslist, 
-				z_bw_z.Value val) {
-  return new z_bv_z.z_jf_z(lhslist,val);
+public DotBasic.Types.Value CreateAssignment(ArrayList lhslist, 
+				DotBasic.Types.Value val) {
+  return new DotBasic.Commands.AssignmentStatement(lhslist,val);
 }
-public z_bw_z.Value z_ne_z(antlr.collections.AST token, ArrayList args) {
-  z_bw_z.Value node = new z_bv_z.z_jh_z(token.getText().ToLower(),args);
+public DotBasic.Types.Value CreateCall(antlr.collections.AST token, ArrayList args) {
+  DotBasic.Types.Value node = new DotBasic.Commands.CallExpr(token.getText().ToLower(),args);
 node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber();
   node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber();
   return node;
 }
 
-public z_bw_z.Value z_nf_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
+public DotBasic.Types.Value CreateConcat(DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
 
- return new z_bv_z.z_jm_z(lhs, rhs);
+ return new DotBasic.Commands.ConcatExpr(lhs, rhs);
 }
-public z_bw_z.Value z_ng_z(antlr.collections.AST token, z_bw_z.Value expr) {
-  z_bw_z.Value node = new z_bv_z.z_jn_z(token.getText().ToLower(),expr);
+public DotBasic.Types.Value CreateConst(antlr.collections.AST token, DotBasic.Types.Value expr) {
+  DotBasic.Types.Value node = new DotBasic.Commands.ConstStatement(token.getText().ToLower(),expr);
 node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber();
     node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber();
   return node;
 }
 
-public z_bw_z.Value z_nh_z(ArrayList args) {
+public DotBasic.Types.Value CreateDim(ArrayList args) {
 	ArrayList arglist = new ArrayList();
 	for(int i = 0; i < args.Count; i++) {
 		arglist.Add(((antlr.collections.AST)args[i]).getText().ToLower());
 	}
-  z_bw_z.Value node = new z_bv_z.z_jp_z(arglist);
+  DotBasic.Types.Value node = new DotBasic.Commands.DimStatement(arglist);
 // The position is taken from the first name in the list, so an empty list throws here.
 node.LineNumber = ((antlr.LineNumberAST)args[0]).getLineNumber();
    node.ColumnNumber = ((antlr.LineNumberAST)args[0]).getColNumber();
    return node;
 }
 
-public z_bw_z.Value z_ni_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
+public DotBasic.Types.Value CreateEqv(DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
 
- return new z_bt_z.z_it_z(lhs,rhs);
+ return new DotBasic.Operators.EqvExpr(lhs,rhs);
 }
-public z_bw_z.Value z_nj_z(antlr.collections.AST token) {
-  z_bw_z.Value node = new z_bu_z.z_gk_z(token.getText().ToLower());  node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
+public DotBasic.Types.Value CreateExit(antlr.collections.AST token) {
+  DotBasic.Types.Value node = new DotBasic.Statements.ExitStatement(token.getText().ToLower());  node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.Value z_nk_z(ArrayList args) {
+public DotBasic.Types.Value CreateGlobal(ArrayList args) {
 	ArrayList arglist = new ArrayList();
 	for(int i = 0; i < args.Count; i++) {
 		arglist.Add(((antlr.collections.AST)args[i]).getText().ToLower());
 	}
-  z_bw_z.Value node = new z_bv_z.z_jr_z(arglist);
+  DotBasic.Types.Value node = new DotBasic.Commands.GlobalStatement(arglist);
   // The first name supplies the position, so the list must hold at least one entry.
   node.LineNumber = ((antlr.LineNumberAST)args[0]).getLineNumber();
   node.ColumnNumber = ((antlr.LineNumberAST)args[0]).getColNumber();
   return node;
 }
-public z_bw_z.Value z_nl_z(antlr.collections.AST token) {
-  z_bw_z.Value node = new z_bu_z.z_hc_z(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
+public DotBasic.Types.Value CreateGoto(antlr.collections.AST token) {
+  DotBasic.Types.Value node = new DotBasic.Statements.GotoStatement(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.Value z_nm_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
- return new z_bt_z.z_id_z(lhs, rhs);
+public DotBasic.Types.Value CreateIntegerDivide(DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
+ return new DotBasic.Operators.IntegerDivideExpr(lhs, rhs);
 }
 
-public z_bw_z.Value z_nn_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
- return new z_bt_z.z_if_z(lhs, rhs);
+public DotBasic.Types.Value CreateModulo(DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
+ return new DotBasic.Operators.ModuloExpr(lhs, rhs);
 }
 
-public z_bw_z.Value z_no_z(ArrayList args) {
-	return new z_bv_z.z_js_z(args);
+public DotBasic.Types.Value CreateMsgBox(ArrayList args) {
+	return new DotBasic.Commands.MsgBoxStatement(args);
 }
 
 // mult_expr  : exp ("*"|"/") exp 
 // 
-public z_bw_z.Value z_np_z(antlr.collections.AST token, z_bw_z.Value lhs, z_bw_z.Value rhs) {
-  z_bw_z.Value binop;
+public DotBasic.Types.Value CreateMultiplicative(antlr.collections.AST token, DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
+  DotBasic.Types.Value binop;
 switch(token.getText().ToLower()) {
 	case "*" : 	{
-			binop = new z_bt_z.z_ih_z(lhs,rhs);
+			binop = new DotBasic.Operators.MultiplyExpr(lhs,rhs);
 			break;
 	}
 	case "/" : 	{
-		binop = new z_bt_z.z_ib_z(lhs,rhs);
+		binop = new DotBasic.Operators.DivideExpr(lhs,rhs);
 		break;
 	}
 	default : 	{
-		  	binop = new z_bw_z.Undefined();
+		  	binop = new DotBasic.Types.Undefined();
      		   	break;
 	}
 	} binop.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); binop.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return binop;
 }
-public z_bw_z.Value z_nq_z(antlr.collections.AST token) {
- z_bw_z.Value node =  new z_bv_z.z_jt_z(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
+public DotBasic.Types.Value CreateNew(antlr.collections.AST token) {
+ DotBasic.Types.Value node =  new DotBasic.Commands.NewExpr(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
-public z_bw_z.Value z_nr_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
- return new z_bt_z.z_jd_z(lhs, rhs);	
+public DotBasic.Types.Value CreateOr(DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
+ return new DotBasic.Operators.OrExpr(lhs, rhs);	
 }
-public z_bw_z.Value z_ns_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
- return new z_bt_z.z_ij_z(lhs,rhs);
+public DotBasic.Types.Value CreatePower(DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
+ return new DotBasic.Operators.PowerExpr(lhs,rhs);
 }
-public z_bw_z.Value z_nt_z(antlr.collections.AST token, z_bw_z.Value lhs, z_bw_z.Value rhs) {
-  z_bw_z.Value relop;
+public DotBasic.Types.Value CreateComparison(antlr.collections.AST token, DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
+  DotBasic.Types.Value relop;
 // The operator text is matched exactly. Equality is written "==" and inequality "<>". Any other
 // text, such as "=", falls to the default.
 switch(token.getText().ToLower()) {
 	case "<" : 	{
-			 relop = new z_bt_z.z_jz_z(lhs,rhs);
+			 relop = new DotBasic.Operators.LessThanExpr(lhs,rhs);
 			 break;
 	}
 	case "<=" : 	{
-		  relop = new z_bt_z.z_iy_z(lhs,rhs);
+		  relop = new DotBasic.Operators.LessOrEqualExpr(lhs,rhs);
 		  break;
 	}
 	case "==" : 	{
-		 relop = new z_bt_z.z_ir_z(lhs,rhs);
+		 relop = new DotBasic.Operators.EqualExpr(lhs,rhs);
 		 break;
 	}
 	case "<>" : 	{
-		  relop = new z_bt_z.z_jb_z(lhs,rhs);
+		  relop = new DotBasic.Operators.NotEqualExpr(lhs,rhs);
 		  break;
 	}
 	case ">=" : 	{
-		  relop = new z_bt_z.z_iu_z(lhs,rhs);
+		  relop = new DotBasic.Operators.GreaterOrEqualExpr(lhs,rhs);
 		  break;
 	}
 	case ">" : 	{	
-		 relop = new z_bt_z.z_iw_z(lhs,rhs);
+		 relop = new DotBasic.Operators.GreaterThanExpr(lhs,rhs);
 		 break;
 	}
 	default : 	{
-		  relop = new z_bw_z.Undefined();
+		  relop = new DotBasic.Types.Undefined();
      		   break;
 	}
 	} relop.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); relop.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return relop;
 }
 
-public z_bw_z.Value z_nu_z() {
-  return new z_bu_z.z_hs_z();
+public DotBasic.Types.Value CreateResumeNext() {
+  return new DotBasic.Statements.EmptyStatement();
 }
 
-public z_bw_z.Value z_nv_z(z_bw_z.Value lhs, z_bw_z.Value rhs) {
-	return new z_bt_z.z_je_z(lhs,rhs);	
+public DotBasic.Types.Value CreateXor(DotBasic.Types.Value lhs, DotBasic.Types.Value rhs) {
+	return new DotBasic.Operators.XorExpr(lhs,rhs);	
 }
 
-public z_bw_z.Value z_nw_z(z_bw_z.Value exp, ArrayList rules, ArrayList estmts) {
-	return new z_bu_z.z_ht_z(exp,rules,estmts);
+public DotBasic.Types.Value CreateSelect(DotBasic.Types.Value exp, ArrayList rules, ArrayList estmts) {
+	return new DotBasic.Statements.SelectStatement(exp,rules,estmts);
 }
 
-public z_bw_z.Value z_nx_z(antlr.collections.AST token,ArrayList args, ArrayList stmts) {
+public DotBasic.Types.Value CreateSub(antlr.collections.AST token,ArrayList args, ArrayList stmts) {
 
 	// The sub is registered in the shared function and sub table when it is built.
-	z_bw_z.Value node = new z_bw_z.UserSubroutine(token.getText().ToLower(),args, new Block(stmts)); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); z_jk_z.z_ny_z(node); return node;
+	DotBasic.Types.Value node = new DotBasic.Types.UserSubroutine(token.getText().ToLower(),args, new Block(stmts)); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); FunctionRegistry.RegisterSub(node); return node;
 }
-public z_bw_z.Value z_oz_z(antlr.collections.AST token) {
-  z_bw_z.Value node;
+public DotBasic.Types.Value CreateBoolean(antlr.collections.AST token) {
+  DotBasic.Types.Value node;
 switch(token.getText().ToLower()) {
 	case "false" : 	{
-		   node = new z_bw_z.FalseValue();
+		   node = new DotBasic.Types.FalseValue();
 		   break;
 	}
 	case "true" : 	{
-		  node = new z_bw_z.TrueValue();
+		  node = new DotBasic.Types.TrueValue();
 		  break;
 	}
 	default : 	{
-		  node = new z_bw_z.Undefined();
+		  node = new DotBasic.Types.Undefined();
      		   break;
 	}
 	} node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.Value z_oa_z(antlr.collections.AST token) {
+public DotBasic.Types.Value CreateDate(antlr.collections.AST token) {
    // The date text is parsed with the invariant culture (month first), so a script reads the same
    // date on every machine.
    DateTime dt = DateTime.Parse(token.getText().ToLower(), System.Globalization.CultureInfo.InvariantCulture);
-  z_bw_z.Value node = new z_bw_z.ObjectValue(dt); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
+  DotBasic.Types.Value node = new DotBasic.Types.ObjectValue(dt); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.Value z_ob_z(antlr.collections.AST token) {
+public DotBasic.Types.Value CreateDecimal(antlr.collections.AST token) {
    // The literal's decimal separator is a dot, whatever the current culture.
    decimal val = decimal.Parse(token.getText().ToLower(), System.Globalization.CultureInfo.InvariantCulture);
-  z_bw_z.Value node = new z_bw_z.DecimalValue(val); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
+  DotBasic.Types.Value node = new DotBasic.Types.DecimalValue(val); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
-public z_bw_z.Value z_oc_z(antlr.collections.AST token) {
-  z_bw_z.Value node = new z_bw_z.Identifier(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
+public DotBasic.Types.Value CreateIdentifier(antlr.collections.AST token) {
+  DotBasic.Types.Value node = new DotBasic.Types.Identifier(token.getText().ToLower()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
-public z_bw_z.Value z_od_z(antlr.collections.AST token) {
+public DotBasic.Types.Value CreateInteger(antlr.collections.AST token) {
    // Int32.Parse throws OverflowException for literals outside the Int32 range.
    int val = Int32.Parse(token.getText().ToLower());
-  z_bw_z.Value node = new z_bw_z.IntegerValue(val); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
+  DotBasic.Types.Value node = new DotBasic.Types.IntegerValue(val); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.Value z_oe_z () {
-  return new z_bw_z.Undefined();
+public DotBasic.Types.Value CreateNothing () {
+  return new DotBasic.Types.Undefined();
 }
 
-public z_bw_z.Value z_of_z () {
-  return new z_bw_z.NullValue();
+public DotBasic.Types.Value CreateNull () {
+  return new DotBasic.Types.NullValue();
 }
 
-public z_bw_z.Value z_og_z(antlr.collections.AST token) {
+public DotBasic.Types.Value CreateString(antlr.collections.AST token) {
   // String literal text keeps its case, unlike names and keywords, which are lowercased.
-  z_bw_z.Value node = new z_bw_z.StringValue(token.getText()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
+  DotBasic.Types.Value node = new DotBasic.Types.StringValue(token.getText()); node.LineNumber = ((antlr.LineNumberAST)token).getLineNumber(); node.ColumnNumber = ((antlr.LineNumberAST)token).getColNumber(); return node;
 }
 
-public z_bw_z.Value z_oh_z(z_bw_z.Value cond, ArrayList body) {
-	return new z_bu_z.z_hx_z(cond,new Block(body));
+public DotBasic.Types.Value CreateWhile(DotBasic.Types.Value cond, ArrayList body) {
+	return new DotBasic.Statements.WhileStatement(cond,new Block(body));
 }
 
-public z_bw_z.Value z_oi_z(z_bw_z.Value node) {
+public DotBasic.Types.Value CreateNegate(DotBasic.Types.Value node) {
   // A node that answers true to IsNumber builds its own negated form through Negate. Every other
-  // node is wrapped in a z_in_z node.
+  // node is wrapped in a NegateExpr node.
   if(node.IsNumber()) {
 	return node.Negate();
 	}
-	return new z_bt_z.z_in_z(node);
+	return new DotBasic.Operators.NegateExpr(node);
 }
 
 
 
 }
 
-public class Block : z_bw_z.Value {
+public class Block : DotBasic.Types.Value {
 private Block parentBlock;
 	private System.Collections.Specialized.HybridDictionary labels;
-	private z_bw_z.Value lastResult;
-	private z_bw_z.Value[] statements;
-	public Block(z_bw_z.Value[] stmts) {
+	private DotBasic.Types.Value lastResult;
+	private DotBasic.Types.Value[] statements;
+	public Block(DotBasic.Types.Value[] stmts) {
 		Init(stmts);
 	}
 
 	public Block(System.Collections.ArrayList stmt_list) {
-		z_bw_z.Value[] stmts = new z_bw_z.Value[stmt_list.Count];
+		DotBasic.Types.Value[] stmts = new DotBasic.Types.Value[stmt_list.Count];
 		for( int i = 0; i < stmts.Length; i++) {
-			stmts[i] = ((z_bw_z.Value)stmt_list[i]);
+			stmts[i] = ((DotBasic.Types.Value)stmt_list[i]);
 		}
 		Init(stmts);
 	}
 	// Execute the block
-	public override z_bw_z.Value Evaluate(z_ce_z scope) {
+	public override DotBasic.Types.Value Evaluate(RuntimeScope scope) {
 		// The enclosing block is saved here and put back when the block ends, so blocks nest as a
 		// chain through the scope. Because the link lives in a field, a block running inside
 		// itself again replaces the saved parent.
-		this.parentBlock = scope.z_hg_z;
+		this.parentBlock = scope.OpenBlock;
 
 		// Resolve internal labels before executing block
-		scope.z_hg_z = this;
+		scope.OpenBlock = this;
 		// Labels of this block are copied into the scope before any statement runs, so a jump can
 		// reach a label that appears later in the block. An outer label with the same name is
 		// overwritten for as long as this block runs.
 		foreach(System.Collections.DictionaryEntry o in this.labels) {
-			scope.z_ep_z[o.Key] = o.Value;
+			scope.Environment[o.Key] = o.Value;
 		}
 		// Loop through all statements in block
 		for(int i = 0; i < this.statements.Length; i++) {
@@ -381,21 +381,21 @@ private Block parentBlock;
 			// A non-zero flag on the scope means a statement asked for control to leave its normal
 			// order. Code 1 with a target index of zero or more is a jump; other codes are handled
 			// below.
-			if(scope.z_gj_z != 0) {
+			if(scope.State != 0) {
 				// Goto handling
-				if(scope.z_gj_z == 1 && scope.z_he_z >= 0) {
+				if(scope.State == 1 && scope.GotoTarget >= 0) {
 					// The level count says how many blocks outward the jump target lies. Zero
 					// means the label is in this block, so the flag is cleared and the loop moves
 					// to the label's index. The continue then adds one, so execution resumes at
 					// the statement after the label.
-					if(scope.z_hf_z == 0) {
+					if(scope.GotoLevel == 0) {
 						// local goto
-						scope.z_gj_z = 0;
-						i = scope.z_he_z;
+						scope.State = 0;
+						i = scope.GotoTarget;
 						continue;
 					}
 					// not local goto
-					scope.z_hf_z = scope.z_hf_z - 1;
+					scope.GotoLevel = scope.GotoLevel - 1;
 					// The target is in an outer block. One level is used up here and this block
 					// stops, leaving the flag set so the enclosing block repeats the same check.
 					break;
@@ -403,27 +403,27 @@ private Block parentBlock;
 				// end of goto handling
 
 				// Return handling
-				if(scope.z_gj_z != 16 || scope.z_lc_z == null) {
+				if(scope.State != 16 || scope.ParentScope == null) {
 					// Concluding block
 					break;
 				}
 				// End of return handling
 
-				scope.z_lc_z.z_gj_z = scope.z_gj_z;
-				// Only code 16 (exit program / End) is copied to the scope in z_lc_z. Any other code,
-				// or a null z_lc_z, stops the block without copying: the loop flags are cleared by
+				scope.ParentScope.State = scope.State;
+				// Only code 16 (exit program / End) is copied to the scope in ParentScope. Any other code,
+				// or a null ParentScope, stops the block without copying: the loop flags are cleared by
 				// their loop in this scope, and 8 and 32 end with the callee scope.
 				break;
 			}
 		}
 
 		// Restore scope and exit
-		scope.z_hg_z = parentBlock;
+		scope.OpenBlock = parentBlock;
 		// An empty block returns null, because lastResult is only set by a statement that ran.
 		return lastResult;
 	}
 
-	private void Init(z_bw_z.Value[] stmts) {
+	private void Init(DotBasic.Types.Value[] stmts) {
 		this.lastResult = null;
 		this.parentBlock = null;
 		statements = stmts;
@@ -431,11 +431,11 @@ private Block parentBlock;
 
 		// Find all labels within block
 		for(int i = 0; i < this.statements.Length; i++) {
-			z_bw_z.Value stmt = statements[i];
-			if(stmt.z_hq_z()) {
+			DotBasic.Types.Value stmt = statements[i];
+			if(stmt.IsLabel()) {
 				// Each label maps to its statement index. If the same label appears twice, the
 				// later index wins.
-				this.labels[(((z_bu_z.z_ho_z)stmt).z_hr_z())] = i;
+				this.labels[(((DotBasic.Statements.LabelStatement)stmt).GetLabelName())] = i;
 			}
 		}
 	}
@@ -445,7 +445,7 @@ private Block parentBlock;
 	/// no block has it. target_returns gains one for each level climbed, so a label two blocks out
 	/// adds 2. The caller must set it beforehand, usually to 0.
 	/// </summary>
-	public void z_hh_z(string label, out int target, ref int target_returns) {
+	public void FindLabel(string label, out int target, ref int target_returns) {
 		target = -1;
 
 		// Check whether label is inside this block
@@ -457,7 +457,7 @@ private Block parentBlock;
 		// Check whether label is inside parent block
 		if(this.parentBlock != null) {
 			target_returns = target_returns + 1;
-			parentBlock.z_hh_z(label, out target, ref target_returns);
+			parentBlock.FindLabel(label, out target, ref target_returns);
 		}
 	}
 
@@ -466,7 +466,7 @@ private Block parentBlock;
 	// Writes C# source that rebuilds this block by adding each statement's generated expression to
 	// a list. Statement order is kept so label indexes stay valid.
 	gen.WriteLine("ArrayList stmts = new ArrayList();");
-	foreach (z_bw_z.Value node in statements) {
+	foreach (DotBasic.Types.Value node in statements) {
 		gen.Write("   stmts.Add(");
 		gen.Write(gen.AddSub((DotBasicCompiler.ICodeBlock)node));
 		gen.WriteLine(");");
@@ -481,19 +481,19 @@ private Block parentBlock;
 	}
 }
 
-public class z_ev_z {
+public class FormRegistry {
 private static System.Collections.Specialized.HybridDictionary forms;
 
-static z_ev_z() {
+static FormRegistry() {
 	forms = new System.Collections.Specialized.HybridDictionary();
 }
-protected z_ev_z() {
+protected FormRegistry() {
 	
 }
 /// <summary>
 /// Registers a form node under its name.
 /// </summary>
-public static void z_mu_z(z_bw_z.Value form) {
+public static void RegisterForm(DotBasic.Types.Value form) {
 	// See if it's a valid form node
 	if(!form.IsForm()) {
 		return;
@@ -505,16 +505,16 @@ forms[form.GetName()] = form;
 /// <summary>
 /// Looks up a registered form by name.
 /// </summary>
-public static z_bw_z.Value z_ew_z(System.String formName) {
-	z_bw_z.Value form = ((z_bw_z.Value)forms[formName]);
+public static DotBasic.Types.Value GetForm(System.String formName) {
+	DotBasic.Types.Value form = ((DotBasic.Types.Value)forms[formName]);
 	if(form != null)
 		return form;
 	// An unknown form name yields a new Undefined node, never null.
-	return new z_bw_z.Undefined();
+	return new DotBasic.Types.Undefined();
 }
 }
 
-public class z_jk_z {
+public class FunctionRegistry {
 private static System.Collections.Specialized.HybridDictionary functions;
 
 /// <summary>
@@ -522,82 +522,82 @@ private static System.Collections.Specialized.HybridDictionary functions;
 /// definition. A user definition with the same name replaces a built-in unless that built-in
 /// reports itself as a prototype.
 /// </summary>
-static z_jk_z() {
+static FunctionRegistry() {
 	functions = new System.Collections.Specialized.HybridDictionary();
-	z_mf_z(new DotBasic.Functions.ArrayFunction());
-	z_mf_z(new DotBasic.Functions.AscFunction());
-	z_mf_z(new DotBasic.Functions.CDecFunction());
-	z_mf_z(new DotBasic.Functions.ChDirFunction());
-	z_mf_z(new DotBasic.Functions.ChrFunction());
-	z_mf_z(new DotBasic.Functions.CIntFunction());
-	z_mf_z(new DotBasic.Functions.CompileFunction());
-	z_mf_z(new DotBasic.Functions.CStrFunction());
-	z_mf_z(new DotBasic.Functions.CtlAddFunction());
-	z_mf_z(new DotBasic.Functions.CtlAddHandlerFunction());
-	z_mf_z(new DotBasic.Functions.CtlBackColorFunction());
-	z_mf_z(new DotBasic.Functions.CtlBorderStyleFunction());
-	z_mf_z(new DotBasicRuntime.DbControlHorAlignment());
-	z_mf_z(new DotBasicRuntime.DbControlFont());
-	z_mf_z(new DotBasicRuntime.DbControlForecolor());
-	z_mf_z(new DotBasicRuntime.DbControlHeight());
-	z_mf_z(new DotBasicRuntime.DbControlIntegralHeight());
-	z_mf_z(new DotBasicRuntime.DbControlListAdd());
-	z_mf_z(new DotBasicRuntime.DbControlListClear());
-	z_mf_z(new DotBasicRuntime.DbControlListSelectedIndex());
-	z_mf_z(new DotBasicRuntime.DbControlLocation());
-	z_mf_z(new DotBasicRuntime.DbControlMultiLine());
-	z_mf_z(new DotBasicRuntime.DbControlScrollBars());
-	z_mf_z(new DotBasicRuntime.DbControlSize());
-	z_mf_z(new DotBasicRuntime.DbControlSplitPosition());
-	z_mf_z(new DotBasicRuntime.DbControlText());
-	z_mf_z(new DotBasicRuntime.DbControlWordWrap());
-	z_mf_z(new DotBasicRuntime.DbCurrentDir());
-	z_mf_z(new DotBasicRuntime.DbDecode64());
-	z_mf_z(new DotBasicRuntime.DbDir());
-	z_mf_z(new DotBasicRuntime.DbEncode64());
-	z_mf_z(new DotBasic.Functions.EncodePhpFunction());
-	z_mf_z(new DotBasicRuntime.DbEval());
-	z_mf_z(new DotBasicRuntime.DbEvalAsync());
-	z_mf_z(new DotBasicRuntime.DbFormHide());
-	z_mf_z(new DotBasicRuntime.DbFormShow());
-	z_mf_z(new DotBasicRuntime.DbHttpRequest());
-	z_mf_z(new DotBasicRuntime.DbInclude());
-	z_mf_z(new DotBasicRuntime.DbInStr());
-	z_mf_z(new DotBasicRuntime.DbInStrRev());
-	z_mf_z(new DotBasicRuntime.DbIsNothing());
-	z_mf_z(new DotBasicRuntime.DbIsNull());
-	z_mf_z(new DotBasicRuntime.DbJoin());
-	z_mf_z(new DotBasicRuntime.DbLCase());
-	z_mf_z(new DotBasicRuntime.DbLeft());
-	z_mf_z(new DotBasicRuntime.DbLen());
-	z_mf_z(new DotBasicRuntime.DbLTrim());
-	z_mf_z(new DotBasicRuntime.DbMid());
-	z_mf_z(new DotBasicRuntime.DbPrint());
-	z_mf_z(new DotBasicRuntime.DbReplace());
-	z_mf_z(new DotBasicRuntime.DbRight());
-	z_mf_z(new DotBasic.Functions.RTrimFunction());
-	z_mf_z(new DotBasic.Functions.SpaceFunction());
-	z_mf_z(new DotBasic.Functions.SplitFunction());
-	z_mf_z(new DotBasic.Functions.StringFunction());
-	z_mf_z(new DotBasic.Functions.StrReverseFunction());
-	z_mf_z(new DotBasic.Functions.TrimFunction());
-	z_mf_z(new DotBasic.Functions.TypeNameFunction());
-	z_mf_z(new DotBasic.Functions.UCaseFunction());
+	RegisterFunction(new DotBasic.Functions.ArrayFunction());
+	RegisterFunction(new DotBasic.Functions.AscFunction());
+	RegisterFunction(new DotBasic.Functions.CDecFunction());
+	RegisterFunction(new DotBasic.Functions.ChDirFunction());
+	RegisterFunction(new DotBasic.Functions.ChrFunction());
+	RegisterFunction(new DotBasic.Functions.CIntFunction());
+	RegisterFunction(new DotBasic.Functions.CompileFunction());
+	RegisterFunction(new DotBasic.Functions.CStrFunction());
+	RegisterFunction(new DotBasic.Functions.CtlAddFunction());
+	RegisterFunction(new DotBasic.Functions.CtlAddHandlerFunction());
+	RegisterFunction(new DotBasic.Functions.CtlBackColorFunction());
+	RegisterFunction(new DotBasic.Functions.CtlBorderStyleFunction());
+	RegisterFunction(new DotBasicRuntime.DbControlHorAlignment());
+	RegisterFunction(new DotBasicRuntime.DbControlFont());
+	RegisterFunction(new DotBasicRuntime.DbControlForecolor());
+	RegisterFunction(new DotBasicRuntime.DbControlHeight());
+	RegisterFunction(new DotBasicRuntime.DbControlIntegralHeight());
+	RegisterFunction(new DotBasicRuntime.DbControlListAdd());
+	RegisterFunction(new DotBasicRuntime.DbControlListClear());
+	RegisterFunction(new DotBasicRuntime.DbControlListSelectedIndex());
+	RegisterFunction(new DotBasicRuntime.DbControlLocation());
+	RegisterFunction(new DotBasicRuntime.DbControlMultiLine());
+	RegisterFunction(new DotBasicRuntime.DbControlScrollBars());
+	RegisterFunction(new DotBasicRuntime.DbControlSize());
+	RegisterFunction(new DotBasicRuntime.DbControlSplitPosition());
+	RegisterFunction(new DotBasicRuntime.DbControlText());
+	RegisterFunction(new DotBasicRuntime.DbControlWordWrap());
+	RegisterFunction(new DotBasicRuntime.DbCurrentDir());
+	RegisterFunction(new DotBasicRuntime.DbDecode64());
+	RegisterFunction(new DotBasicRuntime.DbDir());
+	RegisterFunction(new DotBasicRuntime.DbEncode64());
+	RegisterFunction(new DotBasic.Functions.EncodePhpFunction());
+	RegisterFunction(new DotBasicRuntime.DbEval());
+	RegisterFunction(new DotBasicRuntime.DbEvalAsync());
+	RegisterFunction(new DotBasicRuntime.DbFormHide());
+	RegisterFunction(new DotBasicRuntime.DbFormShow());
+	RegisterFunction(new DotBasicRuntime.DbHttpRequest());
+	RegisterFunction(new DotBasicRuntime.DbInclude());
+	RegisterFunction(new DotBasicRuntime.DbInStr());
+	RegisterFunction(new DotBasicRuntime.DbInStrRev());
+	RegisterFunction(new DotBasicRuntime.DbIsNothing());
+	RegisterFunction(new DotBasicRuntime.DbIsNull());
+	RegisterFunction(new DotBasicRuntime.DbJoin());
+	RegisterFunction(new DotBasicRuntime.DbLCase());
+	RegisterFunction(new DotBasicRuntime.DbLeft());
+	RegisterFunction(new DotBasicRuntime.DbLen());
+	RegisterFunction(new DotBasicRuntime.DbLTrim());
+	RegisterFunction(new DotBasicRuntime.DbMid());
+	RegisterFunction(new DotBasicRuntime.DbPrint());
+	RegisterFunction(new DotBasicRuntime.DbReplace());
+	RegisterFunction(new DotBasicRuntime.DbRight());
+	RegisterFunction(new DotBasic.Functions.RTrimFunction());
+	RegisterFunction(new DotBasic.Functions.SpaceFunction());
+	RegisterFunction(new DotBasic.Functions.SplitFunction());
+	RegisterFunction(new DotBasic.Functions.StringFunction());
+	RegisterFunction(new DotBasic.Functions.StrReverseFunction());
+	RegisterFunction(new DotBasic.Functions.TrimFunction());
+	RegisterFunction(new DotBasic.Functions.TypeNameFunction());
+	RegisterFunction(new DotBasic.Functions.UCaseFunction());
 }
-protected z_jk_z() {
+protected FunctionRegistry() {
 	
 }
 /// <summary>
 /// Registers a function node under its name.
 /// </summary>
-public static void z_mf_z(z_bw_z.Value fn) {
+public static void RegisterFunction(DotBasic.Types.Value fn) {
 	// See if it's a valid function
 	if(!fn.IsFunction()) {
 		return;
 	} // Method is function
 	
 	//Check whether reigstered function was prototype
-	z_bw_z.Value value = ((z_bw_z.Value)functions[fn.GetName()]);
+	DotBasic.Types.Value value = ((DotBasic.Types.Value)functions[fn.GetName()]);
 	// A name whose stored entry reports itself as a prototype is never replaced, so the first such
 	// registration under a name stays. Any other entry is overwritten by a later registration with
 	// the same name.
@@ -610,14 +610,14 @@ functions[fn.GetName()] = fn;
 /// <summary>
 /// Registers a sub node under its name.
 /// </summary>
-public static void z_ny_z(z_bw_z.Value sub) {
+public static void RegisterSub(DotBasic.Types.Value sub) {
 	// See if it's a valid sub
 	if(!sub.IsSub()) {
 		return;
 	} // Method is sub call
 	
 	//Check whether registered sub was prototype
-	z_bw_z.Value value = ((z_bw_z.Value)functions[sub.GetName()]);
+	DotBasic.Types.Value value = ((DotBasic.Types.Value)functions[sub.GetName()]);
 	if(value != null && value.IsPrototype()) {
 		return;
 	}
@@ -627,13 +627,13 @@ functions[sub.GetName()] = sub;
 /// <summary>
 /// Looks up a registered function or sub by name.
 /// </summary>
-public static z_bw_z.Value z_jl_z(System.String fnName) {
-	z_bw_z.Value fn = ((z_bw_z.Value)functions[fnName]);
+public static DotBasic.Types.Value GetFunction(System.String fnName) {
+	DotBasic.Types.Value fn = ((DotBasic.Types.Value)functions[fnName]);
 	if(fn != null)
 		return fn;
 	// An unknown name returns a new Undefined node rather than null, so callers get a node in every
 	// case. Names are stored lowercased by the builder, so lookups need lowercase names.
-	return new z_bw_z.Undefined();
+	return new DotBasic.Types.Undefined();
 }
 }
 
@@ -731,37 +731,37 @@ public z_as_z() {
 
 
 
-public class z_pf_z : System.EventArgs {
+public class LicenseActionEventArgs : System.EventArgs {
 private int actionCode;
 private System.String actionValue;
-public z_pf_z ( System.Int32 action, System.String val) {
+public LicenseActionEventArgs ( System.Int32 action, System.String val) {
      actionCode = action;
      actionValue = val;
   }
-  public int z_pm_z {
+  public int Code {
    get {
      return actionCode;
    }
   }
-  public System.String z_ax_z {
+  public System.String Message {
    get {
      return actionValue;
    }
   }
 }
-public class z_av_z : System.EventArgs {
+public class RuntimeEventArgs : System.EventArgs {
 private int actionCode;
 private System.String actionValue;
-public z_av_z ( System.Int32 action, System.String val) {
+public RuntimeEventArgs ( System.Int32 action, System.String val) {
      actionCode = action;
      actionValue = val;
   }
-  public int z_pm_z {
+  public int Code {
    get {
      return actionCode;
    }
   }
-  public System.String z_ax_z {
+  public System.String Message {
    get {
      return actionValue;
    }

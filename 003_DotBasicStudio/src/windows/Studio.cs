@@ -1060,7 +1060,7 @@ namespace DotBasicStudio.windows
 		{
 			string key = ParseLicenseKey (line);
 			// The key is stored even when it is empty.
-			z_g_z.z_as_z.z_at_z (1, key);
+			DotBasic.Runtime.z_as_z.z_at_z (1, key);
 		}
 
 		private static string ParseLicenseKey (string line)
@@ -1106,7 +1106,7 @@ namespace DotBasicStudio.windows
 		}
 
 		// Both are raised on the program's thread; the tabs and the pane belong to the window's.
-		private void OnDisplayMessage(object sender, z_g_z.z_av_z parse_event)
+		private void OnDisplayMessage(object sender, DotBasic.Runtime.RuntimeEventArgs parse_event)
 		{
 			if (InvokeRequired)
 			{
@@ -1116,7 +1116,7 @@ namespace DotBasicStudio.windows
 			m_outputTabs.SelectedTab = m_tabMessages;
 		}
 
-		private void OnDisplayRuntime(object sender, z_g_z.z_av_z runtime_event)
+		private void OnDisplayRuntime(object sender, DotBasic.Runtime.RuntimeEventArgs runtime_event)
 		{
 			if (InvokeRequired)
 			{
@@ -1125,7 +1125,7 @@ namespace DotBasicStudio.windows
 			}
 			m_outputTabs.SelectedTab = m_tabMessages;
 			// Only the first line of the runtime message is written to the Messages pane.
-			StringReader reader = new StringReader (runtime_event.z_ax_z);
+			StringReader reader = new StringReader (runtime_event.Message);
 			m_runtimeWriter.WriteLine (reader.ReadLine());
 		}
 

@@ -1,7 +1,7 @@
 using System;
 
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 
 namespace DotBasic.Functions {
     /// <summary>
@@ -9,7 +9,7 @@ namespace DotBasic.Functions {
     /// </summary>
     public class SplitFunction : Value {
       public SplitFunction() { }
-      public override Value Evaluate(z_ce_z scope, Value[] args) {
+      public override Value Evaluate(RuntimeScope scope, Value[] args) {
         string str     = (string) args[0].ToString();
         string splitOn = null;
         // Each character of the second argument is a separate delimiter, not one whole separator

@@ -1,7 +1,7 @@
 using System;
 
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 
 namespace DotBasic.Functions {
     /// <summary>
@@ -9,7 +9,7 @@ namespace DotBasic.Functions {
     /// </summary>
     public class StrReverseFunction : Value {
       public StrReverseFunction() { }
-      public override Value Evaluate(z_ce_z scope, Value[] args) {
+      public override Value Evaluate(RuntimeScope scope, Value[] args) {
         string repeatStr = args[0].ToString();
         char[] chararr   = repeatStr.ToCharArray();
         // Surrogate pairs and combining marks get reversed too, so they can end up split or

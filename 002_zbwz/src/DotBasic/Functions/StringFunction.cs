@@ -1,7 +1,7 @@
 using System;
 
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 
 namespace DotBasic.Functions {
     /// <summary>
@@ -9,7 +9,7 @@ namespace DotBasic.Functions {
     /// </summary>
     public class StringFunction : Value {
       public StringFunction() { }
-      public override Value Evaluate(z_ce_z scope, Value[] args) {
+      public override Value Evaluate(RuntimeScope scope, Value[] args) {
         int i    = args[0].ToInteger();
         // Convert.ToChar throws OverflowException for codes outside 0..65535.
         char chr = Convert.ToChar(args[1].ToInteger());

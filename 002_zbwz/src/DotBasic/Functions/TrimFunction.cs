@@ -1,7 +1,7 @@
 using System;
 
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 
 namespace DotBasic.Functions {
     /// <summary>
@@ -9,7 +9,7 @@ namespace DotBasic.Functions {
     /// </summary>
     public class TrimFunction : Value {
       public TrimFunction() { }
-      public override Value Evaluate(z_ce_z scope, Value[] args) {
+      public override Value Evaluate(RuntimeScope scope, Value[] args) {
         return new StringValue(args[0].ToString().Trim());
       }
       public override bool IsPrototype() { return true; }

@@ -1,5 +1,5 @@
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 
 namespace DotBasic.Functions {
     /// <summary>
@@ -7,7 +7,7 @@ namespace DotBasic.Functions {
     /// </summary>
     public class TypeNameFunction : Value {
       public TypeNameFunction() { }
-      public override Value Evaluate(z_ce_z scope, Value[] args) {
+      public override Value Evaluate(RuntimeScope scope, Value[] args) {
         return new StringValue(args[0].GetTypeName());
       }
       public override bool IsPrototype() { return true; }

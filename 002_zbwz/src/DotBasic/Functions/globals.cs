@@ -1,8 +1,8 @@
 using System;
 using System.IO;
 using System.Collections;
-using z_bw_z;
-using z_g_z;
+using DotBasic.Types;
+using DotBasic.Runtime;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Text;
@@ -14,12 +14,12 @@ namespace DotBasic.Functions
     /// Each built-in overrides Evaluate(scope, args) to do its work and reports its script name
     /// through GetName.
     /// </summary>
-    public class ArrayFunction : z_bw_z.Value
+    public class ArrayFunction : DotBasic.Types.Value
     {
         public ArrayFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             // The arguments are handed to ArrayValue as passed. Their count is not checked.
             return new ArrayValue(args);
@@ -41,12 +41,12 @@ namespace DotBasic.Functions
         }
     }
 
-    public class AscFunction : z_bw_z.Value
+    public class AscFunction : DotBasic.Types.Value
     {
         public AscFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             // The appended space gives an empty argument a first character, so "" yields 32 and
             // "A" yields 65. A missing argument throws on args[0].
@@ -70,12 +70,12 @@ namespace DotBasic.Functions
         }
     }
 
-    public class CDecFunction : z_bw_z.Value
+    public class CDecFunction : DotBasic.Types.Value
     {
         public CDecFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             return new DecimalValue(args[0].ToDecimal());
         }
@@ -96,12 +96,12 @@ namespace DotBasic.Functions
         }
     }
 
-    public class ChDirFunction : z_bw_z.Value
+    public class ChDirFunction : DotBasic.Types.Value
     {
         public ChDirFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             // A relative path resolves against the current folder. The change applies to the whole
             // process.
@@ -125,12 +125,12 @@ namespace DotBasic.Functions
         }
     }
 
-    public class ChrFunction : z_bw_z.Value
+    public class ChrFunction : DotBasic.Types.Value
     {
         public ChrFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             Int32 v = args[0].ToInteger();
             // Convert.ToChar throws OverflowException for values below 0 or above 65535.
@@ -153,12 +153,12 @@ namespace DotBasic.Functions
         }
     }
 
-    public class CIntFunction : z_bw_z.Value
+    public class CIntFunction : DotBasic.Types.Value
     {
         public CIntFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             return new IntegerValue(args[0].ToInteger());
         }
@@ -179,20 +179,20 @@ namespace DotBasic.Functions
         }
     }
 
-    public class CompileFunction : z_bw_z.Value
+    public class CompileFunction : DotBasic.Types.Value
     {
         public CompileFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             // arg0 : source code
             bool retVal = false;
 
             String strCode;  
-            // scope.z_ch_z must hold a DotBasicRuntime.Runtime under "_runtime_", otherwise the
+            // scope.ModuleTable must hold a DotBasicRuntime.Runtime under "_runtime_", otherwise the
             // cast fails.
-            DotBasicRuntime.Runtime rt = (DotBasicRuntime.Runtime) scope.z_ch_z["_runtime_"];
+            DotBasicRuntime.Runtime rt = (DotBasicRuntime.Runtime) scope.ModuleTable["_runtime_"];
 
             strCode  = args[0].ToString();
             ArrayList alSyntaxTree = rt.Parse(strCode);
@@ -201,7 +201,7 @@ namespace DotBasic.Functions
                 return Value.FromObject(retVal);
             
             DotBasicCompiler.BasicCompiler engGen = new DotBasicCompiler.BasicCompiler(".", null);
-            z_g_z.Block execGen = new z_g_z.Block(alSyntaxTree);
+            DotBasic.Runtime.Block execGen = new DotBasic.Runtime.Block(alSyntaxTree);
             // The bool from Compile becomes a script value through FromObject.
             retVal = engGen.Compile("test", execGen);
             return Value.FromObject(retVal);
@@ -223,12 +223,12 @@ namespace DotBasic.Functions
         }
     }
 
-    public class CStrFunction : z_bw_z.Value
+    public class CStrFunction : DotBasic.Types.Value
     {
         public CStrFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             return new StringValue(args[0].ToString());
         }
@@ -249,12 +249,12 @@ namespace DotBasic.Functions
         }
     }
 
-    public class CtlAddFunction : z_bw_z.Value
+    public class CtlAddFunction : DotBasic.Types.Value
     {
         public CtlAddFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             Value parent = (Value) args[0].Evaluate(scope);
             Value child  = (Value) args[1].Evaluate(scope);
@@ -296,12 +296,12 @@ namespace DotBasic.Functions
         }
     }
 
-    public class CtlAddHandlerFunction : z_bw_z.Value
+    public class CtlAddHandlerFunction : DotBasic.Types.Value
     {
         public CtlAddHandlerFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             Value dobjc	= args[0].Evaluate(scope);
 	        if(!dobjc.IsControl())	    			
@@ -331,12 +331,12 @@ namespace DotBasic.Functions
         }
     }
 
-    public class CtlBackColorFunction : z_bw_z.Value
+    public class CtlBackColorFunction : DotBasic.Types.Value
     {
         public CtlBackColorFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             Color c = Color.White;
 	        bool clr_sig = false;
@@ -382,12 +382,12 @@ namespace DotBasic.Functions
         }
     }
 
-    public class CtlBorderStyleFunction : z_bw_z.Value
+    public class CtlBorderStyleFunction : DotBasic.Types.Value
     {
         public CtlBorderStyleFunction()
         { }
 
-        public override Value Evaluate(z_ce_z scope, Value[] args)
+        public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
             Value oc1 = args[0].Evaluate(scope);
 	        if(!oc1.IsControl()) return new Undefined();

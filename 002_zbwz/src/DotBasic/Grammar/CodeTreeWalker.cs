@@ -11,7 +11,7 @@ namespace DotBasic.Grammar {
 	using antlr.collections;
 
 	/// <summary>
-	/// Tree parser that turns a script's tree into z_bw_z.Value objects, with one rule method per
+	/// Tree parser that turns a script's tree into DotBasic.Types.Value objects, with one rule method per
 	/// node type. Each rule takes the node to match and the factory f. It hands back the node to
 	/// continue from through retTree_, which the caller must read right after the call; reading it
 	/// later picks up whatever a deeper rule left there.
@@ -209,13 +209,13 @@ namespace DotBasic.Grammar {
 	/// remaining children are skipped without error.
 	/// </summary>
 	public  ArrayList  statementList(AST _t,
-		z_g_z.z_cp_z f
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
 		ArrayList cexprs = new ArrayList();
 		
 		
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		AST root = _t;
 		match(_t, MODULE);
 		_t = _t.getFirstChild();
@@ -228,7 +228,7 @@ namespace DotBasic.Grammar {
 			if ((_t.Type == STATEMENT)) {
 				cexpr=statement(_t, f);
 				_t = retTree_;
-				cexprs.Add((z_bw_z.Value) cexpr);
+				cexprs.Add((DotBasic.Types.Value) cexpr);
 			}
 			else {
 				break;
@@ -249,11 +249,11 @@ namespace DotBasic.Grammar {
 	/// A STATEMENT has one meaningful child, compound or simple. Any further children are skipped
 	/// when the walk resumes at the sibling of root.
 	/// </summary>
-	public  z_bw_z.Value  statement(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  statement(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -285,11 +285,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level7Expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  level7Expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -316,11 +316,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level8Expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  level8Expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -352,15 +352,15 @@ namespace DotBasic.Grammar {
 	/// to the factory. level5Rest and level10Rest do the same; the other _REST rules have no
 	/// operator token.
 	/// </summary>
-	public  z_bw_z.Value  level7Rest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  level7Rest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST o = null;
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, ADDITIVE_TAIL);
@@ -373,7 +373,7 @@ namespace DotBasic.Grammar {
 		rhs=level8Expression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_na_z(o, lhs, rhs);
+		cexpr = f.CreateAdditive(o, lhs, rhs);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -381,11 +381,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  forEnd(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  forEnd(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -404,12 +404,12 @@ namespace DotBasic.Grammar {
 	/// into one list.
 	/// </summary>
 	public  void  assignmentTarget(AST _t,
-		z_g_z.z_cp_z f
+		DotBasic.Runtime.NodeFactory f
 		, ArrayList lhs
 	)
 					 {
 		
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, ASSIGN_TARGET);
@@ -426,11 +426,11 @@ namespace DotBasic.Grammar {
 	/// Only a plain name or a name with a call suffix can be a reference; anything else throws
 	/// NoViableAltException.
 	/// </summary>
-	public  z_bw_z.Value  reference(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  reference(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -466,11 +466,11 @@ namespace DotBasic.Grammar {
 	/// The value is either a full value expression or a single raw token handed to the factory as
 	/// it stands.
 	/// </summary>
-	public  z_bw_z.Value  assignmentValue(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  assignmentValue(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -502,11 +502,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  valueExpression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  valueExpression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -520,11 +520,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  valueToken(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  valueToken(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST n = null;
 		
@@ -535,7 +535,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_nq_z(n);
+		cexpr = f.CreateNew(n);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -548,11 +548,11 @@ namespace DotBasic.Grammar {
 	/// atom, each binding tighter than the one before. Every level reads one operand, then folds
 	/// zero or more _REST nodes onto it from the left: operands a, b, c give f(f(a, b), c).
 	/// </summary>
-	public  z_bw_z.Value  expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -585,14 +585,14 @@ namespace DotBasic.Grammar {
 	/// with the single value, so two ASSIGN_TARGET children give a two-element lhs. A node with
 	/// no target throws NoViableAltException.
 	/// </summary>
-	public  z_bw_z.Value  assignment(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  assignment(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		ArrayList lhs = new ArrayList();
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, ASSIGNMENT);
@@ -617,7 +617,7 @@ namespace DotBasic.Grammar {
 		rhs=assignmentValue(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_nd_z(lhs, rhs);
+		cexpr = f.CreateAssignment(lhs, rhs);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -625,11 +625,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  compoundStatement(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  compoundStatement(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value result = null;
+		DotBasic.Types.Value result = null;
 		
 		
 		AST root = _t;
@@ -709,11 +709,11 @@ namespace DotBasic.Grammar {
 		return result;
 	}
 	
-	public  z_bw_z.Value  doLoop(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  doLoop(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -749,15 +749,15 @@ namespace DotBasic.Grammar {
 	/// Children are the loop variable token, the value expression to iterate, then zero or more
 	/// statements. Unlike forLoop there is no FOR_TO or FOR_STEP node.
 	/// </summary>
-	public  z_bw_z.Value  forEachLoop(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  forEachLoop(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST var = null;
-		z_bw_z.Value start_expr = null;
-		z_bw_z.Value el = null;
+		DotBasic.Types.Value start_expr = null;
+		DotBasic.Types.Value el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, FOR_EACH);
@@ -784,7 +784,7 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_ms_z(var, start_expr, elist)
+		cexpr = f.CreateForEach(var, start_expr, elist)
 		;
 		
 		retTree_ = _t;
@@ -795,17 +795,17 @@ namespace DotBasic.Grammar {
 	/// Children are read in a fixed order: loop variable token, start value, FOR_TO, FOR_STEP,
 	/// then zero or more statements. The variable token goes to the factory unevaluated.
 	/// </summary>
-	public  z_bw_z.Value  forLoop(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  forLoop(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST var = null;
-		z_bw_z.Value start_expr = null;
-		z_bw_z.Value end_expr = null;
-		z_bw_z.Value step_expr = null;
-		z_bw_z.Value el = null;
+		DotBasic.Types.Value start_expr = null;
+		DotBasic.Types.Value end_expr = null;
+		DotBasic.Types.Value step_expr = null;
+		DotBasic.Types.Value el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, FOR_STATEMENT);
@@ -836,21 +836,21 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_mv_z(var, start_expr, end_expr, step_expr, elist)
+		cexpr = f.CreateFor(var, start_expr, end_expr, step_expr, elist)
 		;
 		
 		retTree_ = _t;
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  namedBlock(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  namedBlock(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST index = null;
-		z_bw_z.Value el = null;
+		DotBasic.Types.Value el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, FORM_DECL);
@@ -875,7 +875,7 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_mt_z(index, elist)
+		cexpr = f.CreateForm(index, elist)
 		;
 		
 		retTree_ = _t;
@@ -886,14 +886,14 @@ namespace DotBasic.Grammar {
 	/// PARAMETERS is optional. When the next child is a STATEMENT or nothing at all, args is
 	/// passed empty; any other node throws.
 	/// </summary>
-	public  z_bw_z.Value  procedure(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  procedure(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST name = null;
-		z_bw_z.Value el = null;
+		DotBasic.Types.Value el = null;
 		ArrayList args = new ArrayList();
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
@@ -938,7 +938,7 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_mw_z(name, args, stmts)
+		cexpr = f.CreateFunction(name, args, stmts)
 		;
 		
 		retTree_ = _t;
@@ -950,14 +950,14 @@ namespace DotBasic.Grammar {
 	/// optional ELSE_CLAUSE that must come last. Any other trailing node throws. else_stmts stays an empty
 	/// list when there is no ELSE_CLAUSE.
 	/// </summary>
-	public  z_bw_z.Value  ifStatement(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  ifStatement(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
-		z_bw_z.Value cond = null;
-		z_bw_z.Value el = null;
+		DotBasic.Types.Value cond = null;
+		DotBasic.Types.Value el = null;
 		object[] elif = null;
 		ArrayList stmts = new ArrayList();
 		ArrayList elif_stmts = new ArrayList();
@@ -1018,7 +1018,7 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_mx_z(cond, stmts, elif_stmts, else_stmts)
+		cexpr = f.CreateIf(cond, stmts, elif_stmts, else_stmts)
 		;
 		
 		retTree_ = _t;
@@ -1029,11 +1029,11 @@ namespace DotBasic.Grammar {
 	/// Unlike procedure, this rule requires a MAPPING. parameterList is optional, but
 	/// declarationSpec is always called and matches that node.
 	/// </summary>
-	public  z_bw_z.Value  declaration(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  declaration(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST subr_name = null;
 		ArrayList args = new ArrayList();
@@ -1067,7 +1067,7 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_nz_z(subr_name, args, spec)
+		cexpr = f.CreateMapFunction(subr_name, args, spec)
 		;
 		
 		retTree_ = _t;
@@ -1078,13 +1078,13 @@ namespace DotBasic.Grammar {
 	/// Children are the tested value, zero or more CASE_CLAUSE nodes, then a CASE_ELSE. The
 	/// CASE_ELSE is mandatory even when it holds no statements; without it match throws.
 	/// </summary>
-	public  z_bw_z.Value  selectStatement(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  selectStatement(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
-		z_bw_z.Value expr = null;
+		DotBasic.Types.Value expr = null;
 		ArrayList conds = new ArrayList();
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
@@ -1113,21 +1113,21 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_nw_z(expr, conds, stmts)
+		cexpr = f.CreateSelect(expr, conds, stmts)
 		;
 		
 		retTree_ = _t;
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  functionDefinition(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  functionDefinition(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST its = null;
-		z_bw_z.Value el = null;
+		DotBasic.Types.Value el = null;
 		ArrayList next = new ArrayList();
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
@@ -1172,21 +1172,21 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_nx_z(its, next, stmts)
+		cexpr = f.CreateSub(its, next, stmts)
 		;
 		
 		retTree_ = _t;
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  whileLoop(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  whileLoop(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
-		z_bw_z.Value expr = null;
-		z_bw_z.Value el = null;
+		DotBasic.Types.Value expr = null;
+		DotBasic.Types.Value el = null;
 		ArrayList stmts = new ArrayList();
 		AST root = _t;
 		match(_t, WHILE_STATEMENT);
@@ -1210,7 +1210,7 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_oh_z(expr, stmts)
+		cexpr = f.CreateWhile(expr, stmts)
 		;
 		
 		retTree_ = _t;
@@ -1221,14 +1221,14 @@ namespace DotBasic.Grammar {
 	/// The condition is read before the body; doPostCondition reads the same two parts in the
 	/// opposite order.
 	/// </summary>
-	public  z_bw_z.Value  doPreCondition(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  doPreCondition(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		object[] cond = null;
-		z_bw_z.Value el = null;
+		DotBasic.Types.Value el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, DO_PRE_CONDITION);
@@ -1252,21 +1252,21 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_mq_z(cond, elist)
+		cexpr = f.CreateDoPreCondition(cond, elist)
 		;
 		
 		retTree_ = _t;
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  doPostCondition(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  doPostCondition(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		object[] cond = null;
-		z_bw_z.Value el = null;
+		DotBasic.Types.Value el = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, DO_POST_CONDITION);
@@ -1292,7 +1292,7 @@ namespace DotBasic.Grammar {
 		_t = root;
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_mr_z(cond, elist)
+		cexpr = f.CreateDoPostCondition(cond, elist)
 		;
 		
 		retTree_ = _t;
@@ -1304,13 +1304,13 @@ namespace DotBasic.Grammar {
 	/// compiled condition. Both do-loop rules hand this array to the factory unchanged.
 	/// </summary>
 	public  object[]  loopCondition(AST _t,
-		z_g_z.z_cp_z f
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
 		object[] objs = new object [2];
 		
 		AST name = null;
-		z_bw_z.Value expr = null;
+		DotBasic.Types.Value expr = null;
 		
 		AST root = _t;
 		match(_t, LOOP_CONDITION);
@@ -1330,11 +1330,11 @@ namespace DotBasic.Grammar {
 		
 	}
 	
-	public  z_bw_z.Value  condition(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  condition(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value expr = null;
+		DotBasic.Types.Value expr = null;
 		
 		
 		AST root = _t;
@@ -1352,13 +1352,13 @@ namespace DotBasic.Grammar {
 	/// Returns {condition, statement list}; callers depend on this slot order.
 	/// </summary>
 	public  object[]  elseIfClause(AST _t,
-		z_g_z.z_cp_z f
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
 		object[] objs = new object [2];
 		
-		z_bw_z.Value expr = null;
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value expr = null;
+		DotBasic.Types.Value cexpr = null;
 		ArrayList elist = new ArrayList();
 		AST root = _t;
 		match(_t, ELSEIF_CLAUSE);
@@ -1390,12 +1390,12 @@ namespace DotBasic.Grammar {
 	}
 	
 	public  void  elseClause(AST _t,
-		z_g_z.z_cp_z f
+		DotBasic.Runtime.NodeFactory f
 		, ArrayList else_stmts
 	)
 					 {
 		
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, ELSE_CLAUSE);
@@ -1419,11 +1419,11 @@ namespace DotBasic.Grammar {
 		retTree_ = _t;
 	}
 	
-	public  z_bw_z.Value  textStatement(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  textStatement(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		
 		AST root = _t;
@@ -1459,11 +1459,11 @@ namespace DotBasic.Grammar {
 	/// The only child must be of type RESUME. It is checked but not passed on; the factory call
 	/// takes no tree argument.
 	/// </summary>
-	public  z_bw_z.Value  emptyText(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  emptyText(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		
 		AST root = _t;
@@ -1472,7 +1472,7 @@ namespace DotBasic.Grammar {
 		match(_t, RESUME);
 		_t = _t.getNextSibling();
 		
-		lit = f.z_nu_z();
+		lit = f.CreateResumeNext();
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -1480,11 +1480,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  text(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  text(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		AST str = null;
 		
@@ -1495,7 +1495,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
 		
-		lit = f.z_nl_z(str);
+		lit = f.CreateGoto(str);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -1503,11 +1503,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  numberStatement(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  numberStatement(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		AST num = null;
 		
@@ -1518,7 +1518,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
 		
-		lit = f.z_nj_z(num);
+		lit = f.CreateExit(num);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -1526,11 +1526,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  level11Expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  level11Expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value bexpr = null;
+		DotBasic.Types.Value bexpr = null;
 		
 		
 		AST root = _t;
@@ -1557,11 +1557,11 @@ namespace DotBasic.Grammar {
 		return bexpr;
 	}
 	
-	public  z_bw_z.Value  unaryExpression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  unaryExpression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value bexpr = null;
+		DotBasic.Types.Value bexpr = null;
 		
 		
 		AST root = _t;
@@ -1609,14 +1609,14 @@ namespace DotBasic.Grammar {
 	/// The right operand is a unaryExpression, not a level11Expression, so each rest node holds
 	/// exactly one operand.
 	/// </summary>
-	public  z_bw_z.Value  level11Rest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  level11Rest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value bexpr = null;
+		DotBasic.Types.Value bexpr = null;
 		
-		z_bw_z.Value r = null;
+		DotBasic.Types.Value r = null;
 		
 		AST root = _t;
 		match(_t, POWER_TAIL);
@@ -1624,7 +1624,7 @@ namespace DotBasic.Grammar {
 		r=unaryExpression(_t, f);
 		_t = retTree_;
 		
-		bexpr = f.z_ns_z(lhs, r)
+		bexpr = f.CreatePower(lhs, r)
 		;
 		
 		_t = root;
@@ -1633,11 +1633,11 @@ namespace DotBasic.Grammar {
 		return bexpr;
 	}
 	
-	public  z_bw_z.Value  call(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  call(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST name = null;
 		ArrayList args = new ArrayList();
@@ -1669,7 +1669,7 @@ namespace DotBasic.Grammar {
 		}
 		 }
 		
-		cexpr = f.z_ne_z(name, args);
+		cexpr = f.CreateCall(name, args);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -1682,12 +1682,12 @@ namespace DotBasic.Grammar {
 	/// node rather than using an empty one. Results are appended to list in tree order.
 	/// </summary>
 	public  void  argumentList(AST _t,
-		z_g_z.z_cp_z f
+		DotBasic.Runtime.NodeFactory f
 		, ArrayList list
 	)
 					 {
 		
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, ARGUMENT_LIST);
@@ -1713,11 +1713,11 @@ namespace DotBasic.Grammar {
 		retTree_ = _t;
 	}
 	
-	public  z_bw_z.Value  level5Expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  level5Expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -1744,11 +1744,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level6Expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  level6Expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -1775,15 +1775,15 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level5Rest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  level5Rest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST o = null;
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, COMPARISON_TAIL);
@@ -1794,7 +1794,7 @@ namespace DotBasic.Grammar {
 		rhs=level6Expression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_nt_z(o, lhs, rhs)
+		cexpr = f.CreateComparison(o, lhs, rhs)
 		;
 		
 		_t = root;
@@ -1803,14 +1803,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  methodStatement(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  methodStatement(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST methd = null;
-		z_bw_z.Value arr = null;
+		DotBasic.Types.Value arr = null;
 		
 		AST root = _t;
 		match(_t, CONST_DECL);
@@ -1821,7 +1821,7 @@ namespace DotBasic.Grammar {
 		arr=valueExpression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_ng_z(methd, arr);
+		cexpr = f.CreateConst(methd, arr);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -1833,11 +1833,11 @@ namespace DotBasic.Grammar {
 	/// The factory receives the raw tokens from path with nothing compiled, and at least one token
 	/// is required.
 	/// </summary>
-	public  z_bw_z.Value  directive(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  directive(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		ArrayList elist = null;
 		
@@ -1847,7 +1847,7 @@ namespace DotBasic.Grammar {
 		elist=path(_t);
 		_t = retTree_;
 		
-		cexpr = f.z_nh_z(elist);
+		cexpr = f.CreateDim(elist);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -1888,13 +1888,13 @@ namespace DotBasic.Grammar {
 		return path;
 	}
 	
-	public  z_bw_z.Value  forStep(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  forStep(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
 		// Step used when the FOR_STEP node has no child; it is replaced only when a
 		// VALUE_EXPR is present. The FOR_STEP node itself must still exist, or match throws.
-		z_bw_z.Value cexpr = new z_bw_z.IntegerValue(1);
+		DotBasic.Types.Value cexpr = new DotBasic.Types.IntegerValue(1);
 		
 		
 		AST root = _t;
@@ -1961,11 +1961,11 @@ namespace DotBasic.Grammar {
 	/// <summary>
 	/// Same one-or-more token rule as directive, via path.
 	/// </summary>
-	public  z_bw_z.Value  qualifiedPath(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  qualifiedPath(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		ArrayList elist = null;
 		
@@ -1975,7 +1975,7 @@ namespace DotBasic.Grammar {
 		elist=path(_t);
 		_t = retTree_;
 		
-		lit = f.z_nk_z(elist);
+		lit = f.CreateGlobal(elist);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -1983,11 +1983,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  nameReference(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  nameReference(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST qualifier = null;
 		
@@ -1998,7 +1998,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
 		
-		cexpr = f.z_oc_z(qualifier);
+		cexpr = f.CreateIdentifier(qualifier);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2006,12 +2006,12 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  callSuffix(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value expr
+	public  DotBasic.Types.Value  callSuffix(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value expr
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		ArrayList func_args = new ArrayList();
 		
@@ -2021,7 +2021,7 @@ namespace DotBasic.Grammar {
 		callArguments(_t, f, func_args);
 		_t = retTree_;
 		
-		cexpr = f.z_nc_z(expr, func_args);
+		cexpr = f.CreateIndex(expr, func_args);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2034,12 +2034,12 @@ namespace DotBasic.Grammar {
 	/// an empty argument list.
 	/// </summary>
 	public  void  callArguments(AST _t,
-		z_g_z.z_cp_z f
+		DotBasic.Runtime.NodeFactory f
 		, ArrayList list
 	)
 					 {
 		
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, INDEX_LIST);
@@ -2069,11 +2069,11 @@ namespace DotBasic.Grammar {
 	/// The name reference is built first and then passed as the callee to callSuffix; only the
 	/// wrapped result is returned.
 	/// </summary>
-	public  z_bw_z.Value  callReference(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  callReference(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2089,11 +2089,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level9Expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  level9Expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2120,11 +2120,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level10Expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  level10Expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2151,14 +2151,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level9Rest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  level9Rest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, INT_DIV_TAIL);
@@ -2166,7 +2166,7 @@ namespace DotBasic.Grammar {
 		rhs=level10Expression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_nm_z(lhs, rhs);
+		cexpr = f.CreateIntegerDivide(lhs, rhs);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2174,11 +2174,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  variableStatement(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  variableStatement(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value expr = null;
+		DotBasic.Types.Value expr = null;
 		
 		AST var = null;
 		
@@ -2189,7 +2189,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
 		
-		expr = f.z_my_z(var)
+		expr = f.CreateLabel(var)
 		;
 		
 		_t = root;
@@ -2282,14 +2282,14 @@ namespace DotBasic.Grammar {
 		return stmt;
 	}
 	
-	public  z_bw_z.Value  level8Rest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  level8Rest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, MOD_TAIL);
@@ -2297,7 +2297,7 @@ namespace DotBasic.Grammar {
 		rhs=level9Expression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_nn_z(lhs, rhs);
+		cexpr = f.CreateModulo(lhs, rhs);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2308,11 +2308,11 @@ namespace DotBasic.Grammar {
 	/// <summary>
 	/// Uses argumentList, so a MSGBOX_STATEMENT needs at least one EXPRESSION.
 	/// </summary>
-	public  z_bw_z.Value  listStatement(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  listStatement(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		ArrayList stmts = new ArrayList();
 		
@@ -2322,7 +2322,7 @@ namespace DotBasic.Grammar {
 		argumentList(_t, f, stmts);
 		_t = retTree_;
 		
-		cexpr = f.z_no_z(stmts);
+		cexpr = f.CreateMsgBox(stmts);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2330,15 +2330,15 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level10Rest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  level10Rest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST qual = null;
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, MUL_TAIL);
@@ -2349,7 +2349,7 @@ namespace DotBasic.Grammar {
 		rhs=level11Expression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_np_z(qual, lhs, rhs);
+		cexpr = f.CreateMultiplicative(qual, lhs, rhs);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2357,11 +2357,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  atom(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  atom(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		
 		AST root = _t;
@@ -2443,11 +2443,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  identifierAtom(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  identifierAtom(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		AST qualifier = null;
 		
@@ -2458,7 +2458,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
 		
-		lit = f.z_oz_z(qualifier);
+		lit = f.CreateBoolean(qualifier);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2466,11 +2466,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  memberAtom(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  memberAtom(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		AST qualifier = null;
 		
@@ -2481,7 +2481,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
 		
-		lit =	f.z_oa_z(qualifier);
+		lit =	f.CreateDate(qualifier);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2489,11 +2489,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  numberAtom(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  numberAtom(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		AST qualifier = null;
 		
@@ -2504,7 +2504,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
 		
-		lit = f.z_ob_z(qualifier);
+		lit = f.CreateDecimal(qualifier);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2512,11 +2512,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  constantAtom(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  constantAtom(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		AST qualifier = null;
 		
@@ -2527,7 +2527,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
 		
-		lit = f.z_od_z(qualifier);
+		lit = f.CreateInteger(qualifier);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2539,18 +2539,18 @@ namespace DotBasic.Grammar {
 	/// No child is read; the node type alone selects the factory call. secondKeywordAtom works the
 	/// same way.
 	/// </summary>
-	public  z_bw_z.Value  firstKeywordAtom(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  firstKeywordAtom(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		
 		AST root = _t;
 		match(_t, NOTHING_VALUE);
 		_t = _t.getFirstChild();
 		
-		lit = f.z_oe_z();
+		lit = f.CreateNothing();
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2558,18 +2558,18 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  secondKeywordAtom(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  secondKeywordAtom(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		
 		AST root = _t;
 		match(_t, NULL_VALUE);
 		_t = _t.getFirstChild();
 		
-		lit = f.z_of_z();
+		lit = f.CreateNull();
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2577,11 +2577,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  stringAtom(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  stringAtom(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		AST str = null;
 		
@@ -2592,7 +2592,7 @@ namespace DotBasic.Grammar {
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
 		
-		lit = f.z_og_z(str)
+		lit = f.CreateString(str)
 		;
 		
 		_t = root;
@@ -2601,11 +2601,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  level4Expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  level4Expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2632,14 +2632,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level4Rest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  level4Rest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, AND_TAIL);
@@ -2647,7 +2647,7 @@ namespace DotBasic.Grammar {
 		rhs=level5Expression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_nb_z(lhs, rhs);
+		cexpr = f.CreateAnd(lhs, rhs);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2655,11 +2655,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level2Expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  level2Expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2686,14 +2686,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  expressionRest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  expressionRest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, EQV_TAIL);
@@ -2701,7 +2701,7 @@ namespace DotBasic.Grammar {
 		rhs=level2Expression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_ni_z(lhs, rhs)
+		cexpr = f.CreateEqv(lhs, rhs)
 		;
 		
 		_t = root;
@@ -2710,11 +2710,11 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level3Expression(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  level3Expression(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		
 		AST root = _t;
@@ -2741,14 +2741,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level3Rest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  level3Rest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, OR_TAIL);
@@ -2756,7 +2756,7 @@ namespace DotBasic.Grammar {
 		rhs=level4Expression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_nr_z(lhs, rhs);
+		cexpr = f.CreateOr(lhs, rhs);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2764,14 +2764,14 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  z_bw_z.Value  level2Rest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  level2Rest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, XOR_TAIL);
@@ -2779,7 +2779,7 @@ namespace DotBasic.Grammar {
 		rhs=level3Expression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_nv_z(lhs, rhs);
+		cexpr = f.CreateXor(lhs, rhs);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2788,12 +2788,12 @@ namespace DotBasic.Grammar {
 	}
 	
 	public  void  defaultClause(AST _t,
-		z_g_z.z_cp_z f
+		DotBasic.Runtime.NodeFactory f
 		, ArrayList stmts
 	)
 					 {
 		
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, CASE_ELSE);
@@ -2822,12 +2822,12 @@ namespace DotBasic.Grammar {
 	/// stops at the first other type, zero values are allowed, and list keeps tree order.
 	/// </summary>
 	public  void  caseValues(AST _t,
-		z_g_z.z_cp_z f
+		DotBasic.Runtime.NodeFactory f
 		, ArrayList list
 	)
 					 {
 		
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
 		AST root = _t;
 		match(_t, CASE_VALUES);
@@ -2880,12 +2880,12 @@ namespace DotBasic.Grammar {
 	/// keeps its own array.
 	/// </summary>
 	public  void  caseClause(AST _t,
-		z_g_z.z_cp_z f
+		DotBasic.Runtime.NodeFactory f
 		, ArrayList rules
 	)
 					 {
 		
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		object[] el = new object [2];
 		ArrayList butif = new ArrayList();
 		ArrayList cexprs = new ArrayList();
@@ -2901,7 +2901,7 @@ namespace DotBasic.Grammar {
 			if ((_t.Type == STATEMENT)) {
 				cexpr=statement(_t, f);
 				_t = retTree_;
-				cexprs.Add((z_bw_z.Value) cexpr);
+				cexprs.Add((DotBasic.Types.Value) cexpr);
 			}
 			else {
 				break;
@@ -2923,11 +2923,11 @@ namespace DotBasic.Grammar {
 	/// GOTO_STATEMENT may appear here directly as well as wrapped in an ON_ERROR; both go through
 	/// text().
 	/// </summary>
-	public  z_bw_z.Value  simpleStatement(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  simpleStatement(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value val = null;
+		DotBasic.Types.Value val = null;
 		
 		
 		AST root = _t;
@@ -3013,14 +3013,14 @@ namespace DotBasic.Grammar {
 		return val;
 	}
 	
-	public  z_bw_z.Value  level6Rest(AST _t,
-		z_g_z.z_cp_z f
-		, z_bw_z.Value lhs
+	public  DotBasic.Types.Value  level6Rest(AST _t,
+		DotBasic.Runtime.NodeFactory f
+		, DotBasic.Types.Value lhs
 	)
 					 {
-		z_bw_z.Value cexpr = null;
+		DotBasic.Types.Value cexpr = null;
 		
-		z_bw_z.Value rhs = null;
+		DotBasic.Types.Value rhs = null;
 		
 		AST root = _t;
 		match(_t, CONCAT_TAIL);
@@ -3028,7 +3028,7 @@ namespace DotBasic.Grammar {
 		rhs=level7Expression(_t, f);
 		_t = retTree_;
 		
-		cexpr = f.z_nf_z(lhs, rhs);
+		cexpr = f.CreateConcat(lhs, rhs);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -3040,11 +3040,11 @@ namespace DotBasic.Grammar {
 	/// Wraps the atom in a further factory call, as the Not form below does; the unary plus form
 	/// returns the atom unchanged.
 	/// </summary>
-	public  z_bw_z.Value  unaryTransform(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  unaryTransform(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		
 		AST root = _t;
@@ -3053,7 +3053,7 @@ namespace DotBasic.Grammar {
 		lit=atom(_t, f);
 		_t = retTree_;
 		
-		lit = f.z_oi_z(lit);
+		lit = f.CreateNegate(lit);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -3064,11 +3064,11 @@ namespace DotBasic.Grammar {
 	/// <summary>
 	/// Not: the atom goes through the same factory call, whose Negate turns True and False.
 	/// </summary>
-	public  z_bw_z.Value  unaryPassthrough(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  unaryPassthrough(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		
 		AST root = _t;
@@ -3077,7 +3077,7 @@ namespace DotBasic.Grammar {
 		lit=atom(_t, f);
 		_t = retTree_;
 		
-		lit = f.z_oi_z(lit);
+		lit = f.CreateNegate(lit);
 		
 		_t = root;
 		_t = _t.getNextSibling();
@@ -3085,11 +3085,11 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  z_bw_z.Value  unaryPassthrough2(AST _t,
-		z_g_z.z_cp_z f
+	public  DotBasic.Types.Value  unaryPassthrough2(AST _t,
+		DotBasic.Runtime.NodeFactory f
 	)
 					 {
-		z_bw_z.Value lit = null;
+		DotBasic.Types.Value lit = null;
 		
 		
 		AST root = _t;

@@ -9,11 +9,11 @@ namespace DotBasic.Runtime
 	/// <summary>
 	/// Summary description for Engine.
 	/// </summary>
-	public class Engine : z_g_z.z_as_z 
+	public class Engine : DotBasic.Runtime.z_as_z 
 	{
 		static Thread timer;
-		z_g_z.Block block_;
-		z_g_z.z_ce_z scope_;
+		DotBasic.Runtime.Block block_;
+		DotBasic.Runtime.RuntimeScope scope_;
 		Thread thread_;
 		TextWriter logWriter_;
 		
@@ -27,13 +27,13 @@ namespace DotBasic.Runtime
 			z_pg_z += new z_pe_z(StartTimer);
 			z_pg_z += new z_pe_z(StopTimer);
 		}
-		z_bw_z.Value result = null;
-		public Engine(z_g_z.Block block, z_g_z.z_ce_z scope)
+		DotBasic.Types.Value result = null;
+		public Engine(DotBasic.Runtime.Block block, DotBasic.Runtime.RuntimeScope scope)
 		{
 			scope_ = scope;
 			block_ = block;
 		}
-		public z_bw_z.Value GetResult()
+		public DotBasic.Types.Value GetResult()
 		{
 			Interpret();
 			return result;
@@ -59,7 +59,7 @@ namespace DotBasic.Runtime
 			result =  block_.Evaluate(scope_);
 			if (result == null) 
 			{
-				result = new z_bw_z.Undefined();
+				result = new DotBasic.Types.Undefined();
 			}
 			if (logWriter_ != null) 
 			{

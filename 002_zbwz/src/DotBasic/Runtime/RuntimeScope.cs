@@ -2,19 +2,19 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 
-namespace z_g_z
+namespace DotBasic.Runtime
 {
 	/// <summary>
 	/// The scope the statements are executed in
 	/// </summary>
-	public class z_ce_z : z_as_z
+	public class RuntimeScope : z_as_z
 	{
-		z_ce_z childRuntimeScope;
-		public Block z_hg_z        = null;
-		public int   z_gj_z         = 0;
-		public bool  z_jq_z       = false;
-		public int   z_he_z = 0;
-		public int   z_hf_z = 0;
+		RuntimeScope childRuntimeScope;
+		public Block OpenBlock        = null;
+		public int   State         = 0;
+		public bool  InProcedure       = false;
+		public int   GotoTarget = 0;
+		public int   GotoLevel = 0;
 		//this hashtable contains the names of variables and functions defined in this scope
 		static HybridDictionary moduleEnvironment; 
 		HybridDictionary localEnvironment;
@@ -26,15 +26,15 @@ namespace z_g_z
 		//Note that this is the output from the DOTNET!MYPROGRAM
 		//This is not to be confused with the base!write statements
 		TextWriter logWriter;
-		public z_ce_z z_lc_z;
+		public RuntimeScope ParentScope;
         
-		static z_ce_z()
+		static RuntimeScope()
 		{
 		    moduleEnvironment = new HybridDictionary(); 
 			z_pg_z += new z_pe_z(EnforceTrial);
 		}    
 
-		public z_ce_z(HybridDictionary moduleVars, TextWriter outputWriter, TextWriter messageWriter, z_ce_z parent)
+		public RuntimeScope(HybridDictionary moduleVars, TextWriter outputWriter, TextWriter messageWriter, RuntimeScope parent)
 		{
 			// OnInterpret creates localEnvironment, so Environment is never null after
 			// construction.
@@ -42,16 +42,16 @@ namespace z_g_z
 			errorWriter = messageWriter;
 			moduleTable = moduleVars;
 			logWriter   = outputWriter;  
-			z_lc_z = parent;
+			ParentScope = parent;
 		}
-		public z_ce_z z_la_z()
+		public RuntimeScope GetChildRuntimeScope()
 		{
 			// The child shares the module table and the writers. Only the latest child is tracked;
 			// a new call replaces the earlier one.
-			childRuntimeScope = new z_ce_z(moduleTable,logWriter,errorWriter, this);
+			childRuntimeScope = new RuntimeScope(moduleTable,logWriter,errorWriter, this);
 			return childRuntimeScope;
 		}
-		public void z_ld_z()
+		public void KillChildRuntimeScope()
 		{
 			// Drops the reference only; the child keeps its state, and KillScope no longer reaches
 			// it.
@@ -69,7 +69,7 @@ namespace z_g_z
 		{ 
 			get{return moduleEnvironment;}
 		}
-		public HybridDictionary z_ep_z
+		public HybridDictionary Environment
 		{ 
 			get{return localEnvironment;}
 		}
@@ -77,7 +77,7 @@ namespace z_g_z
 		/// <summary>
 		/// LogWriter.Write(Whatever), also system defined
 		/// </summary>
-		public TextWriter z_f_z
+		public TextWriter ErrorWriter
 		{
 			get { return errorWriter; }
 			set { errorWriter = value; }
@@ -86,35 +86,35 @@ namespace z_g_z
 		/// <summary>
 		/// Module wide shared variables (data members)
 		/// </summary>
-		public HybridDictionary z_ch_z
+		public HybridDictionary ModuleTable
 		{   
 			get { return moduleTable;}
 		}
 		/// <summary>
 		/// System.Diagnostics.Debug.WriteLine(..), the output window
 		/// </summary>
-		public TextWriter z_e_z
+		public TextWriter LogWriter
 		{ 
 			get { return logWriter; }
 			set { logWriter = value; }
 		}		
 		// The names the library functions in controlfunctions.cs use for the tables and the output writer.
-		public HybridDictionary Variables { get { return z_ch_z; } }
-		public HybridDictionary Storage { get { return z_ep_z; } }
-		public TextWriter OutputHandler { get { return z_e_z; } }
+		public HybridDictionary Variables { get { return ModuleTable; } }
+		public HybridDictionary Storage { get { return Environment; } }
+		public TextWriter OutputHandler { get { return LogWriter; } }
 		
 		/// <summary>
 		/// Runs when clear is executed
 		/// </summary>
 		public void OnInterpret()
 		{
-			z_hg_z      = null;
-			z_gj_z       = 0;
-			z_jq_z     = false;
+			OpenBlock      = null;
+			State       = 0;
+			InProcedure     = false;
 			// A fresh table on each clear or run, so locals from an earlier run are discarded.
 			localEnvironment = new HybridDictionary();
-			z_he_z = 0;
-			z_hf_z = 0;
+			GotoTarget = 0;
+			GotoLevel = 0;
 		}      
 		/// <summary>
 		/// Runs when End is executed
@@ -123,7 +123,7 @@ namespace z_g_z
 		{
 			// State is set before taking the lock; the recursion then marks every descendant with
 			// 16.
-			z_gj_z = 16;
+			State = 16;
 			lock (this)
 			{
 				if (childRuntimeScope != null) 
