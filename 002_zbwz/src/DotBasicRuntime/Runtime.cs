@@ -25,13 +25,13 @@ namespace DotBasicRuntime {
 		public const int ParserEventTreeFailed = 2;
 		public const int ParserEventBuildFailed = 3;
 
-		public delegate void ParserEventHandler(object sender, RuntimeEventArgs dummy);
+		public delegate void ParserEventHandler(object sender, RuntimeEventArgs e);
 		/// <summary>
 		/// These events are static, so handlers receive events from every Runtime instance, always
 		/// with a null sender.
 		/// </summary>
 		public static event ParserEventHandler ParserEvent;
-		public delegate void RuntimeEventHandler(object sender, RuntimeEventArgs dummy);
+		public delegate void RuntimeEventHandler(object sender, RuntimeEventArgs e);
 		public static event RuntimeEventHandler RuntimeEvent;
 
 		RuntimeScope m_context;
@@ -115,10 +115,10 @@ namespace DotBasicRuntime {
 				return null;
 			}
 
-			DotBasic.Grammar.CodeTreeWalker b = new DotBasic.Grammar.CodeTreeWalker();
+			DotBasic.Grammar.CodeTreeWalker walker = new DotBasic.Grammar.CodeTreeWalker();
 
 			try {
-				return b.statementList(tree, new NodeFactory());
+				return walker.statementList(tree, new NodeFactory());
 			} catch (Exception e) {
 				FireParserEvent(ParserEventBuildFailed, e.ToString());
 				m_context.ErrorWriter.WriteLine(e.ToString());

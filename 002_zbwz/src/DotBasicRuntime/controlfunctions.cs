@@ -13,20 +13,20 @@ using DbForm = DotBasic.Types.FormObject;
 
 namespace DotBasicRuntime
 {
-	public class DbControlHorAlignment : LibraryFunction
+	public class DbControlDock : LibraryFunction
 	{
-		public DbControlHorAlignment() {}
+		public DbControlDock() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-            BasicObject asi = args[0].Evaluate(scope);
-            if (!asi.IsControl())
+            BasicObject target = args[0].Evaluate(scope);
+            if (!target.IsControl())
                 return new DbNothing();
-            Control ctl = (Control)asi.GetObject();
+            Control ctl = (Control)target.GetObject();
 
-			string low = args[1].Evaluate(scope).ToString().ToLower();
+			string dockName = args[1].Evaluate(scope).ToString().ToLower();
 			// The text is lowered first, so matching ignores case; an unknown value leaves Dock
 			// unchanged and still returns the control.
-			switch (low)
+			switch (dockName)
 			{
 				case "bottom":
 					ctl.Dock = DockStyle.Bottom;
@@ -55,7 +55,7 @@ namespace DotBasicRuntime
 				default:
 					break;
 			}
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -79,11 +79,11 @@ namespace DotBasicRuntime
 		public DbControlFont() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			BasicObject asi = args[0].Evaluate(scope);
-			if (!asi.IsControl())
+			BasicObject target = args[0].Evaluate(scope);
+			if (!target.IsControl())
 				return new DbNothing();
 
-			Control ctl = (Control)asi.GetObject();
+			Control ctl = (Control)target.GetObject();
 			if (ctl == null)
 				return new DbNothing();
 			string name = args[1].Evaluate(scope).ToString();
@@ -94,7 +94,7 @@ namespace DotBasicRuntime
 			if (font != null)
 				ctl.Font = font;
 
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -120,10 +120,10 @@ namespace DotBasicRuntime
         {
 			Color color = Color.Black;
 			bool found = false;
-			BasicObject asi = args[0].Evaluate(scope);
-			if (!asi.IsControl())
+			BasicObject target = args[0].Evaluate(scope);
+			if (!target.IsControl())
 				return new DbNothing();
-			Control ctl = (Control)asi.GetObject();
+			Control ctl = (Control)target.GetObject();
 			if (ctl == null)
 				return new DbNothing();
 
@@ -149,7 +149,7 @@ namespace DotBasicRuntime
 			if (found)
 				ctl.ForeColor = color;
 			
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -173,10 +173,10 @@ namespace DotBasicRuntime
 		public DbControlHeight() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-            BasicObject asi = args[0].Evaluate(scope);
-            if (!asi.IsControl())
+            BasicObject target = args[0].Evaluate(scope);
+            if (!target.IsControl())
                 return new DbNothing();
-            Control ctl = (Control)asi.GetObject();
+            Control ctl = (Control)target.GetObject();
 			if (ctl == null)
 				return new DbNothing();
 
@@ -187,7 +187,7 @@ namespace DotBasicRuntime
 
 			int height = args[1].Evaluate(scope).ToNumber();
 			ctl.Height = height;
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -211,16 +211,16 @@ namespace DotBasicRuntime
 		public DbControlIntegralHeight() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			BasicObject asi = args[0].Evaluate(scope);
-			if (!asi.IsControl())
+			BasicObject target = args[0].Evaluate(scope);
+			if (!target.IsControl())
 				return new DbNothing();
-			Control ctl = (Control)asi.GetObject();
+			Control ctl = (Control)target.GetObject();
 			// Only a ListBox can take this setting; any other control gives Nothing.
 			if (ctl == null || (!(ctl is ListBox)))
 				return new DbNothing();
 			ListBox box = (ListBox)ctl;
 			box.IntegralHeight = args[1].Evaluate(scope).IsTruthful();
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -246,15 +246,15 @@ namespace DotBasicRuntime
         {
 			// Unlike ctldock or ctlheight, the arguments here are used without Evaluate, so they
 			// must already be values when the function is called.
-			BasicObject asi = args[0];
-			if (!asi.IsControl())
+			BasicObject target = args[0];
+			if (!target.IsControl())
 				return new DbNothing();
-			Control ctl = (Control)asi.GetObject();
+			Control ctl = (Control)target.GetObject();
 			if (!(ctl is ListBox))
 				return new DbNothing();
 			ListBox list = (ListBox)ctl;
 			list.Items.Add(args[1].ToString());
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -278,15 +278,15 @@ namespace DotBasicRuntime
 		public DbControlListClear() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			BasicObject asi = args[0];
-			if (!asi.IsControl())
+			BasicObject target = args[0];
+			if (!target.IsControl())
 				return new DbNothing();
-			Control ctl = (Control)asi.GetObject();
+			Control ctl = (Control)target.GetObject();
 			if (!(ctl is ListBox))
 				return new DbNothing();
 			ListBox list = (ListBox)ctl;
 			list.Items.Clear();
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -310,10 +310,10 @@ namespace DotBasicRuntime
 		public DbControlListSelectedIndex() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			BasicObject asi = args[0];
-			if (!asi.IsControl())
+			BasicObject target = args[0];
+			if (!target.IsControl())
 				return new DbNothing();
-			Control ctl = (Control)asi.GetObject();
+			Control ctl = (Control)target.GetObject();
 			if (!(ctl is ListBox))
 				return new DbNothing();
 			ListBox list = (ListBox)ctl;
@@ -342,26 +342,26 @@ namespace DotBasicRuntime
 		public DbControlLocation() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-            BasicObject asi = args[0].Evaluate(scope);
-            if (!asi.IsControl())
+            BasicObject target = args[0].Evaluate(scope);
+            if (!target.IsControl())
                 return new DbNothing();
-            Control ctl = (Control)asi.GetObject();
+            Control ctl = (Control)target.GetObject();
 			if (ctl == null)
 				return new DbNothing();
 
 			int left = args[1].Evaluate(scope).ToNumber();
 			int top = args[2].Evaluate(scope).ToNumber();
-			if (asi is DbForm)
+			if (target is DbForm)
 			{
 				// A form that is not yet initialised would otherwise be placed by its
 				// StartPosition when first shown, and the location set here would be lost; Manual
 				// keeps the given point.
-				if (!((DbForm)asi).IsInit())
+				if (!((DbForm)target).IsInit())
 					((Form)ctl).StartPosition = FormStartPosition.Manual;
 			}
 
 			ctl.Location = new Point(left, top);
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -385,15 +385,15 @@ namespace DotBasicRuntime
 		public DbControlMultiLine() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			BasicObject asi = args[0].Evaluate(scope);
-			if (!asi.IsControl())
+			BasicObject target = args[0].Evaluate(scope);
+			if (!target.IsControl())
 				return new DbNothing();
-			Control ctl = (Control)asi.GetObject();
+			Control ctl = (Control)target.GetObject();
 			if (ctl == null || (!(ctl is TextBoxBase)))
 				return new DbNothing();
 			TextBoxBase box = (TextBoxBase)ctl;
 			box.Multiline = args[1].Evaluate(scope).IsTruthful();
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -417,19 +417,19 @@ namespace DotBasicRuntime
 		public DbControlScrollBars() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-            BasicObject asi = args[0].Evaluate(scope);
-            if (!asi.IsControl())
+            BasicObject target = args[0].Evaluate(scope);
+            if (!target.IsControl())
                 return new DbNothing();
-            Control ctl = (Control)asi.GetObject();
+            Control ctl = (Control)target.GetObject();
 			if (ctl == null)
 				return new DbNothing();
 
-			string typ = args[1].Evaluate(scope).ToString().ToLower();
+			string scrollBarsName = args[1].Evaluate(scope).ToString().ToLower();
 			// Only TextBox has this property; for other controls, and for unknown values, nothing
 			// changes but the control is still returned.
 			if (ctl is TextBox)
 			{
-				switch (typ)
+				switch (scrollBarsName)
 				{
 					case "both":
 						((TextBox)ctl).ScrollBars = ScrollBars.Both;
@@ -448,7 +448,7 @@ namespace DotBasicRuntime
 						break;
 				}
 			}
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -472,17 +472,17 @@ namespace DotBasicRuntime
 		public DbControlSize() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-            BasicObject asi = args[0].Evaluate(scope);
-            if (!asi.IsControl())
+            BasicObject target = args[0].Evaluate(scope);
+            if (!target.IsControl())
                 return new DbNothing();
-            Control ctl = (Control)asi.GetObject();
+            Control ctl = (Control)target.GetObject();
 			if (ctl == null)
 				return new DbNothing();
 
 			int width = args[1].Evaluate(scope).ToNumber();
 			int height = args[2].Evaluate(scope).ToNumber();
 			ctl.Size = new Size(width, height);
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -506,15 +506,15 @@ namespace DotBasicRuntime
 		public DbControlSplitPosition() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			BasicObject asi = args[0].Evaluate(scope);
-			if (!asi.IsControl())
+			BasicObject target = args[0].Evaluate(scope);
+			if (!target.IsControl())
 				return new DbNothing();
-			Control ctl = (Control)asi.GetObject();
+			Control ctl = (Control)target.GetObject();
 			if (ctl == null || (!(ctl is Splitter)))
 				return new DbNothing();
 			Splitter split = (Splitter)ctl;
 			split.SplitPosition = args[1].Evaluate(scope).ToNumber();
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -538,14 +538,14 @@ namespace DotBasicRuntime
 		public DbControlText() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-            BasicObject asi = args[0].Evaluate(scope);
-            if (!asi.IsControl())
+            BasicObject target = args[0].Evaluate(scope);
+            if (!target.IsControl())
                 return new DbNothing();
-            Control ctl = (Control)asi.GetObject();
+            Control ctl = (Control)target.GetObject();
 			if (ctl == null)
 				return new DbNothing();
 			ctl.Text = args[1].Evaluate(scope).ToString();
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -569,15 +569,15 @@ namespace DotBasicRuntime
 		public DbControlWordWrap() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			BasicObject asi = args[0].Evaluate(scope);
-			if (!asi.IsControl())
+			BasicObject target = args[0].Evaluate(scope);
+			if (!target.IsControl())
 				return new DbNothing();
-			Control ctl = (Control)asi.GetObject();
+			Control ctl = (Control)target.GetObject();
 			if (ctl == null || (!(ctl is TextBoxBase)))
 				return new DbNothing();
 			TextBoxBase box = (TextBoxBase)ctl;
 			box.WordWrap = args[1].Evaluate(scope).IsTruthful();
-			return asi;
+			return target;
 		}
 
 		public override bool HasName()
@@ -1107,12 +1107,12 @@ namespace DotBasicRuntime
 		public DbLeft() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			string init = args[0].ToString();
+			string text = args[0].ToString();
 			int extent = args[1].ToNumber();
 			// A count longer than the string returns the whole string; left("abc", 5) gives "abc".
-			if (extent > init.Length)
-				return new DbString(init);
-			return new DbString(init.Substring(0, extent));
+			if (extent > text.Length)
+				return new DbString(text);
+			return new DbString(text.Substring(0, extent));
 		}
 
 		public override bool HasName()
@@ -1184,12 +1184,12 @@ namespace DotBasicRuntime
 		public DbMid() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			string init = args[0].ToString();
+			string text = args[0].ToString();
 			int start = args[1].ToNumber();
 			int len = args[2].ToNumber();
 			// Start is one-based, so mid("hello", 2, 3) takes Substring(1, 3) and gives "ell"; a
 			// start or length that runs past the end is not clamped and Substring throws.
-			return new DbString(init.Substring(start - 1, len));
+			return new DbString(text.Substring(start - 1, len));
 		}
 
 		public override bool HasName()
@@ -1246,10 +1246,10 @@ namespace DotBasicRuntime
 		public DbReplace() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			string init = args[0].ToString();
+			string text = args[0].ToString();
 			string find = args[1].ToString();
 			string repl = args[2].ToString();
-			return new DbString(init.Replace(find, repl));
+			return new DbString(text.Replace(find, repl));
 		}
 
 		public override bool HasName()
@@ -1273,13 +1273,13 @@ namespace DotBasicRuntime
 		public DbRight() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			string init = args[0].ToString();
+			string text = args[0].ToString();
 			int extent = args[1].ToNumber();
 			// Takes the last extent characters: right("hello", 3) starts at 5 - 3 = 2 and gives
 			// "llo"; a count at or above the length returns the whole string.
-			if (init.Length > extent)
-				return new DbString(init.Substring(init.Length - extent));
-			return new DbString(init);
+			if (text.Length > extent)
+				return new DbString(text.Substring(text.Length - extent));
+			return new DbString(text);
 		}
 
 		public override bool HasName()

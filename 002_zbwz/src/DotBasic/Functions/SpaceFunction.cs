@@ -8,9 +8,9 @@ namespace DotBasic.Functions {
     public class SpaceFunction : Value {
       public SpaceFunction() { }
       public override Value Evaluate(RuntimeScope scope, Value[] args) {
-        int i = args[0].ToInteger();
+        int count = args[0].ToInteger();
         // A negative count makes the string constructor throw ArgumentOutOfRangeException.
-        return new StringValue(new string(' ', i));
+        return new StringValue(new string(' ', count));
       }
       public override bool IsPrototype() { return true; }
 

@@ -10,8 +10,8 @@ namespace DotBasic.Functions {
     public class StrReverseFunction : Value {
       public StrReverseFunction() { }
       public override Value Evaluate(RuntimeScope scope, Value[] args) {
-        string repeatStr = args[0].ToString();
-        char[] chararr   = repeatStr.ToCharArray();
+        string text = args[0].ToString();
+        char[] chararr   = text.ToCharArray();
         // Surrogate pairs and combining marks get reversed too, so they can end up split or
         // reordered.
         Array.Reverse(chararr);

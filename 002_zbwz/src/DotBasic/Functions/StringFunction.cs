@@ -10,10 +10,10 @@ namespace DotBasic.Functions {
     public class StringFunction : Value {
       public StringFunction() { }
       public override Value Evaluate(RuntimeScope scope, Value[] args) {
-        int i    = args[0].ToInteger();
+        int count    = args[0].ToInteger();
         // Convert.ToChar throws OverflowException for codes outside 0..65535.
         char chr = Convert.ToChar(args[1].ToInteger());
-        return new StringValue(new string(chr, i));
+        return new StringValue(new string(chr, count));
       }
       public override bool IsPrototype() { return true; }
 

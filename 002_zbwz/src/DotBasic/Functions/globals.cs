@@ -200,10 +200,10 @@ namespace DotBasic.Functions
             if(alSyntaxTree == null) 
                 return Value.FromObject(retVal);
             
-            DotBasicCompiler.BasicCompiler engGen = new DotBasicCompiler.BasicCompiler(".", null);
-            DotBasic.Runtime.Block execGen = new DotBasic.Runtime.Block(alSyntaxTree);
+            DotBasicCompiler.BasicCompiler compiler = new DotBasicCompiler.BasicCompiler(".", null);
+            DotBasic.Runtime.Block block = new DotBasic.Runtime.Block(alSyntaxTree);
             // The bool from Compile becomes a script value through FromObject.
-            retVal = engGen.Compile("test", execGen);
+            retVal = compiler.Compile("test", block);
             return Value.FromObject(retVal);
         }
 
@@ -303,16 +303,16 @@ namespace DotBasic.Functions
 
         public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
-            Value dobjc	= args[0].Evaluate(scope);
-	        if(!dobjc.IsControl())	    			
+            Value target	= args[0].Evaluate(scope);
+	        if(!target.IsControl())	    			
         		return new Undefined();
-	        Control wc		= (Control) dobjc.GetObject();
+	        Control control		= (Control) target.GetObject();
 	        // Event and handler names are taken as the text of the evaluated arguments. Only the
 	        // control is checked here.
-	        String ename	= args[1].Evaluate(scope).ToString();
-	        String hname	= args[2].Evaluate(scope).ToString();
+	        String eventName	= args[1].Evaluate(scope).ToString();
+	        String handlerName	= args[2].Evaluate(scope).ToString();
 
-	        return new EventHandlerValue(scope, wc, ename, hname);
+	        return new EventHandlerValue(scope, control, eventName, handlerName);
         }
 
         public override bool IsPrototype()
@@ -338,32 +338,32 @@ namespace DotBasic.Functions
 
         public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
-            Color c = Color.White;
-	        bool clr_sig = false;
-	        Value oc1 = args[0].Evaluate(scope);
-	        if(!oc1.IsControl()) return new Undefined();
+            Color color = Color.White;
+	        bool found = false;
+	        Value target = args[0].Evaluate(scope);
+	        if(!target.IsControl()) return new Undefined();
 
-	        Control wc = (Control) oc1.GetObject();
-	        if(wc == null) return new Undefined();
+	        Control control = (Control) target.GetObject();
+	        if(control == null) return new Undefined();
 
 	        // Both sides are lowercased, so "red" and "Red" both match.
-	        String col = args[1].Evaluate(scope).ToString().ToLower();
+	        String colorName = args[1].Evaluate(scope).ToString().ToLower();
 	        // GetNames and GetValues list the members in the same order, so index i of one matches
 	        // index i of the other.
-	        String[] rets = System.Enum.GetNames(typeof(KnownColor));
-	        Array clrs = System.Enum.GetValues(typeof(KnownColor));
-	        for(int i=0;i<rets.Length;i++)
+	        String[] names = System.Enum.GetNames(typeof(KnownColor));
+	        Array values = System.Enum.GetValues(typeof(KnownColor));
+	        for(int i=0;i<names.Length;i++)
  	        {
-				if(rets[i].ToLower() == col)
+				if(names[i].ToLower() == colorName)
 				{
-					c = Color.FromKnownColor((KnownColor)clrs.GetValue(i));
-					clr_sig = true;
+					color = Color.FromKnownColor((KnownColor)values.GetValue(i));
+					found = true;
 					break;
 				}
 	        }
 	        // An unknown name leaves BackColor unchanged and still returns the control wrapper.
-	        if(clr_sig) wc.BackColor = c;
-	        return oc1;
+	        if(found) control.BackColor = color;
+	        return target;
         }
 
         public override bool IsPrototype()
@@ -389,28 +389,28 @@ namespace DotBasic.Functions
 
         public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
-            Value oc1 = args[0].Evaluate(scope);
-	        if(!oc1.IsControl()) return new Undefined();
+            Value target = args[0].Evaluate(scope);
+	        if(!target.IsControl()) return new Undefined();
 
-	        Control wc = (Control) oc1.GetObject();
+	        Control control = (Control) target.GetObject();
 	        // Only a Panel gets a border style. Any other control returns a new Undefined.
-	        if(!(wc is Panel)) return new Undefined();
+	        if(!(control is Panel)) return new Undefined();
 
-	        Panel p = (Panel) wc;
+	        Panel panel = (Panel) control;
 	        // Matched without regard to case. Any other text leaves the border as it was.
 	        switch(args[1].Evaluate(scope).ToString().ToLower())
 	        {
 		        case "fixed3d":
-			        p.BorderStyle = BorderStyle.Fixed3D;
+			        panel.BorderStyle = BorderStyle.Fixed3D;
 			        break;
 		        case "fixedsingle":
-			        p.BorderStyle = BorderStyle.FixedSingle;
+			        panel.BorderStyle = BorderStyle.FixedSingle;
 			        break;
 		        case "none":
-			        p.BorderStyle = BorderStyle.None;
+			        panel.BorderStyle = BorderStyle.None;
 			        break;
 	        }
-	        return oc1;
+	        return target;
         }
 
         public override bool IsPrototype()

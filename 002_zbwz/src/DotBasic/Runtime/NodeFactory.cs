@@ -536,7 +536,7 @@ static FunctionRegistry() {
 	RegisterFunction(new DotBasic.Functions.CtlAddHandlerFunction());
 	RegisterFunction(new DotBasic.Functions.CtlBackColorFunction());
 	RegisterFunction(new DotBasic.Functions.CtlBorderStyleFunction());
-	RegisterFunction(new DotBasicRuntime.DbControlHorAlignment());
+	RegisterFunction(new DotBasicRuntime.DbControlDock());
 	RegisterFunction(new DotBasicRuntime.DbControlFont());
 	RegisterFunction(new DotBasicRuntime.DbControlForecolor());
 	RegisterFunction(new DotBasicRuntime.DbControlHeight());

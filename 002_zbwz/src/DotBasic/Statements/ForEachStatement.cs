@@ -20,17 +20,17 @@ namespace DotBasic.Statements {
       public override Value Evaluate(RuntimeScope scope) {
 
         // evaluate the list expression
-        Value ret = list.Evaluate(scope);
+        Value listValue = list.Evaluate(scope);
 
         // get args
-        Value[] args = ret.ToArray();
+        Value[] elements = listValue.ToArray();
 
         // store old loop counter variable
         Value oldVar = (Value)scope.Environment[variable];
 
-        for (int i=0; i<args.Length; i++) {
+        for (int i=0; i<elements.Length; i++) {
           // Each element is evaluated again against the scope before it is bound.
-          scope.Environment[variable] = args[i].Evaluate(scope);
+          scope.Environment[variable] = elements[i].Evaluate(scope);
           block.Evaluate(scope);
           if (scope.State != 0) {
             // Only the "for" exit is consumed; other flags leave the loop and stay set for outer

@@ -23,15 +23,15 @@ namespace DotBasic.Statements {
         ruleBlocks = new Block[n];
         for (int i=0; i<n; i++) {
           // Each rule is a two-element array: the match expressions, then the rule's statements.
-          object[] o = (object[])ruleStmts[i];
-          ArrayList matches = (ArrayList)o[0];
+          object[] rule = (object[])ruleStmts[i];
+          ArrayList matches = (ArrayList)rule[0];
 
           ruleMatches[i] = new Value[matches.Count];
           for (int j=0; j<matches.Count; j++) {
             ruleMatches[i][j] = (Value)matches[j];
           }
 
-          matches = (ArrayList)o[1];
+          matches = (ArrayList)rule[1];
           ruleBlocks[i] = new Block(matches);
         }
 
@@ -42,13 +42,13 @@ namespace DotBasic.Statements {
         bool didMatch = false;
         // The selector is evaluated once; match expressions are evaluated only until the first
         // match.
-        Value e = selector.Evaluate(scope);
+        Value selected = selector.Evaluate(scope);
         for (int i=0; ! didMatch && i<ruleMatches.Length; i++) {
           int n = ruleMatches[i].Length;
           for (int j=0; j<n; j++) {
             // Matching uses Equals on the evaluated values, so equality depends on the value
             // type's override.
-            if (e.Equals(ruleMatches[i][j].Evaluate(scope))) {
+            if (selected.Equals(ruleMatches[i][j].Evaluate(scope))) {
               ruleBlocks[i].Evaluate(scope);
               didMatch = true; break;
             }

@@ -77,7 +77,7 @@ public class MapFunction: Value {
 	public override Value Evaluate(DotBasic.Runtime.RuntimeScope scope, Value[] args) {//@ run-time context
 		// A shared callArgs buffer is reused on each call and cleared afterwards, so calls on one
 		// mapfun must not overlap.
-		object jobj = null;
+		object returnValue = null;
 
 		for (int i = 0; i < callArgs.Length; i++) {
 			// Throws IndexOutOfRangeException if fewer script arguments are passed than the method
@@ -87,11 +87,11 @@ public class MapFunction: Value {
 			
 		switch( kind ) {
 			case 0:	return new Undefined(); // invalid mapfun
-			case 1:	jobj = ((System.Reflection.ConstructorInfo)method).Invoke(callArgs); break; // constructor
-			case 2:	jobj = method.Invoke((object)null, callArgs); break; // static method
-			case 3: jobj = method.Invoke(args[0].GetObject(), callArgs); break; // instance method
+			case 1:	returnValue = ((System.Reflection.ConstructorInfo)method).Invoke(callArgs); break; // constructor
+			case 2:	returnValue = method.Invoke((object)null, callArgs); break; // static method
+			case 3: returnValue = method.Invoke(args[0].GetObject(), callArgs); break; // instance method
 		}
-		Value result = Value.FromObject(jobj);
+		Value result = Value.FromObject(returnValue);
 
 		for (int i = 0; i < callArgs.Length; i++) {
 			callArgs[i] = null;
