@@ -54,11 +54,11 @@ namespace DotBasic.Commands
 			{
 				DotBasic.Types.Value y = entries[j];
 				w.Write("   lhs.Add(");
-				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
+				w.Write(w.AddSub(y));
 				w.WriteLine(");");
 			}
 			w.Write("Value val = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(value))) + ";")));
+			w.WriteLine(((w.AddSub(value) + ";")));
 			w.WriteLine("return new AssignmentStatement(lhs, val);");
 		}
 
@@ -113,7 +113,7 @@ namespace DotBasic.Commands
 			{
 				DotBasic.Types.Value y = entries[j];
 				w.Write("   args.Add(");
-				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
+				w.Write(w.AddSub(y));
 				w.WriteLine(");");
 			}
 			w.WriteLine("return new CallExpr(fname, args);");
@@ -150,9 +150,9 @@ namespace DotBasic.Commands
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new ConcatExpr(lhs, rhs);");
 		}
 
@@ -184,7 +184,7 @@ namespace DotBasic.Commands
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.WriteLine("string id = \"" + identifier + "\";");
 			w.Write("Value expr = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(expression))) + ";")));
+			w.WriteLine(((w.AddSub(expression) + ";")));
 			w.WriteLine("return new ConstStatement(id, expr);");
 		}
 
@@ -331,7 +331,7 @@ namespace DotBasic.Commands
 			{
 				DotBasic.Types.Value y = entries[j];
 				w.Write("   args.Add(");
-				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
+				w.Write(w.AddSub(y));
 				w.WriteLine(");");
 			}
 			w.WriteLine("return new MsgBoxStatement(args);");

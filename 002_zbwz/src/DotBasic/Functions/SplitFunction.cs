@@ -10,14 +10,14 @@ namespace DotBasic.Functions {
     public class SplitFunction : Value {
       public SplitFunction() { }
       public override Value Evaluate(RuntimeScope scope, Value[] args) {
-        string str     = (string) args[0].ToString();
+        string str     = args[0].ToString();
         string splitOn = null;
         // Each character of the second argument is a separate delimiter, not one whole separator
         // string.
-        if (args.Length > 1) splitOn = (string) args[1].ToString();
+        if (args.Length > 1) splitOn = args[1].ToString();
         object[] strlist = (splitOn != null)
-          ? (object[]) str.Split(splitOn.ToCharArray())
-          : (object[]) str.Split(null);
+          ? str.Split(splitOn.ToCharArray())
+          : str.Split(null);
         return new ArrayValue(strlist);
       }
       public override bool IsPrototype() { return true; }

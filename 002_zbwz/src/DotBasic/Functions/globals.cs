@@ -256,8 +256,8 @@ namespace DotBasic.Functions
 
         public override Value Evaluate(RuntimeScope scope, Value[] args)
         {
-            Value parent = (Value) args[0].Evaluate(scope);
-            Value child  = (Value) args[1].Evaluate(scope);
+            Value parent = args[0].Evaluate(scope);
+            Value child  = args[1].Evaluate(scope);
 
             // Both arguments must pass IsControl before their objects are cast to Control.
             if(!parent.IsControl() || !child.IsControl()) {

@@ -41,9 +41,9 @@ namespace DotBasic.Operators
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new AndExpr(lhs, rhs);");
 		}
 
@@ -75,9 +75,9 @@ namespace DotBasic.Operators
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new EqualExpr(lhs, rhs);");
 		}
 
@@ -112,9 +112,9 @@ namespace DotBasic.Operators
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new EqvExpr(lhs, rhs);");
 		}
 
@@ -144,9 +144,9 @@ namespace DotBasic.Operators
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new GreaterOrEqualExpr(lhs, rhs);");
 		}
 
@@ -175,9 +175,9 @@ namespace DotBasic.Operators
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new GreaterThanExpr(lhs, rhs);");
 		}
 
@@ -206,9 +206,9 @@ namespace DotBasic.Operators
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new LessOrEqualExpr(lhs, rhs);");
 		}
 
@@ -237,9 +237,9 @@ namespace DotBasic.Operators
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new LessThanExpr(lhs, rhs);");
 		}
 
@@ -268,9 +268,9 @@ namespace DotBasic.Operators
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new NotEqualExpr(lhs, rhs);");
 		}
 
@@ -307,9 +307,9 @@ namespace DotBasic.Operators
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new OrExpr(lhs, rhs);");
 		}
 
@@ -345,9 +345,9 @@ namespace DotBasic.Operators
 		{
 			DotBasicCompiler.CodeGenerator w = ((DotBasicCompiler.CodeGenerator)(g));
 			w.Write("Value lhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(left))) + ";")));
+			w.WriteLine(((w.AddSub(left) + ";")));
 			w.Write("Value rhs = ");
-			w.WriteLine(((w.AddSub(((DotBasicCompiler.ICodeBlock)(right))) + ";")));
+			w.WriteLine(((w.AddSub(right) + ";")));
 			w.WriteLine("return new XorExpr(lhs, rhs);");
 		}
 

@@ -468,7 +468,7 @@ private Block parentBlock;
 	gen.WriteLine("ArrayList stmts = new ArrayList();");
 	foreach (DotBasic.Types.Value node in statements) {
 		gen.Write("   stmts.Add(");
-		gen.Write(gen.AddSub((DotBasicCompiler.ICodeBlock)node));
+		gen.Write(gen.AddSub(node));
 		gen.WriteLine(");");
 	}
  	gen.WriteLine("return new Block(stmts);");

@@ -128,7 +128,7 @@ namespace DotBasic.Types
 			{
 				Value y = entries[j];
 				w.Write("   array.Add(");
-				w.Write(w.AddSub(((DotBasicCompiler.ICodeBlock)(y))));
+				w.Write(w.AddSub(y));
 				w.WriteLine(");");
 			}
 			w.WriteLine("return new ArrayValue(array);");

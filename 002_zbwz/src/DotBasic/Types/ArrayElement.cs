@@ -36,11 +36,11 @@ public class ArrayElement : Value
 	public override void Generate(object g){
 		
 	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
-	gen.Write( "Value expr = "); gen.WriteLine(gen.AddSub((DotBasicCompiler.ICodeBlock)arrayExpr) + ";");
+	gen.Write( "Value expr = "); gen.WriteLine(gen.AddSub(arrayExpr) + ";");
 	gen.WriteLine("ArrayList indexlist = new ArrayList();");
 	foreach(Value exp in indexes){
 		gen.Write("   indexlist.Add(");
-		gen.Write(gen.AddSub((DotBasicCompiler.ICodeBlock)exp)); 
+		gen.Write(gen.AddSub(exp)); 
 		gen.WriteLine(");");
 		
 	}

@@ -147,7 +147,7 @@ public class FormObject: Value
 	gen.WriteLine("ArrayList stmts = new ArrayList();");
 	foreach(Value stmt in statements){
 		gen.Write("   stmts.Add(");
-		gen.Write(gen.AddSub((DotBasicCompiler.ICodeBlock)stmt));
+		gen.Write(gen.AddSub(stmt));
 		gen.WriteLine(");");
 	
 	}

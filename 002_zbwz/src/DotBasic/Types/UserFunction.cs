@@ -72,7 +72,7 @@ public class UserFunction : Value {
 		gen.WriteLine(");");
 		
 	}
-	gen.WriteLine("Block block = (Block)" + gen.AddSub((DotBasicCompiler.ICodeBlock)body) + ";");
+	gen.WriteLine("Block block = (Block)" + gen.AddSub(body) + ";");
 	// Registered as the tree builder registers it at parse time.
 	gen.WriteLine("UserFunction node = new UserFunction(name, args, block); FunctionRegistry.RegisterFunction(node); return node;");
 	

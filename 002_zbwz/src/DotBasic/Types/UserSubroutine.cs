@@ -71,7 +71,7 @@ public class UserSubroutine: Value
 		gen.WriteLine(");");
 		
 	}
-	gen.WriteLine("Block block = (Block)" + gen.AddSub((DotBasicCompiler.ICodeBlock)body) + ";");
+	gen.WriteLine("Block block = (Block)" + gen.AddSub(body) + ";");
 	// Registered as the tree builder registers it at parse time.
 	gen.WriteLine("UserSubroutine node = new UserSubroutine(name, args, block); FunctionRegistry.RegisterSub(node); return node;");
 	
