@@ -131,15 +131,13 @@ namespace DotBasicRuntime {
 		/// </summary>
 		public static void FireParserEvent(int code, string val) {
 			if (ParserEvent != null) {
-				RuntimeEventArgs e = new RuntimeEventArgs(code, val);
-				ParserEvent(null, e);
+				ParserEvent(null, new RuntimeEventArgs(code, val));
 			}
 		}
 
 		public static void FireRuntimeEvent(int code, string val) {
 			if (RuntimeEvent != null) {
-				RuntimeEventArgs e = new RuntimeEventArgs(code, val);
-				RuntimeEvent(null, e);
+				RuntimeEvent(null, new RuntimeEventArgs(code, val));
 			}
 		}
 

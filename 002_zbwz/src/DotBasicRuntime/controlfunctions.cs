@@ -185,8 +185,7 @@ namespace DotBasicRuntime
             if (args.Length < 2)
                 return new DbNumber(ctl.Height);
 
-			int height = args[1].Evaluate(scope).ToNumber();
-			ctl.Height = height;
+			ctl.Height = args[1].Evaluate(scope).ToNumber();
 			return target;
 		}
 
@@ -601,8 +600,7 @@ namespace DotBasicRuntime
 		public DbCurrentDir() {}
         public override BasicObject Execute(Scope scope, BasicObject[] args)
         {
-			string dir = System.IO.Directory.GetCurrentDirectory();
-			return new DbString(dir);
+			return new DbString(System.IO.Directory.GetCurrentDirectory());
 		}
 
 		public override bool HasName()

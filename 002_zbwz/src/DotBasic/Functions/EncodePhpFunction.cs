@@ -9,8 +9,7 @@ namespace DotBasic.Functions {
       public EncodePhpFunction() { }
       public override Value Evaluate(RuntimeScope scope, Value[] args) {
         object expr = args[0].GetObject();
-        string ret  = EncodeValue(expr);
-        return new StringValue(ret);
+        return new StringValue(EncodeValue(expr));
       }
       public override bool IsPrototype() { return true; }
 

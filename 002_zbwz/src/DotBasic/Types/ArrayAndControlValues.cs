@@ -156,9 +156,8 @@ namespace DotBasic.Types
 
 		private System.Windows.Forms.Control control ;
 
-		protected ControlObject (ControlObject.ControlKind ctltyp) 
+		protected ControlObject (ControlObject.ControlKind kind) 
 		{
-			ControlObject.ControlKind kind = ctltyp;
 			if (kind == ControlKind.Browser) 
 			{
 				control = new DotBasic.Web.WebBrowserControl();
@@ -215,8 +214,7 @@ namespace DotBasic.Types
 		public static Value CreateControl (System.String typname) 
 		{
 			// Lookup ignores case; "form" gives FormObject and any name not listed gives Undefined.
-			System.String key = typname.ToLower();
-			switch (key) 
+			switch (typname.ToLower()) 
 			{
 				case "form":
 					return new FormObject();

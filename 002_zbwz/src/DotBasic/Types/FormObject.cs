@@ -33,8 +33,7 @@ public class FormObject: Value
 	public override Value Evaluate(DotBasic.Runtime.RuntimeScope scope, Value[] args) {
 		// Calling a window only creates its child scope; the statements run later, on the message
 		// thread, when the window is first shown.
-		DotBasic.Runtime.RuntimeScope newscope = scope.GetChildRuntimeScope();
-		this.formScope = newscope;
+		this.formScope = scope.GetChildRuntimeScope();
 		return this;
 	}
 

@@ -23,9 +23,7 @@ public class ObjectValue: Value
 	/// Only type 1 (dictionary) is supported; any other code leaves the value null.
 	/// </summary>
 	public ObjectValue(int type) {
-		int intType = type;
-
-		switch (intType) {
+		switch (type) {
 			case DictionaryType:
 				typeName = "dictionary";
 				value = new HybridDictionary();
