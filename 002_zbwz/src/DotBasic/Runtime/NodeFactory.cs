@@ -383,7 +383,7 @@ private Block parentBlock;
 			// below.
 			if(scope.State != 0) {
 				// Goto handling
-				if(scope.State == 1 && scope.GotoTarget >= 0) {
+				if(scope.State == DotBasic.Statements.ExitStatement.Goto && scope.GotoTarget >= 0) {
 					// The level count says how many blocks outward the jump target lies. Zero
 					// means the label is in this block, so the flag is cleared and the loop moves
 					// to the label's index. The continue then adds one, so execution resumes at
@@ -403,7 +403,7 @@ private Block parentBlock;
 				// end of goto handling
 
 				// Return handling
-				if(scope.State != 16 || scope.ParentScope == null) {
+				if(scope.State != DotBasic.Statements.ExitStatement.ExitProgram || scope.ParentScope == null) {
 					// Concluding block
 					break;
 				}

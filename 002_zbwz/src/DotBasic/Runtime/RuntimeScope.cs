@@ -123,7 +123,7 @@ namespace DotBasic.Runtime
 		{
 			// State is set before taking the lock; the recursion then marks every descendant with
 			// 16.
-			State = 16;
+			State = DotBasic.Statements.ExitStatement.ExitProgram;
 			lock (this)
 			{
 				if (childRuntimeScope != null) 

@@ -23,7 +23,7 @@ namespace DotBasic.Statements {
             if (scope.State != 0) {
                // Only 2, the "do" exit code, is cleared; any other flag is left set for an outer
                // construct.
-               if (scope.State == 2) scope.State = 0;
+               if (scope.State == ExitStatement.ExitDo) scope.State = 0;
                break;
             }
          } while (condition.Evaluate(scope).IsTruthful() ^ isUntil);

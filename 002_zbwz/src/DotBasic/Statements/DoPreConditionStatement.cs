@@ -25,7 +25,7 @@ namespace DotBasic.Statements {
             // Any nonzero exit flag stops the loop; only 2 (the "do" exit code) is consumed here,
             // the rest pass outward.
             if (scope.State != 0) {
-               if (scope.State == 2) scope.State = 0;
+               if (scope.State == ExitStatement.ExitDo) scope.State = 0;
                break;
             }
          }

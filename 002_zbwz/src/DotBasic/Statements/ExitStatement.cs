@@ -9,15 +9,15 @@ namespace DotBasic.Statements {
    /// Exit statement: sets a bit flag on the scope naming which construct to leave.
    /// </summary>
    public class ExitStatement : Value {
+      /// <summary>
+      /// Goto (1) is not an exit keyword: it is the flag the jump statement sets for a pending jump.
+      /// </summary>
       public const int Goto                                               = 0x0001;
       public const int ExitDo                                           = 0x0002;
       public const int ExitFor   = 0x0004;
       public const int ExitFunction  = 0x0008;
       public const int ExitProgram    = 0x0010;
       public const int ExitSub    = 0x0020;
-      /// <summary>
-      /// Value 1 is not among these; the jump statement uses 1 for itself.
-      /// </summary>
       public const int ExitWhile = 0x0040;
 
       private string keyword;

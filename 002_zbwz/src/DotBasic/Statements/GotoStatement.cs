@@ -27,7 +27,7 @@ namespace DotBasic.Statements {
          if (this.address >= 0) {
             // Flag 1 marks a pending jump; the address and level here tell the runner where to
             // resume.
-            scope.State  =  1;
+            scope.State  =  ExitStatement.Goto;
             scope.GotoTarget = this.address;
             scope.GotoLevel = this.level;
          }

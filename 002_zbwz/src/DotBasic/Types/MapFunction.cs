@@ -86,10 +86,10 @@ public class MapFunction: Value {
 		}
 			
 		switch( kind ) {
-			case 0:	return new Undefined(); // invalid mapfun
-			case 1:	returnValue = ((System.Reflection.ConstructorInfo)method).Invoke(callArgs); break; // constructor
-			case 2:	returnValue = method.Invoke(null, callArgs); break; // static method
-			case 3: returnValue = method.Invoke(args[0].GetObject(), callArgs); break; // instance method
+			case KindInvalid:	return new Undefined(); // invalid mapfun
+			case KindConstructor:	returnValue = ((System.Reflection.ConstructorInfo)method).Invoke(callArgs); break; // constructor
+			case KindStatic:	returnValue = method.Invoke(null, callArgs); break; // static method
+			case KindInstance: returnValue = method.Invoke(args[0].GetObject(), callArgs); break; // instance method
 		}
 		Value result = Value.FromObject(returnValue);
 

@@ -39,8 +39,8 @@ public class UserFunction : Value {
 		
 		// A flag value of 16 in the child scope is copied to the caller, so that state leaves the
 		// function with it.
-		if ((newscope.State) == 16)
-			scope.State = 16;
+		if ((newscope.State) == DotBasic.Statements.ExitStatement.ExitProgram)
+			scope.State = DotBasic.Statements.ExitStatement.ExitProgram;
 		scope.KillChildRuntimeScope();
 
 		//treat return value

@@ -38,8 +38,8 @@ public class UserSubroutine: Value
 		
 		// A flag value of 16 in the child scope is copied to the caller, so that state leaves the
 		// subroutine with it.
-		if((newscope.State) == 16)
-			scope.State = 16;
+		if((newscope.State) == DotBasic.Statements.ExitStatement.ExitProgram)
+			scope.State = DotBasic.Statements.ExitStatement.ExitProgram;
 		scope.KillChildRuntimeScope();
 
 		return new Undefined();
