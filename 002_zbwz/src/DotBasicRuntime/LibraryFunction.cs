@@ -44,24 +44,15 @@ namespace DotBasicRuntime
 	}
 
 	/// <summary>
-	/// The plain member names controlfunctions.cs calls on values and forms.
+	/// The other names controlfunctions.cs calls, which Value and FormObject lack: ToNumber on a
+	/// value, and IsInit and Execute on a form.
 	/// </summary>
 	public static class LibraryFunctionExtensions
 	{
-		public static Value Evaluate(this Value value, RuntimeScope scope) { return value.Evaluate(scope); }
-		public static bool IsControl(this Value value) { return value.IsControl(); }
-		public static object GetObject(this Value value) { return value.GetObject(); }
 		public static int ToNumber(this Value value) { return value.ToInteger(); }
-		public static bool IsTruthful(this Value value) { return value.IsTruthful(); }
-		public static bool IsForm(this Value value) { return value.IsForm(); }
-		public static bool IsNothing(this Value value) { return value.IsNothing(); }
-		public static bool IsNull(this Value value) { return value.IsNull(); }
-		public static Value[] ToArray(this Value value) { return value.ToArray(); }
 
 		public static bool IsInit(this FormObject form) { return form.IsShown(); }
 		public static Value Execute(this FormObject form, RuntimeScope scope, Value[] args) { return form.Evaluate(scope, args); }
-		public static void ShowForm(this FormObject form) { form.ShowForm(); }
-		public static void HideForm(this FormObject form) { form.HideForm(); }
 	}
 
 	/// <summary>
