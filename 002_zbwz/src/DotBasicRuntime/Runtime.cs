@@ -118,7 +118,7 @@ namespace DotBasicRuntime {
 			DotBasic.Grammar.CodeTreeWalker walker = new DotBasic.Grammar.CodeTreeWalker();
 
 			try {
-				return walker.statementList(tree, new NodeFactory());
+				return walker.module(tree, new NodeFactory());
 			} catch (Exception e) {
 				FireParserEvent(ParserEventBuildFailed, e.ToString());
 				m_context.ErrorWriter.WriteLine(e.ToString());

@@ -208,7 +208,7 @@ namespace DotBasic.Grammar {
 	/// children give an empty ArrayList. The loop stops at the first child of another type, and the
 	/// remaining children are skipped without error.
 	/// </summary>
-	public  ArrayList  statementList(AST _t,
+	public  ArrayList  module(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -285,7 +285,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level7Expression(AST _t,
+	public  DotBasic.Types.Value  additiveExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -295,13 +295,13 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, ADDITIVE_EXPR);
 		_t = _t.getFirstChild();
-		cexpr=level8Expression(_t, f);
+		cexpr=modExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == ADDITIVE_TAIL)) {
-				cexpr=level7Rest(_t, f, cexpr);
+				cexpr=additiveTail(_t, f, cexpr);
 				_t = retTree_;
 			}
 			else {
@@ -316,7 +316,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level8Expression(AST _t,
+	public  DotBasic.Types.Value  modExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -326,13 +326,13 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, MOD_EXPR);
 		_t = _t.getFirstChild();
-		cexpr=level9Expression(_t, f);
+		cexpr=intDivExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == MOD_TAIL)) {
-				cexpr=level8Rest(_t, f, cexpr);
+				cexpr=modTail(_t, f, cexpr);
 				_t = retTree_;
 			}
 			else {
@@ -348,11 +348,11 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Unlike most _REST rules, this one carries its operator as the first child token and hands it
-	/// to the factory. level5Rest and level10Rest do the same; the other _REST rules have no
+	/// Unlike most _TAIL rules, this one carries its operator as the first child token and hands it
+	/// to the factory. comparisonTail and mulTail do the same; the other _TAIL rules have no
 	/// operator token.
 	/// </summary>
-	public  DotBasic.Types.Value  level7Rest(AST _t,
+	public  DotBasic.Types.Value  additiveTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -370,7 +370,7 @@ namespace DotBasic.Grammar {
 		o = _t;
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
-		rhs=level8Expression(_t, f);
+		rhs=modExpression(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateAdditive(o, lhs, rhs);
@@ -381,7 +381,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  forEnd(AST _t,
+	public  DotBasic.Types.Value  forTo(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -403,7 +403,7 @@ namespace DotBasic.Grammar {
 	/// Appends to the caller's list instead of returning, so assignment can gather several targets
 	/// into one list.
 	/// </summary>
-	public  void  assignmentTarget(AST _t,
+	public  void  assignTarget(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, ArrayList lhs
 	)
@@ -441,13 +441,13 @@ namespace DotBasic.Grammar {
 		{
 		case IDENTIFIER:
 		{
-			cexpr=nameReference(_t, f);
+			cexpr=identifier(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case INDEXED_NAME:
 		{
-			cexpr=callReference(_t, f);
+			cexpr=indexedName(_t, f);
 			_t = retTree_;
 			break;
 		}
@@ -466,7 +466,7 @@ namespace DotBasic.Grammar {
 	/// The value is either a full value expression or a single raw token handed to the factory as
 	/// it stands.
 	/// </summary>
-	public  DotBasic.Types.Value  assignmentValue(AST _t,
+	public  DotBasic.Types.Value  assignValue(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -487,7 +487,7 @@ namespace DotBasic.Grammar {
 		}
 		case NEW_EXPR:
 		{
-			cexpr=valueToken(_t, f);
+			cexpr=newExpression(_t, f);
 			_t = retTree_;
 			break;
 		}
@@ -520,7 +520,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  valueToken(AST _t,
+	public  DotBasic.Types.Value  newExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -544,9 +544,10 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Top of the expression ladder: expression, then levels 2 to 11, then unaryExpression and
-	/// atom, each binding tighter than the one before. Every level reads one operand, then folds
-	/// zero or more _REST nodes onto it from the left: operands a, b, c give f(f(a, b), c).
+	/// Top of the expression ladder: expression (eqv), then xor, or, and, comparison, concat,
+	/// additive, mod, intDiv, mul and power, then unaryExpression and primary, each binding tighter
+	/// than the one before. Every level reads one operand, then folds
+	/// zero or more _TAIL nodes onto it from the left: operands a, b, c give f(f(a, b), c).
 	/// </summary>
 	public  DotBasic.Types.Value  expression(AST _t,
 		DotBasic.Runtime.NodeFactory f
@@ -558,14 +559,14 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, EXPRESSION);
 		_t = _t.getFirstChild();
-		cexpr=level2Expression(_t, f);
+		cexpr=xorExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == EQV_TAIL)) {
 				// The result so far is fed back as lhs, which keeps the fold left-associative.
-				cexpr=expressionRest(_t, f, cexpr);
+				cexpr=eqvTail(_t, f, cexpr);
 				_t = retTree_;
 			}
 			else {
@@ -602,7 +603,7 @@ namespace DotBasic.Grammar {
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == ASSIGN_TARGET)) {
-				assignmentTarget(_t, f, lhs);
+				assignTarget(_t, f, lhs);
 				_t = retTree_;
 			}
 			else {
@@ -614,7 +615,7 @@ namespace DotBasic.Grammar {
 			count++;
 		}
 		}    // ( ... )+
-		rhs=assignmentValue(_t, f);
+		rhs=assignValue(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateAssignment(lhs, rhs);
@@ -640,31 +641,31 @@ namespace DotBasic.Grammar {
 		{
 		case DO_STATEMENT:
 		{
-			result=doLoop(_t, f);
+			result=doStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case FOR_EACH:
 		{
-			result=forEachLoop(_t, f);
+			result=forEachStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case FOR_STATEMENT:
 		{
-			result=forLoop(_t, f);
+			result=forStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case FORM_DECL:
 		{
-			result=namedBlock(_t, f);
+			result=formDeclaration(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case FUNCTION_DECL:
 		{
-			result=procedure(_t, f);
+			result=functionDeclaration(_t, f);
 			_t = retTree_;
 			break;
 		}
@@ -676,7 +677,7 @@ namespace DotBasic.Grammar {
 		}
 		case MAP_DECL:
 		{
-			result=declaration(_t, f);
+			result=mapDeclaration(_t, f);
 			_t = retTree_;
 			break;
 		}
@@ -688,13 +689,13 @@ namespace DotBasic.Grammar {
 		}
 		case SUB_DECL:
 		{
-			result=functionDefinition(_t, f);
+			result=subDeclaration(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case WHILE_STATEMENT:
 		{
-			result=whileLoop(_t, f);
+			result=whileStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
@@ -709,7 +710,7 @@ namespace DotBasic.Grammar {
 		return result;
 	}
 	
-	public  DotBasic.Types.Value  doLoop(AST _t,
+	public  DotBasic.Types.Value  doStatement(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -747,9 +748,9 @@ namespace DotBasic.Grammar {
 	
 	/// <summary>
 	/// Children are the loop variable token, the value expression to iterate, then zero or more
-	/// statements. Unlike forLoop there is no FOR_TO or FOR_STEP node.
+	/// statements. Unlike forStatement there is no FOR_TO or FOR_STEP node.
 	/// </summary>
-	public  DotBasic.Types.Value  forEachLoop(AST _t,
+	public  DotBasic.Types.Value  forEachStatement(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -795,7 +796,7 @@ namespace DotBasic.Grammar {
 	/// Children are read in a fixed order: loop variable token, start value, FOR_TO, FOR_STEP,
 	/// then zero or more statements. The variable token goes to the factory unevaluated.
 	/// </summary>
-	public  DotBasic.Types.Value  forLoop(AST _t,
+	public  DotBasic.Types.Value  forStatement(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -815,7 +816,7 @@ namespace DotBasic.Grammar {
 		_t = _t.getNextSibling();
 		start_expr=valueExpression(_t, f);
 		_t = retTree_;
-		end_expr=forEnd(_t, f);
+		end_expr=forTo(_t, f);
 		_t = retTree_;
 		step_expr=forStep(_t, f);
 		_t = retTree_;
@@ -843,7 +844,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  namedBlock(AST _t,
+	public  DotBasic.Types.Value  formDeclaration(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -886,7 +887,7 @@ namespace DotBasic.Grammar {
 	/// PARAMETERS is optional. When the next child is a STATEMENT or nothing at all, args is
 	/// passed empty; any other node throws.
 	/// </summary>
-	public  DotBasic.Types.Value  procedure(AST _t,
+	public  DotBasic.Types.Value  functionDeclaration(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -907,7 +908,7 @@ namespace DotBasic.Grammar {
 		{
 		case PARAMETERS:
 		{
-			parameterList(_t, args);
+			parameters(_t, args);
 			_t = retTree_;
 			break;
 		}
@@ -1026,10 +1027,10 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Unlike procedure, this rule requires a MAPPING. parameterList is optional, but
-	/// declarationSpec is always called and matches that node.
+	/// Unlike functionDeclaration, this rule requires a MAPPING. parameters is optional, but
+	/// mapping is always called and matches that node.
 	/// </summary>
-	public  DotBasic.Types.Value  declaration(AST _t,
+	public  DotBasic.Types.Value  mapDeclaration(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1049,7 +1050,7 @@ namespace DotBasic.Grammar {
 		{
 		case PARAMETERS:
 		{
-			parameterList(_t, args);
+			parameters(_t, args);
 			_t = retTree_;
 			break;
 		}
@@ -1062,7 +1063,7 @@ namespace DotBasic.Grammar {
 			throw new NoViableAltException(_t);
 		}
 		 }
-		declarationSpec(_t, spec);
+		mapping(_t, spec);
 		_t = retTree_;
 		_t = root;
 		_t = _t.getNextSibling();
@@ -1107,7 +1108,7 @@ namespace DotBasic.Grammar {
 		}  // ( ... )*
 		// Case Else is optional, as the parser has it.
 		if (_t.Type == CASE_ELSE) {
-		defaultClause(_t, f, stmts);
+		caseElse(_t, f, stmts);
 		_t = retTree_;
 		}
 		_t = root;
@@ -1120,7 +1121,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  functionDefinition(AST _t,
+	public  DotBasic.Types.Value  subDeclaration(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1141,7 +1142,7 @@ namespace DotBasic.Grammar {
 		{
 		case PARAMETERS:
 		{
-			parameterList(_t, next);
+			parameters(_t, next);
 			_t = retTree_;
 			break;
 		}
@@ -1179,7 +1180,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  whileLoop(AST _t,
+	public  DotBasic.Types.Value  whileStatement(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1419,7 +1420,7 @@ namespace DotBasic.Grammar {
 		retTree_ = _t;
 	}
 	
-	public  DotBasic.Types.Value  textStatement(AST _t,
+	public  DotBasic.Types.Value  onErrorStatement(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1434,13 +1435,13 @@ namespace DotBasic.Grammar {
 		{
 		case GOTO_STATEMENT:
 		{
-			lit=text(_t, f);
+			lit=gotoStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case RESUME_NEXT:
 		{
-			lit=emptyText(_t, f);
+			lit=resumeNext(_t, f);
 			_t = retTree_;
 			break;
 		}
@@ -1459,7 +1460,7 @@ namespace DotBasic.Grammar {
 	/// The only child must be of type RESUME. It is checked but not passed on; the factory call
 	/// takes no tree argument.
 	/// </summary>
-	public  DotBasic.Types.Value  emptyText(AST _t,
+	public  DotBasic.Types.Value  resumeNext(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1480,7 +1481,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  text(AST _t,
+	public  DotBasic.Types.Value  gotoStatement(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1503,7 +1504,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  numberStatement(AST _t,
+	public  DotBasic.Types.Value  exitStatement(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1526,7 +1527,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  level11Expression(AST _t,
+	public  DotBasic.Types.Value  powerExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1542,7 +1543,7 @@ namespace DotBasic.Grammar {
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == POWER_TAIL)) {
-				bexpr=level11Rest(_t, f, bexpr);
+				bexpr=powerTail(_t, f, bexpr);
 				_t = retTree_;
 			}
 			else {
@@ -1572,25 +1573,25 @@ namespace DotBasic.Grammar {
 		{
 		case NEGATE:
 		{
-			bexpr=unaryTransform(_t, f);
+			bexpr=negate(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case NOT_EXPR:
 		{
-			bexpr=unaryPassthrough(_t, f);
+			bexpr=notExpression(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case UNARY_PLUS:
 		{
-			bexpr=unaryPassthrough2(_t, f);
+			bexpr=unaryPlus(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case PRIMARY:
 		{
-			bexpr=atom(_t, f);
+			bexpr=primary(_t, f);
 			_t = retTree_;
 			break;
 		}
@@ -1606,10 +1607,10 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// The right operand is a unaryExpression, not a level11Expression, so each rest node holds
+	/// The right operand is a unaryExpression, not a powerExpression, so each rest node holds
 	/// exactly one operand.
 	/// </summary>
-	public  DotBasic.Types.Value  level11Rest(AST _t,
+	public  DotBasic.Types.Value  powerTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -1713,7 +1714,7 @@ namespace DotBasic.Grammar {
 		retTree_ = _t;
 	}
 	
-	public  DotBasic.Types.Value  level5Expression(AST _t,
+	public  DotBasic.Types.Value  comparisonExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1723,13 +1724,13 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, COMPARISON_EXPR);
 		_t = _t.getFirstChild();
-		cexpr=level6Expression(_t, f);
+		cexpr=concatExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == COMPARISON_TAIL)) {
-				cexpr=level5Rest(_t, f, cexpr);
+				cexpr=comparisonTail(_t, f, cexpr);
 				_t = retTree_;
 			}
 			else {
@@ -1744,7 +1745,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level6Expression(AST _t,
+	public  DotBasic.Types.Value  concatExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1754,13 +1755,13 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, CONCAT_EXPR);
 		_t = _t.getFirstChild();
-		cexpr=level7Expression(_t, f);
+		cexpr=additiveExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == CONCAT_TAIL)) {
-				cexpr=level6Rest(_t, f, cexpr);
+				cexpr=concatTail(_t, f, cexpr);
 				_t = retTree_;
 			}
 			else {
@@ -1775,7 +1776,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level5Rest(AST _t,
+	public  DotBasic.Types.Value  comparisonTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -1791,7 +1792,7 @@ namespace DotBasic.Grammar {
 		o = _t;
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
-		rhs=level6Expression(_t, f);
+		rhs=concatExpression(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateComparison(o, lhs, rhs)
@@ -1803,7 +1804,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  methodStatement(AST _t,
+	public  DotBasic.Types.Value  constDeclaration(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1833,7 +1834,7 @@ namespace DotBasic.Grammar {
 	/// The factory receives the raw tokens from path with nothing compiled, and at least one token
 	/// is required.
 	/// </summary>
-	public  DotBasic.Types.Value  directive(AST _t,
+	public  DotBasic.Types.Value  dimDeclaration(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1928,7 +1929,7 @@ namespace DotBasic.Grammar {
 	/// Collects each child token unevaluated, with nothing compiled, so no factory is needed. An
 	/// empty PARAMETERS is allowed and adds nothing.
 	/// </summary>
-	public  void  parameterList(AST _t,
+	public  void  parameters(AST _t,
 		ArrayList list
 	)
 					 {
@@ -1959,9 +1960,9 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Same one-or-more token rule as directive, via path.
+	/// Same one-or-more token rule as dimDeclaration, via path.
 	/// </summary>
-	public  DotBasic.Types.Value  qualifiedPath(AST _t,
+	public  DotBasic.Types.Value  globalDeclaration(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -1983,7 +1984,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  nameReference(AST _t,
+	public  DotBasic.Types.Value  identifier(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2006,7 +2007,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  callSuffix(AST _t,
+	public  DotBasic.Types.Value  index(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value expr
 	)
@@ -2018,7 +2019,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, INDEX);
 		_t = _t.getFirstChild();
-		callArguments(_t, f, func_args);
+		indexList(_t, f, func_args);
 		_t = retTree_;
 		
 		cexpr = f.CreateIndex(expr, func_args);
@@ -2033,7 +2034,7 @@ namespace DotBasic.Grammar {
 	/// As in argumentList, at least one EXPRESSION is required, so an INDEX cannot stand for
 	/// an empty argument list.
 	/// </summary>
-	public  void  callArguments(AST _t,
+	public  void  indexList(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, ArrayList list
 	)
@@ -2066,10 +2067,10 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// The name reference is built first and then passed as the callee to callSuffix; only the
+	/// The name reference is built first and then passed as the callee to index; only the
 	/// wrapped result is returned.
 	/// </summary>
-	public  DotBasic.Types.Value  callReference(AST _t,
+	public  DotBasic.Types.Value  indexedName(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2079,9 +2080,9 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, INDEXED_NAME);
 		_t = _t.getFirstChild();
-		cexpr=nameReference(_t, f);
+		cexpr=identifier(_t, f);
 		_t = retTree_;
-		cexpr=callSuffix(_t, f, cexpr);
+		cexpr=index(_t, f, cexpr);
 		_t = retTree_;
 		_t = root;
 		_t = _t.getNextSibling();
@@ -2089,7 +2090,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level9Expression(AST _t,
+	public  DotBasic.Types.Value  intDivExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2099,13 +2100,13 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, INT_DIV_EXPR);
 		_t = _t.getFirstChild();
-		cexpr=level10Expression(_t, f);
+		cexpr=mulExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == INT_DIV_TAIL)) {
-				cexpr=level9Rest(_t, f, cexpr);
+				cexpr=intDivTail(_t, f, cexpr);
 				_t = retTree_;
 			}
 			else {
@@ -2120,7 +2121,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level10Expression(AST _t,
+	public  DotBasic.Types.Value  mulExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2130,13 +2131,13 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, MUL_EXPR);
 		_t = _t.getFirstChild();
-		cexpr=level11Expression(_t, f);
+		cexpr=powerExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == MUL_TAIL)) {
-				cexpr=level10Rest(_t, f, cexpr);
+				cexpr=mulTail(_t, f, cexpr);
 				_t = retTree_;
 			}
 			else {
@@ -2151,7 +2152,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level9Rest(AST _t,
+	public  DotBasic.Types.Value  intDivTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -2163,7 +2164,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, INT_DIV_TAIL);
 		_t = _t.getFirstChild();
-		rhs=level10Expression(_t, f);
+		rhs=mulExpression(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateIntegerDivide(lhs, rhs);
@@ -2174,7 +2175,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  variableStatement(AST _t,
+	public  DotBasic.Types.Value  labelStatement(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2203,7 +2204,7 @@ namespace DotBasic.Grammar {
 	/// MEMBER_PATH, index 1 is the raw text of the single token after it, then comes one string per
 	/// further MEMBER_PATH. Parts "A", token "x", parts "B" and "C" give ["A", "x", "B", "C"].
 	/// </summary>
-	public  void  declarationSpec(AST _t,
+	public  void  mapping(AST _t,
 		ArrayList spec
 	)
 					 {
@@ -2282,7 +2283,7 @@ namespace DotBasic.Grammar {
 		return stmt;
 	}
 	
-	public  DotBasic.Types.Value  level8Rest(AST _t,
+	public  DotBasic.Types.Value  modTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -2294,7 +2295,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, MOD_TAIL);
 		_t = _t.getFirstChild();
-		rhs=level9Expression(_t, f);
+		rhs=intDivExpression(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateModulo(lhs, rhs);
@@ -2308,7 +2309,7 @@ namespace DotBasic.Grammar {
 	/// <summary>
 	/// Uses argumentList, so a MSGBOX_STATEMENT needs at least one EXPRESSION.
 	/// </summary>
-	public  DotBasic.Types.Value  listStatement(AST _t,
+	public  DotBasic.Types.Value  msgBoxStatement(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2330,7 +2331,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level10Rest(AST _t,
+	public  DotBasic.Types.Value  mulTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -2346,7 +2347,7 @@ namespace DotBasic.Grammar {
 		qual = _t;
 		if (_t == null) throw new MismatchedTokenException();
 		_t = _t.getNextSibling();
-		rhs=level11Expression(_t, f);
+		rhs=powerExpression(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateMultiplicative(qual, lhs, rhs);
@@ -2357,7 +2358,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  atom(AST _t,
+	public  DotBasic.Types.Value  primary(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2378,19 +2379,19 @@ namespace DotBasic.Grammar {
 		}
 		case BOOLEAN_VALUE:
 		{
-			lit=identifierAtom(_t, f);
+			lit=booleanLiteral(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case DATE_VALUE:
 		{
-			lit=memberAtom(_t, f);
+			lit=dateLiteral(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case FLOAT_VALUE:
 		{
-			lit=numberAtom(_t, f);
+			lit=floatLiteral(_t, f);
 			_t = retTree_;
 			break;
 		}
@@ -2402,25 +2403,25 @@ namespace DotBasic.Grammar {
 		}
 		case INTEGER_VALUE:
 		{
-			lit=constantAtom(_t, f);
+			lit=integerLiteral(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case NOTHING_VALUE:
 		{
-			lit=firstKeywordAtom(_t, f);
+			lit=nothingLiteral(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case NULL_VALUE:
 		{
-			lit=secondKeywordAtom(_t, f);
+			lit=nullLiteral(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case STRING_VALUE:
 		{
-			lit=stringAtom(_t, f);
+			lit=stringLiteral(_t, f);
 			_t = retTree_;
 			break;
 		}
@@ -2443,7 +2444,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  identifierAtom(AST _t,
+	public  DotBasic.Types.Value  booleanLiteral(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2466,7 +2467,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  memberAtom(AST _t,
+	public  DotBasic.Types.Value  dateLiteral(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2489,7 +2490,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  numberAtom(AST _t,
+	public  DotBasic.Types.Value  floatLiteral(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2512,7 +2513,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  constantAtom(AST _t,
+	public  DotBasic.Types.Value  integerLiteral(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2536,10 +2537,10 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// No child is read; the node type alone selects the factory call. secondKeywordAtom works the
+	/// No child is read; the node type alone selects the factory call. nullLiteral works the
 	/// same way.
 	/// </summary>
-	public  DotBasic.Types.Value  firstKeywordAtom(AST _t,
+	public  DotBasic.Types.Value  nothingLiteral(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2558,7 +2559,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  secondKeywordAtom(AST _t,
+	public  DotBasic.Types.Value  nullLiteral(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2577,7 +2578,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  stringAtom(AST _t,
+	public  DotBasic.Types.Value  stringLiteral(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2601,7 +2602,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  level4Expression(AST _t,
+	public  DotBasic.Types.Value  andExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2611,13 +2612,13 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, AND_EXPR);
 		_t = _t.getFirstChild();
-		cexpr=level5Expression(_t, f);
+		cexpr=comparisonExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == AND_TAIL)) {
-				cexpr=level4Rest(_t, f, cexpr);
+				cexpr=andTail(_t, f, cexpr);
 				_t = retTree_;
 			}
 			else {
@@ -2632,7 +2633,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level4Rest(AST _t,
+	public  DotBasic.Types.Value  andTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -2644,7 +2645,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, AND_TAIL);
 		_t = _t.getFirstChild();
-		rhs=level5Expression(_t, f);
+		rhs=comparisonExpression(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateAnd(lhs, rhs);
@@ -2655,7 +2656,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level2Expression(AST _t,
+	public  DotBasic.Types.Value  xorExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2665,13 +2666,13 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, XOR_EXPR);
 		_t = _t.getFirstChild();
-		cexpr=level3Expression(_t, f);
+		cexpr=orExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == XOR_TAIL)) {
-				cexpr=level2Rest(_t, f, cexpr);
+				cexpr=xorTail(_t, f, cexpr);
 				_t = retTree_;
 			}
 			else {
@@ -2686,7 +2687,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  expressionRest(AST _t,
+	public  DotBasic.Types.Value  eqvTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -2698,7 +2699,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, EQV_TAIL);
 		_t = _t.getFirstChild();
-		rhs=level2Expression(_t, f);
+		rhs=xorExpression(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateEqv(lhs, rhs)
@@ -2710,7 +2711,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level3Expression(AST _t,
+	public  DotBasic.Types.Value  orExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -2720,13 +2721,13 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, OR_EXPR);
 		_t = _t.getFirstChild();
-		cexpr=level4Expression(_t, f);
+		cexpr=andExpression(_t, f);
 		_t = retTree_;
 		{		// ( ... )*
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == OR_TAIL)) {
-				cexpr=level3Rest(_t, f, cexpr);
+				cexpr=orTail(_t, f, cexpr);
 				_t = retTree_;
 			}
 			else {
@@ -2741,7 +2742,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level3Rest(AST _t,
+	public  DotBasic.Types.Value  orTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -2753,7 +2754,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, OR_TAIL);
 		_t = _t.getFirstChild();
-		rhs=level4Expression(_t, f);
+		rhs=andExpression(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateOr(lhs, rhs);
@@ -2764,7 +2765,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  DotBasic.Types.Value  level2Rest(AST _t,
+	public  DotBasic.Types.Value  xorTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -2776,7 +2777,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, XOR_TAIL);
 		_t = _t.getFirstChild();
-		rhs=level3Expression(_t, f);
+		rhs=orExpression(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateXor(lhs, rhs);
@@ -2787,7 +2788,7 @@ namespace DotBasic.Grammar {
 		return cexpr;
 	}
 	
-	public  void  defaultClause(AST _t,
+	public  void  caseElse(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, ArrayList stmts
 	)
@@ -2841,19 +2842,19 @@ namespace DotBasic.Grammar {
 				{
 				case FLOAT_VALUE:
 				{
-					cexpr=numberAtom(_t, f);
+					cexpr=floatLiteral(_t, f);
 					_t = retTree_;
 					break;
 				}
 				case INTEGER_VALUE:
 				{
-					cexpr=constantAtom(_t, f);
+					cexpr=integerLiteral(_t, f);
 					_t = retTree_;
 					break;
 				}
 				case STRING_VALUE:
 				{
-					cexpr=stringAtom(_t, f);
+					cexpr=stringLiteral(_t, f);
 					_t = retTree_;
 					break;
 				}
@@ -2921,7 +2922,7 @@ namespace DotBasic.Grammar {
 	
 	/// <summary>
 	/// GOTO_STATEMENT may appear here directly as well as wrapped in an ON_ERROR; both go through
-	/// text().
+	/// gotoStatement().
 	/// </summary>
 	public  DotBasic.Types.Value  simpleStatement(AST _t,
 		DotBasic.Runtime.NodeFactory f
@@ -2950,49 +2951,49 @@ namespace DotBasic.Grammar {
 		}
 		case CONST_DECL:
 		{
-			val=methodStatement(_t, f);
+			val=constDeclaration(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case DIM_DECL:
 		{
-			val=directive(_t, f);
+			val=dimDeclaration(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case ON_ERROR:
 		{
-			val=textStatement(_t, f);
+			val=onErrorStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case EXIT_STATEMENT:
 		{
-			val=numberStatement(_t, f);
+			val=exitStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case GLOBAL_DECL:
 		{
-			val=qualifiedPath(_t, f);
+			val=globalDeclaration(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case GOTO_STATEMENT:
 		{
-			val=text(_t, f);
+			val=gotoStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case LABEL_STATEMENT:
 		{
-			val=variableStatement(_t, f);
+			val=labelStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
 		case MSGBOX_STATEMENT:
 		{
-			val=listStatement(_t, f);
+			val=msgBoxStatement(_t, f);
 			_t = retTree_;
 			break;
 		}
@@ -3013,7 +3014,7 @@ namespace DotBasic.Grammar {
 		return val;
 	}
 	
-	public  DotBasic.Types.Value  level6Rest(AST _t,
+	public  DotBasic.Types.Value  concatTail(AST _t,
 		DotBasic.Runtime.NodeFactory f
 		, DotBasic.Types.Value lhs
 	)
@@ -3025,7 +3026,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, CONCAT_TAIL);
 		_t = _t.getFirstChild();
-		rhs=level7Expression(_t, f);
+		rhs=additiveExpression(_t, f);
 		_t = retTree_;
 		
 		cexpr = f.CreateConcat(lhs, rhs);
@@ -3040,7 +3041,7 @@ namespace DotBasic.Grammar {
 	/// Wraps the atom in a further factory call, as the Not form below does; the unary plus form
 	/// returns the atom unchanged.
 	/// </summary>
-	public  DotBasic.Types.Value  unaryTransform(AST _t,
+	public  DotBasic.Types.Value  negate(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -3050,7 +3051,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, NEGATE);
 		_t = _t.getFirstChild();
-		lit=atom(_t, f);
+		lit=primary(_t, f);
 		_t = retTree_;
 		
 		lit = f.CreateNegate(lit);
@@ -3064,7 +3065,7 @@ namespace DotBasic.Grammar {
 	/// <summary>
 	/// Not: the atom goes through the same factory call, whose Negate turns True and False.
 	/// </summary>
-	public  DotBasic.Types.Value  unaryPassthrough(AST _t,
+	public  DotBasic.Types.Value  notExpression(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -3074,7 +3075,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, NOT_EXPR);
 		_t = _t.getFirstChild();
-		lit=atom(_t, f);
+		lit=primary(_t, f);
 		_t = retTree_;
 		
 		lit = f.CreateNegate(lit);
@@ -3085,7 +3086,7 @@ namespace DotBasic.Grammar {
 		return lit;
 	}
 	
-	public  DotBasic.Types.Value  unaryPassthrough2(AST _t,
+	public  DotBasic.Types.Value  unaryPlus(AST _t,
 		DotBasic.Runtime.NodeFactory f
 	)
 					 {
@@ -3095,7 +3096,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, UNARY_PLUS);
 		_t = _t.getFirstChild();
-		lit=atom(_t, f);
+		lit=primary(_t, f);
 		_t = retTree_;
 		_t = root;
 		_t = _t.getNextSibling();
