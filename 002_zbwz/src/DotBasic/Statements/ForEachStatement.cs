@@ -22,7 +22,7 @@ namespace DotBasic.Statements {
         // evaluate the list expression
         Value listValue = list.Evaluate(scope);
 
-        // get args
+        // get elements
         Value[] elements = listValue.ToArray();
 
         // store old loop counter variable
