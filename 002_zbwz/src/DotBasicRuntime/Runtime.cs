@@ -7,7 +7,6 @@ using DotBasic.Grammar;
 using DotBasic.Runtime;
 using DotBasic.Types;
 using antlr;
-using DotBasic.Runtime;
 
 namespace DotBasicRuntime {
 	/// <summary>

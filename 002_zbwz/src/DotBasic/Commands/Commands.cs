@@ -190,7 +190,7 @@ namespace DotBasic.Commands
 
 	} // end of ConstStatement
 	/// <summary>
-	/// Declares each name with a Undefined value, choosing the Environment table when scope.InProcedure is set
+	/// Declares each name with an Undefined value, choosing the Environment table when scope.InProcedure is set
 	/// and ModuleTable otherwise.
 	/// </summary>
 	public class DimStatement : DotBasic.Types.Value

@@ -365,7 +365,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, ADDITIVE_TAIL);
 		_t = _t.getFirstChild();
-		// The operator child is required: a REST node without children throws
+		// The operator child is required: a TAIL node without children throws
 		// MismatchedTokenException before the right operand is read.
 		o = _t;
 		if (_t == null) throw new MismatchedTokenException();
@@ -423,7 +423,7 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// Only a plain name or a name with a call suffix can be a reference; anything else throws
+	/// Only a plain name (IDENTIFIER) or an INDEXED_NAME can be a reference; anything else throws
 	/// NoViableAltException.
 	/// </summary>
 	public  DotBasic.Types.Value  reference(AST _t,
@@ -1607,7 +1607,7 @@ namespace DotBasic.Grammar {
 	}
 	
 	/// <summary>
-	/// The right operand is a unaryExpression, not a powerExpression, so each rest node holds
+	/// The right operand is a unaryExpression, not a powerExpression, so each POWER_TAIL node holds
 	/// exactly one operand.
 	/// </summary>
 	public  DotBasic.Types.Value  powerTail(AST _t,
@@ -2216,7 +2216,7 @@ namespace DotBasic.Grammar {
 		AST root = _t;
 		match(_t, MAPPING);
 		_t = _t.getFirstChild();
-		s=specPart(_t);
+		s=memberPath(_t);
 		_t = retTree_;
 		
 		spec.Add(s);
@@ -2233,7 +2233,7 @@ namespace DotBasic.Grammar {
 		for (;;) {
 			if (_t == null) _t = ASTNULL;
 			if ((_t.Type == MEMBER_PATH)) {
-				s=specPart(_t);
+				s=memberPath(_t);
 				_t = retTree_;
 				
 				spec.Add(s);
@@ -2254,7 +2254,7 @@ namespace DotBasic.Grammar {
 	/// Joins the texts of all child tokens with no separator, so children "a", "b", "c" give "abc".
 	/// A MEMBER_PATH with no children gives the empty string, never null.
 	/// </summary>
-	public  string  specPart(AST _t) {
+	public  string  memberPath(AST _t) {
 		string stmt="";
 		
 		AST atom = null;
@@ -3156,7 +3156,7 @@ namespace DotBasic.Grammar {
 		"\"DIM\"",
 		"\"DO\"",
 		"\"EACH\"",
-		"\"ELSE_CLAUSE\"",
+		"\"ELSE\"",
 		"\"ELSEIF\"",
 		"\"END\"",
 		"\"ENDIF\"",

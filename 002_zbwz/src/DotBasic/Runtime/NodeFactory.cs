@@ -66,7 +66,7 @@ public DotBasic.Types.Value CreateIf(DotBasic.Types.Value cond, ArrayList then_s
 	}
 	// Convert stmt lists to Blocks
 
-	// Create IfElseStatement instance
+	// Create IfStatement instance
 	return new DotBasic.Statements.IfStatement(cond,new Block(then_stmts),
 						elseif_conds,elseif_stmts,
 						new Block(else_stmts)); 
@@ -104,7 +104,7 @@ switch(token.getText().ToLower()) {
 			break;
 	}
 	default : 	{
-		  	// An operator text other than + or - gives a Undefined node instead of throwing. The same
+		  	// An operator text other than + or - gives an Undefined node instead of throwing. The same
 		  	// fallback is used for the other operator and literal switches.
 		  	binop = new DotBasic.Types.Undefined();
      		   	break;

@@ -75,7 +75,7 @@ namespace DotBasic.Runtime
 		}
 		
 		/// <summary>
-		/// LogWriter.Write(Whatever), also system defined
+		/// Where error and exception messages are written (Runtime.SetMessageWriter).
 		/// </summary>
 		public TextWriter ErrorWriter
 		{
