@@ -61,6 +61,11 @@ show(""p"", ""q"")";
 			Assert.Equal("True\n", Basic.Run("print(compile(" + AsBasicString(Program) + "))"));
 			Assert.Equal("fifteen\n37.5 42 ABC ell\npq\n", Basic.Run(Program));
 			Assert.Equal(Basic.Run(Program), RunExe(Path.Combine(dir, "test.exe")));
+			// a date literal keeps its value in the exe
+			const string Dates = "Dim d\nd = #1/15/2024#\nprint(\"date\", d, d == #1/15/2024#)";
+			Assert.Equal("True\n", Basic.Run("print(compile(" + AsBasicString(Dates) + "))"));
+			Assert.EndsWith(" True\n", Basic.Run(Dates));
+			Assert.Equal(Basic.Run(Dates), RunExe(Path.Combine(dir, "test.exe")));
 		} finally {
 			Environment.CurrentDirectory = cwd;
 			Directory.Delete(dir, true);

@@ -74,12 +74,16 @@ public class ObjectValue: Value
    
 	
 	/// <summary>
-	/// Only the type name is written, so the regenerated object starts empty and wrapped objects
-	/// made from a value rebuild with a null name.
+	/// A wrapped DateTime is written as its ticks, so it rebuilds with the same value on any
+	/// culture; otherwise only the type name is written, so the regenerated object starts empty.
 	/// </summary>
 	public override void Generate(object g){
 		
 	DotBasicCompiler.CodeGenerator gen = (DotBasicCompiler.CodeGenerator)g;
+	if (value is DateTime) {
+		gen.WriteLine("return new ObjectValue(new System.DateTime(" + ((DateTime)value).Ticks + "L));");
+		return;
+	}
 	gen.WriteLine("string typname = \"" + typeName + "\";");
 	gen.WriteLine("return ObjectValue.CreateObject(typname);");
 	}
