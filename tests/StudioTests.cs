@@ -177,12 +177,24 @@ public class StudioTests
 			BasicConsole console = OwnForms().OfType<BasicConsole>().Single();
 			ConsolePane pane = console.Controls.OfType<ConsolePane>().Single();
 			RichTextBox box = pane.ConsoleText();
-			box.Text = "print(1+2)";
-			box.Select(box.TextLength, 0);
-			Call(pane, "m_richTextBox_KeyPress", box, new KeyPressEventArgs('\r'));
-			box.SelectedText = "\n"; // what the box does with the Enter once the handler returns
+			Action<string> enter = line =>
+			{
+				box.AppendText(line);
+				box.Select(box.TextLength, 0);
+				Call(pane, "m_richTextBox_KeyPress", box, new KeyPressEventArgs('\r'));
+				box.SelectedText = "\n"; // what the box does with the Enter once the handler returns
+			};
+			enter("print(1+2)");
 			Until(() => box.Lines.Contains("3"));
 			Assert.StartsWith("print(1+2)\n3\n", box.Text);
+			// a failing line leaves the keyboard with the console
+			box.Focus();
+			enter("x = (1 +");
+			Until(() => box.Text.Contains("MismatchedTokenException"));
+			enter("print(6*7)");
+			Until(() => box.Lines.Contains("42"));
+			Assert.True(box.Focused);
+			Assert.Same(Field(m_studio, "m_tabOutput"), ((TabControl)Field(m_studio, "m_outputTabs")).SelectedTab);
 		});
 	}
 

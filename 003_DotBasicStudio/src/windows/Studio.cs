@@ -1106,6 +1106,8 @@ namespace DotBasicStudio.windows
 		}
 
 		// Both are raised on the program's thread; the tabs and the pane belong to the window's.
+		// They are raised for the Console and Editor windows too, so Messages is selected only while
+		// the Studio has the focus: under Mono, selecting a tab focuses the tab control.
 		private void OnDisplayMessage(object sender, DotBasic.Runtime.RuntimeEventArgs parse_event)
 		{
 			if (InvokeRequired)
@@ -1113,7 +1115,10 @@ namespace DotBasicStudio.windows
 				Invoke(new DotBasicRuntime.Runtime.ParserEventHandler(OnDisplayMessage), new object[] { sender, parse_event });
 				return;
 			}
-			m_outputTabs.SelectedTab = m_tabMessages;
+			if (ContainsFocus)
+			{
+				m_outputTabs.SelectedTab = m_tabMessages;
+			}
 		}
 
 		private void OnDisplayRuntime(object sender, DotBasic.Runtime.RuntimeEventArgs runtime_event)
@@ -1123,7 +1128,10 @@ namespace DotBasicStudio.windows
 				Invoke(new DotBasicRuntime.Runtime.RuntimeEventHandler(OnDisplayRuntime), new object[] { sender, runtime_event });
 				return;
 			}
-			m_outputTabs.SelectedTab = m_tabMessages;
+			if (ContainsFocus)
+			{
+				m_outputTabs.SelectedTab = m_tabMessages;
+			}
 			// Only the first line of the runtime message is written to the Messages pane.
 			StringReader reader = new StringReader (runtime_event.Message);
 			m_runtimeWriter.WriteLine (reader.ReadLine());
